@@ -1,0 +1,7 @@
+namespace 投资担保
+{
+    class goutExcel
+    {
+        public goutExcel() { }
+    }
+}

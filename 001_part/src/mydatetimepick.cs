@@ -1,0 +1,39 @@
+using System.Windows.Forms;
+using userLx;
+using System.Data.SqlClient;
+
+namespace 投资担保
+{
+    public class mydatetimepick : DateTimePicker
+    {
+        private System.ComponentModel.IContainer components = null;
+        public mydatetimepick()
+        {
+            InitializeComponent();
+        }
+        protected override void OnPaint(System.Windows.Forms.PaintEventArgs pe)
+        {
+            base.OnPaint(pe);
+        }
+        protected override void OnCreateControl()
+        {
+            // Set at control creation, so it overrides a Format or CustomFormat given in the
+            // designer. CustomFormat only takes effect while Format is Custom.
+            Format = DateTimePickerFormat.Custom;
+            CustomFormat = "yyyy年M月d日";
+            base.OnCreateControl();
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+        }
+    }
+}
