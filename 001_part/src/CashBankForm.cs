@@ -138,7 +138,7 @@ namespace 投资担保
             this.myLinkLabel6.Size = new System.Drawing.Size(77, 12);
             this.myLinkLabel6.TabIndex = 11;
             this.myLinkLabel6.TabStop = true;
-            this.myLinkLabel6.Tag = "xjck_cx";
+            this.myLinkLabel6.Tag = "CashDepositQuery";
             this.myLinkLabel6.Text = "资金余额查询";
             this.myLinkLabel6.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.myLinkLabel6_LinkClicked);
             // 
@@ -154,7 +154,7 @@ namespace 投资担保
             this.myBackButton6.Name = "myBackButton6";
             this.myBackButton6.Size = new System.Drawing.Size(100, 100);
             this.myBackButton6.TabIndex = 10;
-            this.myBackButton6.Tag = "xjck_cx";
+            this.myBackButton6.Tag = "CashDepositQuery";
             this.myBackButton6.Text = "资金余额查询";
             this.myBackButton6.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.myBackButton6.UseVisualStyleBackColor = true;
@@ -170,7 +170,7 @@ namespace 投资担保
             this.myLinkLabel5.Size = new System.Drawing.Size(65, 12);
             this.myLinkLabel5.TabIndex = 9;
             this.myLinkLabel5.TabStop = true;
-            this.myLinkLabel5.Tag = "xjck_cx";
+            this.myLinkLabel5.Tag = "CashDepositQuery";
             this.myLinkLabel5.Text = "缴存款查询";
             this.myLinkLabel5.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.myLinkLabel_LinkClicked);
             // 
@@ -186,7 +186,7 @@ namespace 投资担保
             this.myBackButton5.Name = "myBackButton5";
             this.myBackButton5.Size = new System.Drawing.Size(100, 100);
             this.myBackButton5.TabIndex = 8;
-            this.myBackButton5.Tag = "xjck_cx";
+            this.myBackButton5.Tag = "CashDepositQuery";
             this.myBackButton5.Text = "缴存款查询";
             this.myBackButton5.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.myBackButton5.UseVisualStyleBackColor = true;

@@ -63,7 +63,7 @@ namespace 投资担保
             this.myLinkLabel1.Size = new System.Drawing.Size(77, 12);
             this.myLinkLabel1.TabIndex = 1;
             this.myLinkLabel1.TabStop = true;
-            this.myLinkLabel1.Tag = "lybb";
+            this.myLinkLabel1.Tag = "ProfitReportForm";
             this.myLinkLabel1.Text = "年度利润报表";
             this.myLinkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.myLinkLabel_LinkClicked);
             // 
@@ -79,7 +79,7 @@ namespace 投资担保
             this.myBackButton1.Name = "myBackButton1";
             this.myBackButton1.Size = new System.Drawing.Size(100, 100);
             this.myBackButton1.TabIndex = 0;
-            this.myBackButton1.Tag = "lybb";
+            this.myBackButton1.Tag = "ProfitReportForm";
             this.myBackButton1.Text = "年度利润报表";
             this.myBackButton1.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.myBackButton1.UseVisualStyleBackColor = true;

@@ -635,6 +635,9 @@ namespace 投资担保
             this.toolStripSeparator21 = new System.Windows.Forms.ToolStripSeparator();
             this.争行存款明细账ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.系统设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.报警设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.计息方式设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.全局变量设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.借入资金合同模板设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
             this.借出资金合同模板设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -714,6 +717,7 @@ namespace 投资担保
             this.借入资金客户设置ToolStripMenuItem,
             this.toolStripSeparator5,
             this.借出资金客户设置ToolStripMenuItem,
+            this.报警设置ToolStripMenuItem,
             this.toolStripSeparator18,
             this.费用科目设置ToolStripMenuItem,
             this.toolStripSeparator8,
@@ -877,7 +881,7 @@ namespace 投资担保
             this.借入资金查询ToolStripMenuItem.Image = global::投资担保.Properties.Resources._1419;
             this.借入资金查询ToolStripMenuItem.Name = "借入资金查询ToolStripMenuItem";
             this.借入资金查询ToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
-            this.借入资金查询ToolStripMenuItem.Tag = "getdk_cx";
+            this.借入资金查询ToolStripMenuItem.Tag = "BorrowedFundsQuery";
             this.借入资金查询ToolStripMenuItem.Text = "借入资金查询";
             this.借入资金查询ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
             // 
@@ -891,7 +895,7 @@ namespace 投资担保
             this.融资还息还贷月份明细ToolStripMenuItem.Image = global::投资担保.Properties.Resources.Web_WebConfig;
             this.融资还息还贷月份明细ToolStripMenuItem.Name = "融资还息还贷月份明细ToolStripMenuItem";
             this.融资还息还贷月份明细ToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
-            this.融资还息还贷月份明细ToolStripMenuItem.Tag = "getdk_hxhd_yh";
+            this.融资还息还贷月份明细ToolStripMenuItem.Tag = "MonthlyLoanInterestQuery";
             this.融资还息还贷月份明细ToolStripMenuItem.Text = "月应付利息贷款查询";
             this.融资还息还贷月份明细ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
             // 
@@ -955,7 +959,7 @@ namespace 投资担保
             this.放贷收息收贷月份平衡表ToolStripMenuItem.Image = global::投资担保.Properties.Resources.UtilityText;
             this.放贷收息收贷月份平衡表ToolStripMenuItem.Name = "放贷收息收贷月份平衡表ToolStripMenuItem";
             this.放贷收息收贷月份平衡表ToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
-            this.放贷收息收贷月份平衡表ToolStripMenuItem.Tag = "setdk_hxhd_yh";
+            this.放贷收息收贷月份平衡表ToolStripMenuItem.Tag = "MonthlyLoanInterestForm";
             this.放贷收息收贷月份平衡表ToolStripMenuItem.Text = "月应收利息贷款查询";
             this.放贷收息收贷月份平衡表ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
             // 
@@ -1015,7 +1019,7 @@ namespace 投资担保
             this.费用查询ToolStripMenuItem.Image = global::投资担保.Properties.Resources.SearchWebHS;
             this.费用查询ToolStripMenuItem.Name = "费用查询ToolStripMenuItem";
             this.费用查询ToolStripMenuItem.Size = new System.Drawing.Size(154, 22);
-            this.费用查询ToolStripMenuItem.Tag = "hy_cx";
+            this.费用查询ToolStripMenuItem.Tag = "ExpenseQueryForm";
             this.费用查询ToolStripMenuItem.Text = "费用查询";
             this.费用查询ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
             // 
@@ -1029,7 +1033,7 @@ namespace 投资担保
             this.ToolStripMenuItem.Image = global::投资担保.Properties.Resources.UtilityText;
             this.ToolStripMenuItem.Name = "ToolStripMenuItem";
             this.ToolStripMenuItem.Size = new System.Drawing.Size(154, 22);
-            this.ToolStripMenuItem.Tag = "hy_mxz";
+            this.ToolStripMenuItem.Tag = "FeeLedgerForm";
             this.ToolStripMenuItem.Text = "费用明细账";
             this.ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
             // 
@@ -1056,7 +1060,7 @@ namespace 投资担保
             this.其他收入查询ToolStripMenuItem.Image = global::投资担保.Properties.Resources.Pixadex;
             this.其他收入查询ToolStripMenuItem.Name = "其他收入查询ToolStripMenuItem";
             this.其他收入查询ToolStripMenuItem.Size = new System.Drawing.Size(154, 22);
-            this.其他收入查询ToolStripMenuItem.Tag = "qtsy_cx";
+            this.其他收入查询ToolStripMenuItem.Tag = "OtherIncomeQueryForm";
             this.其他收入查询ToolStripMenuItem.Text = "其他收入查询";
             this.其他收入查询ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
             // 
@@ -1070,7 +1074,7 @@ namespace 投资担保
             this.其他收入明细账ToolStripMenuItem.Image = global::投资担保.Properties.Resources._14_10_1;
             this.其他收入明细账ToolStripMenuItem.Name = "其他收入明细账ToolStripMenuItem";
             this.其他收入明细账ToolStripMenuItem.Size = new System.Drawing.Size(154, 22);
-            this.其他收入明细账ToolStripMenuItem.Tag = "qtsy_mxz";
+            this.其他收入明细账ToolStripMenuItem.Tag = "OtherIncomeLedgerForm";
             this.其他收入明细账ToolStripMenuItem.Text = "其他收入明细账";
             this.其他收入明细账ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
             // 
@@ -1089,7 +1093,7 @@ namespace 投资担保
             this.年度利润表ToolStripMenuItem.Image = global::投资担保.Properties.Resources.propertiesORoptions;
             this.年度利润表ToolStripMenuItem.Name = "年度利润表ToolStripMenuItem";
             this.年度利润表ToolStripMenuItem.Size = new System.Drawing.Size(154, 22);
-            this.年度利润表ToolStripMenuItem.Tag = "lybb";
+            this.年度利润表ToolStripMenuItem.Tag = "ProfitReportForm";
             this.年度利润表ToolStripMenuItem.Text = "年度利润报表";
             this.年度利润表ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
             // 
@@ -1186,7 +1190,7 @@ namespace 投资担保
             this.缴存款明细查询ToolStripMenuItem.Image = global::投资担保.Properties.Resources._15_10_;
             this.缴存款明细查询ToolStripMenuItem.Name = "缴存款明细查询ToolStripMenuItem";
             this.缴存款明细查询ToolStripMenuItem.Size = new System.Drawing.Size(166, 22);
-            this.缴存款明细查询ToolStripMenuItem.Tag = "xjck_cx";
+            this.缴存款明细查询ToolStripMenuItem.Tag = "CashDepositQuery";
             this.缴存款明细查询ToolStripMenuItem.Text = "缴存款查询";
             this.缴存款明细查询ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
             // 
@@ -1237,8 +1241,10 @@ namespace 投资担保
             this.借入资金合同模板设置ToolStripMenuItem,
             this.toolStripSeparator11,
             this.借出资金合同模板设置ToolStripMenuItem,
+            this.计息方式设置ToolStripMenuItem,
             this.toolStripSeparator13,
             this.单据打印设置ToolStripMenuItem,
+            this.全局变量设置ToolStripMenuItem,
             this.toolStripSeparator32,
             this.mmxg});
             this.系统设置ToolStripMenuItem.Name = "系统设置ToolStripMenuItem";
@@ -1278,6 +1284,12 @@ namespace 投资担保
             this.单据打印设置ToolStripMenuItem.Size = new System.Drawing.Size(190, 22);
             this.单据打印设置ToolStripMenuItem.Text = "收款收据打印设置";
             this.单据打印设置ToolStripMenuItem.Click += new System.EventHandler(this.单据打印设置ToolStripMenuItem_Click);
+            this.报警设置ToolStripMenuItem.Text = "报警设置";
+            this.报警设置ToolStripMenuItem.Click += new System.EventHandler(this.报警设置ToolStripMenuItem_Click);
+            this.计息方式设置ToolStripMenuItem.Text = "计息方式设置";
+            this.计息方式设置ToolStripMenuItem.Click += new System.EventHandler(this.计息方式设置ToolStripMenuItem_Click);
+            this.全局变量设置ToolStripMenuItem.Text = "全局变量设置";
+            this.全局变量设置ToolStripMenuItem.Click += new System.EventHandler(this.全局变量设置ToolStripMenuItem_Click);
             // 
             // toolStripSeparator32
             // 
@@ -1436,7 +1448,7 @@ namespace 投资担保
             this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.Size = new System.Drawing.Size(81, 33);
-            this.toolStripButton1.Tag = "getdk_cx";
+            this.toolStripButton1.Tag = "BorrowedFundsQuery";
             this.toolStripButton1.Text = "借入资金查询";
             this.toolStripButton1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton_Click);
@@ -1448,7 +1460,7 @@ namespace 投资担保
             this.toolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Size = new System.Drawing.Size(117, 33);
-            this.toolStripButton3.Tag = "getdk_hxhd_yh";
+            this.toolStripButton3.Tag = "MonthlyLoanInterestQuery";
             this.toolStripButton3.Text = "月应付利息贷款查询";
             this.toolStripButton3.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton_Click);
@@ -1483,7 +1495,7 @@ namespace 投资担保
             this.toolStripButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton6.Name = "toolStripButton6";
             this.toolStripButton6.Size = new System.Drawing.Size(117, 33);
-            this.toolStripButton6.Tag = "setdk_hxhd_yh";
+            this.toolStripButton6.Tag = "MonthlyLoanInterestForm";
             this.toolStripButton6.Text = "月应收利息贷款查询";
             this.toolStripButton6.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolStripButton6.Click += new System.EventHandler(this.toolStripButton_Click);
@@ -1693,6 +1705,7 @@ namespace 投资担保
         private System.Windows.Forms.ToolStripMenuItem 借出资金合同模板设置ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
         private System.Windows.Forms.ToolStripMenuItem 单据打印设置ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 报警设置ToolStripMenuItem, 计息方式设置ToolStripMenuItem, 全局变量设置ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator14;
         private System.Windows.Forms.ToolStripMenuItem 借出资金收息收贷查询ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 年度利息平衡表ToolStripMenuItem;

@@ -88,7 +88,7 @@ namespace 投资担保
             this.myLinkLabel3.Size = new System.Drawing.Size(113, 12);
             this.myLinkLabel3.TabIndex = 5;
             this.myLinkLabel3.TabStop = true;
-            this.myLinkLabel3.Tag = "setdk_hxhd_yh";
+            this.myLinkLabel3.Tag = "MonthlyLoanInterestForm";
             this.myLinkLabel3.Text = "月应收利息贷款查询";
             this.myLinkLabel3.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.myLinkLabel_LinkClicked);
             // 
@@ -104,7 +104,7 @@ namespace 投资担保
             this.myBackButton3.Name = "myBackButton3";
             this.myBackButton3.Size = new System.Drawing.Size(100, 100);
             this.myBackButton3.TabIndex = 4;
-            this.myBackButton3.Tag = "setdk_hxhd_yh";
+            this.myBackButton3.Tag = "MonthlyLoanInterestForm";
             this.myBackButton3.Text = "月应收利息贷款查询";
             this.myBackButton3.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.myBackButton3.UseVisualStyleBackColor = true;

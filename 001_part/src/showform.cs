@@ -53,10 +53,10 @@ namespace 投资担保
                         string typeName = "投资担保." + this.formtag;
                         Assembly executingAssembly = Assembly.GetExecutingAssembly();
                         Form form = (Form) executingAssembly.CreateInstance(typeName);
-                        // The screen must declare a deletePage event whose type accepts an xx_xg
-                        // handler, so it can ask the host to remove its tab.
+                        // The screen must declare a deletePage event of a parameterless void delegate
+                        // type, so it can ask the host to remove its tab.
                         EventInfo info = form.GetType().GetEvent("deletePage", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                        info.AddEventHandler(form, new xx_xg(this.frmmdi.deletePage));
+                        info.AddEventHandler(form, System.Delegate.CreateDelegate(info.EventHandlerType, this.frmmdi, "deletePage"));
                         // A top-level form cannot be added to a control collection, so it is
                         // turned into a borderless child before being placed in the page.
                         form.TopLevel = false;
