@@ -33,6 +33,14 @@
 
 -- ==== end warnings and reports ====
 
+-- ==== new screens: basic data ====
+
+-- ==== end new screens: basic data ====
+
+-- ==== new screens: cash, warnings, reports ====
+
+-- ==== end new screens: cash, warnings, reports ====
+
 -- ==== first rows ====
 
 -- ==== end first rows ====
