@@ -143,12 +143,12 @@ namespace 投资担保
             }
         }
         /// <summary>
-        /// The connection uses master as its catalog, because a connection using tzdb would itself
-        /// block the restore.
+        /// The server and login of sjk.xml (as Coon), with master as the catalog, because a
+        /// connection using tzdb would itself block the restore.
         /// </summary>
         private string getconsql()
         {
-            string strcon = "data source=;initial catalog=master;password=;user id=sa";
+            string strcon = new SqlConnectionStringBuilder(userCo.Coon.getcoon()) { InitialCatalog = "master" }.ConnectionString;
             return strcon;
 
         }
