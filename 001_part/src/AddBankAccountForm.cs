@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using QHBBja;
 namespace 投资担保
 {
     public class AddBankAccountForm : BaseForm

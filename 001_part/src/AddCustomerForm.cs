@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.IO;
-using BasePageClassLibrary;
 
 namespace 投资担保
 {

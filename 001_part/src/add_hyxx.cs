@@ -4,7 +4,6 @@ using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using lsq.Tool;
 
 using System.Data;
 

@@ -8,7 +8,6 @@ using System.IO;
 
 namespace 投资担保
 {
-    public delegate void SupplierChangedHandler();  
     public partial class update_getdkkhxx : BaseForm
     {
         public event SupplierChangedHandler Modified;  

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 namespace 投资担保
 {
-    public  delegate void getstr();
     partial class zyForm
     {
         /// <summary> 
