@@ -44,8 +44,8 @@ namespace 投资担保
             System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("全局变量设置", new System.Windows.Forms.TreeNode[] {
             treeNode1,
             treeNode2});
-            this.splic = new userCo.mysplitContainer();
-            this.tree1 = new userCo.mytreeView();
+            this.splic = new mysplitContainer();
+            this.tree1 = new mytreeView();
             this.splic.Panel1.SuspendLayout();
             this.splic.SuspendLayout();
             this.SuspendLayout();
@@ -95,8 +95,8 @@ namespace 投资担保
             this.splic.ResumeLayout(false);
             this.ResumeLayout(false);
         }
-        private userCo.mysplitContainer splic;
-        private userCo.mytreeView tree1;
+        private mysplitContainer splic;
+        private mytreeView tree1;
         #endregion
 
         private System.ComponentModel.IContainer components = null;

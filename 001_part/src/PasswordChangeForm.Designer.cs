@@ -31,11 +31,11 @@ namespace 投资担保
         /// </summary>
         private void InitializeComponent()
         {
-            this.mylabel1 = new userXx.mylabel();
-            this.mylabel2 = new userXx.mylabel();
-            this.txtmm1 = new userXx.mytexbox();
-            this.txtmm2 = new userXx.mytexbox();
-            this.myButton1 = new userXx.myButton();
+            this.mylabel1 = new mylabel();
+            this.mylabel2 = new mylabel();
+            this.txtmm1 = new mytexbox();
+            this.txtmm2 = new mytexbox();
+            this.myButton1 = new myButton();
             this.SuspendLayout();
             // 
             // mylabel1

@@ -556,14 +556,16 @@ namespace 投资担保
 
     #endregion 
     #region 改名info为xx 避免datagridview 在往下滚动时引入滚动条(微软未修复BUG)
-    public class myxxgrid : DataGridView
+    public class mynosortgrid : DataGridView
     {
         private System.ComponentModel.IContainer components = null;
 
-        public myxxgrid()
+        public mynosortgrid()
         {
             InitializeComponent();
         }
+        public void BeginInit() { ((System.ComponentModel.ISupportInitialize)this).BeginInit(); }
+        public void EndInit() { ((System.ComponentModel.ISupportInitialize)this).EndInit(); }
 
         /// <summary>
         /// These settings are reapplied on every paint, so columns added after the control was
@@ -675,7 +677,7 @@ namespace 投资担保
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             this.SuspendLayout();
             // 
-            // myxxgrid
+            // mynosortgrid
             // 
             this.RowTemplate.Height = 23;
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();

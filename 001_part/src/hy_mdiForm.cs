@@ -103,18 +103,18 @@ namespace 投资担保
 
         private void InitializeComponent()
         {
-            this.myLinkLabel6 = new userCo.myLinkLabel();
-            this.myLinkLabel5 = new userCo.myLinkLabel();
-            this.myLinkLabel4 = new userCo.myLinkLabel();
-            this.myLinkLabel3 = new userCo.myLinkLabel();
-            this.myLinkLabel2 = new userCo.myLinkLabel();
-            this.myLinkLabel1 = new userCo.myLinkLabel();
-            this.myBackButton6 = new userCo.myBackButton();
-            this.myBackButton5 = new userCo.myBackButton();
-            this.myBackButton4 = new userCo.myBackButton();
-            this.myBackButton3 = new userCo.myBackButton();
-            this.myBackButton2 = new userCo.myBackButton();
-            this.myBackButton1 = new userCo.myBackButton();
+            this.myLinkLabel6 = new myLinkLabel();
+            this.myLinkLabel5 = new myLinkLabel();
+            this.myLinkLabel4 = new myLinkLabel();
+            this.myLinkLabel3 = new myLinkLabel();
+            this.myLinkLabel2 = new myLinkLabel();
+            this.myLinkLabel1 = new myLinkLabel();
+            this.myBackButton6 = new myBackButton();
+            this.myBackButton5 = new myBackButton();
+            this.myBackButton4 = new myBackButton();
+            this.myBackButton3 = new myBackButton();
+            this.myBackButton2 = new myBackButton();
+            this.myBackButton1 = new myBackButton();
             this.SuspendLayout();
             // 
             // myLinkLabel6
@@ -332,17 +332,17 @@ namespace 投资担保
 
         #endregion
 
-        private userCo.myBackButton myBackButton1;
-        private userCo.myLinkLabel myLinkLabel1;
-        private userCo.myBackButton myBackButton2;
-        private userCo.myLinkLabel myLinkLabel2;
-        private userCo.myBackButton myBackButton3;
-        private userCo.myLinkLabel myLinkLabel3;
-        private userCo.myBackButton myBackButton4;
-        private userCo.myLinkLabel myLinkLabel4;
-        private userCo.myBackButton myBackButton5;
-        private userCo.myLinkLabel myLinkLabel5;
-        private userCo.myBackButton myBackButton6;
-        private userCo.myLinkLabel myLinkLabel6;
+        private myBackButton myBackButton1;
+        private myLinkLabel myLinkLabel1;
+        private myBackButton myBackButton2;
+        private myLinkLabel myLinkLabel2;
+        private myBackButton myBackButton3;
+        private myLinkLabel myLinkLabel3;
+        private myBackButton myBackButton4;
+        private myLinkLabel myLinkLabel4;
+        private myBackButton myBackButton5;
+        private myLinkLabel myLinkLabel5;
+        private myBackButton myBackButton6;
+        private myLinkLabel myLinkLabel6;
     }
 }

@@ -30,4 +30,7 @@ namespace 投资担保
             base.OnPaint(e);
         }
     }
+    // The designer gives these two their colours (DimGray, SlateGray); they add nothing to Panel.
+    public class myPlaneC : Panel { }
+    public class myxxPanel : Panel { }
 }

@@ -5,7 +5,7 @@ namespace 投资担保
     /// <summary>
     /// PictureBox subclass with a designer components container; painting is left unchanged.
     /// </summary>
-    public class mypic : PictureBox
+    public class myPictureBox : PictureBox
     {
         /// <summary>
         /// Disposes the designer container before the base control is released.
@@ -31,7 +31,7 @@ namespace 投资担保
 	    }
 	    #endregion
         private System.ComponentModel.IContainer components = null;
-        public mypic()
+        public myPictureBox()
         {
             InitializeComponent();
         }
