@@ -80,5 +80,19 @@ namespace 投资担保
     public delegate void getdbrstr(delegateArg arg);
     public delegate void getsdywtr(delegateArg arg);
 
+    /// <summary>
+    /// The id and name of the guarantor or pledge picked in a selection dialog.
+    /// </summary>
+    public class delegateArg
+    {
+        public int id;
+        public string Name;
+        public delegateArg(int id, string name)
+        {
+            this.id = id;
+            this.Name = name;
+        }
+    }
+
    
 }

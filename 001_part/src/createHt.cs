@@ -85,9 +85,9 @@ namespace 投资担保
             htstr.Add("客户名称2", this.khmc);
             htstr.Add("公司名称2", czy.gsmc);
             htstr.Add("金额小写", Math.Round(je, 2).ToString("F2"));
-            // The amount in words comes from dx_je using the unrounded je, while the figure above
-            // is rounded to two places.
-            dx_je myMoney = new dx_je(je);
+            // The amount in words comes from AmountInWords using the unrounded je, while the figure
+            // above is rounded to two places.
+            AmountInWords myMoney = new AmountInWords(je);
             htstr.Add("金额大写", myMoney.ConvertMoney());
             htstr.Add("年1", ksrq.Year.ToString());
             htstr.Add("月1", ksrq.Month.ToString());

@@ -7,21 +7,21 @@ using Microsoft.Office.Interop.Excel;
 using 投资担保;
 namespace 投资担保
 {
-    public class dbtEx
+    public class ExcelExporter
     {
         private System.Data.DataTable table;
         private string bt;
         private ArrayList fistbt,clumwithlist;
         private Printstu stu;
         private getBbPrintxx getdj;
-        public dbtEx(System.Data.DataTable table, string bt, ArrayList fistbt,ArrayList clumwithlist)
+        public ExcelExporter(System.Data.DataTable table, string bt, ArrayList fistbt,ArrayList clumwithlist)
         {
             this.table = table;
             this.bt = bt;
             this.fistbt = fistbt;
             this.clumwithlist = clumwithlist;
         }
-        public dbtEx(System.Data.DataTable table, string bt, ArrayList fistbt, ArrayList clumwithlist, Printstu stu)
+        public ExcelExporter(System.Data.DataTable table, string bt, ArrayList fistbt, ArrayList clumwithlist, Printstu stu)
         {
             this.table = table;
             this.bt = bt;

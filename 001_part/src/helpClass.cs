@@ -689,6 +689,16 @@ namespace 投资担保
 
 
     #region 菜单
+    /// <summary>
+    /// Colours of MyMenuRender: menu text and the main menu's gradient.
+    /// </summary>
+    public class ColorConfig
+    {
+        public Color FontColor = Color.Black;
+        public Color MainMenuStartColor = Color.White;
+        public Color MainMenuEndColor = Color.LightSteelBlue;
+    }
+
     public class MyMenuRender : ToolStripProfessionalRenderer
     {
 

@@ -18,6 +18,36 @@ namespace 投资担保
         public static string qx;
     }
 
+    /// <summary>
+    /// The screens' name for the czy session state: each member reads and writes czy's.
+    /// </summary>
+    internal static class CurrentOperator
+    {
+        public static int czyid { get { return czy.czyid; } set { czy.czyid = value; } }
+        public static int gsid { get { return czy.gsid; } set { czy.gsid = value; } }
+        public static string gsmc { get { return czy.gsmc; } set { czy.gsmc = value; } }
+        public static string czymc { get { return czy.czymc; } set { czy.czymc = value; } }
+        public static string qx { get { return czy.qx; } set { czy.qx = value; } }
+    }
+
+    /// <summary>
+    /// Interest settings of borrowed (getdk) and lent (setdk) funds: interest method index, monthly
+    /// rate, guarantee rate, fee rate, commission rate, overdue rate, repayment and interest alert days.
+    /// </summary>
+    public static class get_lxxx
+    {
+        public static string get_getdklxxx, get_getdkyll, get_getdkdbll, get_getdkssh, get_getdktc, get_getdkyqll, get_getdkhdbj, get_getdkhxbj;
+        public static string get_setdklxxx, get_setdkyll, get_setdkdbll, get_setdkssh, get_setdktc, get_setdkyqll, get_setdkhdbj, get_setdkhxbj;
+    }
+
+    /// <summary>
+    /// Rows per page of the paged grids and printouts; 20 is what prant_hs.xml ships with.
+    /// </summary>
+    public static class prant_hs
+    {
+        public static int yhs = 20;
+    }
+
     public class getBbPrintxx
     {
         private int printHs;
