@@ -140,6 +140,50 @@ GO
 
 -- ==== basic data (J11-J35) ====
 
+-- J35 alert settings (LoanAlertSettingsForm): four kinds, one row each; column 0 hidden, 报警日期 read by name
+create procedure gld_select_bjxx @gsid int as
+select id,rq as 报警日期,rtrim(czymc) as 操作员 from gld_bjxx where gsid=@gsid and lb='getdk'
+select id,rq as 报警日期,rtrim(czymc) as 操作员 from gld_bjxx where gsid=@gsid and lb='getlx'
+select id,rq as 报警日期,rtrim(czymc) as 操作员 from gld_bjxx where gsid=@gsid and lb='setdk'
+select id,rq as 报警日期,rtrim(czymc) as 操作员 from gld_bjxx where gsid=@gsid and lb='setlx'
+GO
+create procedure gld_insert_getdkbj @gsid int, @rq int, @czyid int, @czymc char(30) as
+if not exists(select id from gld_bjxx where gsid=@gsid and lb='getdk') insert into gld_bjxx(gsid,lb,rq,czyid,czymc) values(@gsid,'getdk',@rq,@czyid,@czymc)
+GO
+create procedure gld_insert_getlxbj @gsid int, @rq int, @czyid int, @czymc char(30) as
+if not exists(select id from gld_bjxx where gsid=@gsid and lb='getlx') insert into gld_bjxx(gsid,lb,rq,czyid,czymc) values(@gsid,'getlx',@rq,@czyid,@czymc)
+GO
+create procedure gld_insert_setdkbj @gsid int, @rq int, @czyid int, @czymc char(30) as
+if not exists(select id from gld_bjxx where gsid=@gsid and lb='setdk') insert into gld_bjxx(gsid,lb,rq,czyid,czymc) values(@gsid,'setdk',@rq,@czyid,@czymc)
+GO
+create procedure gld_insert_setlxbj @gsid int, @rq int, @czyid int, @czymc char(30) as
+if not exists(select id from gld_bjxx where gsid=@gsid and lb='setlx') insert into gld_bjxx(gsid,lb,rq,czyid,czymc) values(@gsid,'setlx',@rq,@czyid,@czymc)
+GO
+create procedure gld_update_getdkbj @gsid int, @rq int, @czyid int, @czymc char(30) as
+update gld_bjxx set rq=@rq,czyid=@czyid,czymc=@czymc where gsid=@gsid and lb='getdk'
+GO
+create procedure gld_update_getlxbj @gsid int, @rq int, @czyid int, @czymc char(30) as
+update gld_bjxx set rq=@rq,czyid=@czyid,czymc=@czymc where gsid=@gsid and lb='getlx'
+GO
+create procedure gld_update_setdkbj @gsid int, @rq int, @czyid int, @czymc char(30) as
+update gld_bjxx set rq=@rq,czyid=@czyid,czymc=@czymc where gsid=@gsid and lb='setdk'
+GO
+create procedure gld_update_setlxbj @gsid int, @rq int, @czyid int, @czymc char(30) as
+update gld_bjxx set rq=@rq,czyid=@czyid,czymc=@czymc where gsid=@gsid and lb='setlx'
+GO
+create procedure gld_delete_getdkbj @gsid int as
+delete from gld_bjxx where gsid=@gsid and lb='getdk'
+GO
+create procedure gld_delete_getlxbj @gsid int as
+delete from gld_bjxx where gsid=@gsid and lb='getlx'
+GO
+create procedure gld_delete_setdkbj @gsid int as
+delete from gld_bjxx where gsid=@gsid and lb='setdk'
+GO
+create procedure gld_delete_setlxbj @gsid int as
+delete from gld_bjxx where gsid=@gsid and lb='setlx'
+GO
+
 -- ==== end basic data ====
 
 -- ==== borrowed funds, getdk (J36-J72) ====
@@ -152,9 +196,232 @@ GO
 
 -- ==== expenses and other income (J87-J104) ====
 
+-- J87-J95 expenses (gld_hydata, subjects gld_hyxx)
+-- expense: subjects (id, jm, mc), staff, banks, accounts
+create procedure gld_select_hyzcallxx @gsid int as
+select hyid as id,rtrim(jm) as jm,rtrim(hymc) as mc from gld_hyxx where gsid=@gsid and lb='hy' and che=1 order by hyid
+select usid as id,rtrim(usmc) as mc from gld_userdata where gsid=@gsid and che=1
+select khhid as id,rtrim(khhmc) as mc from gld_khhxx where gsid=@gsid and lb='hl' and che=1
+select khhid as id,pranid,rtrim(khhmc) as mc from gld_khhxx where gsid=@gsid and lb='khh' and che=1
+GO
+-- a new number in @ph, the expense saved, its row returned
+create procedure gld_insert_hydata @gsid int, @hyid int, @hymc char(50), @je decimal(18,2), @hphm char(30), @rq datetime, @ygid int, @ygmc char(50), @hkhs char(30), @khh char(50), @zhid int, @zh char(50), @zy char(300), @czyid int, @czymc char(30), @ph char(20) output as
+declare @n int
+if not exists(select id from gld_ph where gsid=@gsid and lb='hy' and nd=year(getdate())) insert into gld_ph(gsid,lb,nd,n) values(@gsid,'hy',year(getdate()),0)
+update gld_ph set n=n+1 where gsid=@gsid and lb='hy' and nd=year(getdate())
+select @n=n from gld_ph where gsid=@gsid and lb='hy' and nd=year(getdate())
+set @ph='FY'+convert(varchar(10),year(getdate())*100000+@n)
+insert into gld_hydata(gsid,ph,hyid,hymc,je,hphm,rq,ygid,ygmc,hkhs,khh,zhid,zh,zy,czyid,czymc) values(@gsid,@ph,@hyid,@hymc,@je,@hphm,@rq,@ygid,@ygmc,@hkhs,@khh,@zhid,@zh,@zy,@czyid,@czymc)
+select rtrim(ph) as 票号,convert(varchar(10),rq,120) as 日期,rtrim(hymc) as 科目名称,je as 金额,rtrim(hphm) as 发票号码,rtrim(hkhs) as 付款方式,rtrim(khh) as 开户行,rtrim(zh) as 账号,rtrim(ygmc) as 经办人,rtrim(zy) as 摘要 from gld_hydata where gsid=@gsid and ph=@ph
+GO
+-- subject tree and staff of the query and ledger screens
+create procedure gld_select_hyczy @gsid int as
+select pranid,hyid as hyid,rtrim(hymc) as mc from gld_hyxx where gsid=@gsid order by hyid
+select usid as id,rtrim(usmc) as mc from gld_userdata where gsid=@gsid and che=1
+GO
+-- list by subject (0 = all, else the node and everything under it), staff (0 = all) and dates
+create procedure gld_select_hy @gsid int, @hyid int, @ygid int, @ksrq datetime, @jsrq datetime as
+create table #h(id int)
+insert into #h select hyid from gld_hyxx where gsid=@gsid and hyid=@hyid
+while exists(select hyid from gld_hyxx where gsid=@gsid and pranid in (select id from #h) and hyid not in (select id from #h))
+begin
+insert into #h select hyid from gld_hyxx where gsid=@gsid and pranid in (select id from #h) and hyid not in (select id from #h)
+end
+select id,convert(varchar(10),rq,120) as 日期,rtrim(ph) as 票号,rtrim(hymc) as 科目名称,je as 金额,rtrim(hkhs) as 付款方式,rtrim(khh) as 开户行,rtrim(zh) as 账号,rtrim(hphm) as 发票号码,rtrim(ygmc) as 经办人,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
+from gld_hydata where gsid=@gsid and rq>=@ksrq and rq<dateadd(day,1,@jsrq) and (@ygid=0 or ygid=@ygid) and (@hyid=0 or hyid in (select id from #h)) order by rq,id
+drop table #h
+GO
+create procedure gld_delete_hy_dt @gsid int, @ph char(30), @hkhs char(30), @je char(30) as
+delete from gld_hydata where gsid=@gsid and ph=@ph
+GO
+-- a year's ledger: the entries, then per month a month-total row (日 35) and a year-to-date row (日 36)
+create procedure gld_select_hymxz @gsid int, @hyid int, @ygid int, @ld char(10) as
+declare @ksrq datetime
+set @ksrq=rtrim(@ld)+'-01-01'
+create table #h(id int)
+insert into #h select hyid from gld_hyxx where gsid=@gsid and hyid=@hyid
+while exists(select hyid from gld_hyxx where gsid=@gsid and pranid in (select id from #h) and hyid not in (select id from #h))
+begin
+insert into #h select hyid from gld_hyxx where gsid=@gsid and pranid in (select id from #h) and hyid not in (select id from #h)
+end
+select id,month(rq) as yf,day(rq) as rf,rtrim(ph) as ph,rtrim(hymc) as hymc,rtrim(zy) as zy,je,rtrim(hkhs) as hkhs,rtrim(ygmc) as ygmc into #m
+from gld_hydata where gsid=@gsid and rq>=@ksrq and rq<dateadd(year,1,@ksrq) and (@ygid=0 or ygid=@ygid) and (@hyid=0 or hyid in (select id from #h))
+select 月,日,票号,科目名称,摘要,金额,付款方式,经办人,px from (
+select yf as 月,rf as 日,ph as 票号,hymc as 科目名称,zy as 摘要,je as 金额,hkhs as 付款方式,ygmc as 经办人,1 as px,id from #m
+union all select yf,35,'','','本月合计',sum(je),'','',2,0 from #m group by yf
+union all select a.yf,36,'','','本年累计',(select sum(je) from #m b where b.yf<=a.yf),'','',3,0 from #m a group by a.yf) t order by 月,px,日,id
+drop table #h
+drop table #m
+GO
+-- totals per subject
+create procedure gld_select_hy_hz @gsid int, @hyid int, @ygid int, @ksrq datetime, @jsrq datetime as
+create table #h(id int)
+insert into #h select hyid from gld_hyxx where gsid=@gsid and hyid=@hyid
+while exists(select hyid from gld_hyxx where gsid=@gsid and pranid in (select id from #h) and hyid not in (select id from #h))
+begin
+insert into #h select hyid from gld_hyxx where gsid=@gsid and pranid in (select id from #h) and hyid not in (select id from #h)
+end
+select rtrim(b.hymc) as 科目名称,sum(a.je) as 金额 from gld_hydata a left join gld_hyxx b on b.hyid=a.hyid
+where a.gsid=@gsid and a.rq>=@ksrq and a.rq<dateadd(day,1,@jsrq) and (@ygid=0 or a.ygid=@ygid) and (@hyid=0 or a.hyid in (select id from #h))
+group by a.hyid,b.hymc order by a.hyid
+drop table #h
+GO
+-- J96-J104 other income: the same procedures on gld_qtsydata (subjects gld_qtsyxx)
+-- other income: subjects (id, jm, mc), staff, banks, accounts
+create procedure gld_select_qtsyallxx @gsid int as
+select qtsyid as id,rtrim(jm) as jm,rtrim(qtsymc) as mc from gld_qtsyxx where gsid=@gsid and lb='qtsy' and che=1 order by qtsyid
+select usid as id,rtrim(usmc) as mc from gld_userdata where gsid=@gsid and che=1
+select khhid as id,rtrim(khhmc) as mc from gld_khhxx where gsid=@gsid and lb='hl' and che=1
+select khhid as id,pranid,rtrim(khhmc) as mc from gld_khhxx where gsid=@gsid and lb='khh' and che=1
+GO
+-- a new number in @ph, the other income saved, its row returned
+create procedure gld_insert_qtsydata @gsid int, @hyid int, @hymc char(50), @je decimal(18,2), @hphm char(30), @rq datetime, @ygid int, @ygmc char(50), @hkhs char(30), @khh char(50), @zhid int, @zh char(50), @zy char(300), @czyid int, @czymc char(30), @ph char(20) output as
+declare @n int
+if not exists(select id from gld_ph where gsid=@gsid and lb='qtsy' and nd=year(getdate())) insert into gld_ph(gsid,lb,nd,n) values(@gsid,'qtsy',year(getdate()),0)
+update gld_ph set n=n+1 where gsid=@gsid and lb='qtsy' and nd=year(getdate())
+select @n=n from gld_ph where gsid=@gsid and lb='qtsy' and nd=year(getdate())
+set @ph='SR'+convert(varchar(10),year(getdate())*100000+@n)
+insert into gld_qtsydata(gsid,ph,hyid,hymc,je,hphm,rq,ygid,ygmc,hkhs,khh,zhid,zh,zy,czyid,czymc) values(@gsid,@ph,@hyid,@hymc,@je,@hphm,@rq,@ygid,@ygmc,@hkhs,@khh,@zhid,@zh,@zy,@czyid,@czymc)
+select rtrim(ph) as 票号,convert(varchar(10),rq,120) as 日期,rtrim(hymc) as 科目名称,je as 金额,rtrim(hphm) as 发票号码,rtrim(hkhs) as 付款方式,rtrim(khh) as 开户行,rtrim(zh) as 账号,rtrim(ygmc) as 经办人,rtrim(zy) as 摘要 from gld_qtsydata where gsid=@gsid and ph=@ph
+GO
+-- subject tree and staff of the query and ledger screens
+create procedure gld_select_qtsyczy @gsid int as
+select pranid,qtsyid as id,rtrim(qtsymc) as mc from gld_qtsyxx where gsid=@gsid order by qtsyid
+select usid as id,rtrim(usmc) as mc from gld_userdata where gsid=@gsid and che=1
+GO
+-- list by subject (0 = all, else the node and everything under it), staff (0 = all) and dates
+create procedure gld_select_qtsy @gsid int, @hyid int, @ygid int, @ksrq datetime, @jsrq datetime as
+create table #h(id int)
+insert into #h select qtsyid from gld_qtsyxx where gsid=@gsid and qtsyid=@hyid
+while exists(select qtsyid from gld_qtsyxx where gsid=@gsid and pranid in (select id from #h) and qtsyid not in (select id from #h))
+begin
+insert into #h select qtsyid from gld_qtsyxx where gsid=@gsid and pranid in (select id from #h) and qtsyid not in (select id from #h)
+end
+select id,convert(varchar(10),rq,120) as 日期,rtrim(ph) as 票号,rtrim(hymc) as 科目名称,je as 金额,rtrim(hkhs) as 付款方式,rtrim(khh) as 开户行,rtrim(zh) as 账号,rtrim(hphm) as 发票号码,rtrim(ygmc) as 经办人,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
+from gld_qtsydata where gsid=@gsid and rq>=@ksrq and rq<dateadd(day,1,@jsrq) and (@ygid=0 or ygid=@ygid) and (@hyid=0 or hyid in (select id from #h)) order by rq,id
+drop table #h
+GO
+create procedure gld_delete_qtsy_dt @gsid int, @ph char(30), @hkhs char(30), @je char(30) as
+delete from gld_qtsydata where gsid=@gsid and ph=@ph
+GO
+-- a year's ledger: the entries, then per month a month-total row (日 35) and a year-to-date row (日 36)
+create procedure gld_select_qtsymxz @gsid int, @hyid int, @ygid int, @ld char(10) as
+declare @ksrq datetime
+set @ksrq=rtrim(@ld)+'-01-01'
+create table #h(id int)
+insert into #h select qtsyid from gld_qtsyxx where gsid=@gsid and qtsyid=@hyid
+while exists(select qtsyid from gld_qtsyxx where gsid=@gsid and pranid in (select id from #h) and qtsyid not in (select id from #h))
+begin
+insert into #h select qtsyid from gld_qtsyxx where gsid=@gsid and pranid in (select id from #h) and qtsyid not in (select id from #h)
+end
+select id,month(rq) as yf,day(rq) as rf,rtrim(ph) as ph,rtrim(hymc) as hymc,rtrim(zy) as zy,je,rtrim(hkhs) as hkhs,rtrim(ygmc) as ygmc into #m
+from gld_qtsydata where gsid=@gsid and rq>=@ksrq and rq<dateadd(year,1,@ksrq) and (@ygid=0 or ygid=@ygid) and (@hyid=0 or hyid in (select id from #h))
+select 月,日,票号,科目名称,摘要,金额,付款方式,经办人,px from (
+select yf as 月,rf as 日,ph as 票号,hymc as 科目名称,zy as 摘要,je as 金额,hkhs as 付款方式,ygmc as 经办人,1 as px,id from #m
+union all select yf,35,'','','本月合计',sum(je),'','',2,0 from #m group by yf
+union all select a.yf,36,'','','本年累计',(select sum(je) from #m b where b.yf<=a.yf),'','',3,0 from #m a group by a.yf) t order by 月,px,日,id
+drop table #h
+drop table #m
+GO
+-- totals per subject
+create procedure gld_select_qtsy_hz @gsid int, @hyid int, @ygid int, @ksrq datetime, @jsrq datetime as
+create table #h(id int)
+insert into #h select qtsyid from gld_qtsyxx where gsid=@gsid and qtsyid=@hyid
+while exists(select qtsyid from gld_qtsyxx where gsid=@gsid and pranid in (select id from #h) and qtsyid not in (select id from #h))
+begin
+insert into #h select qtsyid from gld_qtsyxx where gsid=@gsid and pranid in (select id from #h) and qtsyid not in (select id from #h)
+end
+select rtrim(b.qtsymc) as 科目名称,sum(a.je) as 金额 from gld_qtsydata a left join gld_qtsyxx b on b.qtsyid=a.hyid
+where a.gsid=@gsid and a.rq>=@ksrq and a.rq<dateadd(day,1,@jsrq) and (@ygid=0 or a.ygid=@ygid) and (@hyid=0 or a.hyid in (select id from #h))
+group by a.hyid,b.qtsymc order by a.hyid
+drop table #h
+GO
+
 -- ==== end expenses ====
 
 -- ==== cash and bank (J110-J120) ====
+
+-- every movement of money per fund (zhid 0 = cash, else gld_khhxx.khhid of the account): opening balances (px 0),
+-- cash and bank movements, expenses, other income, money borrowed and paid back (getdk), money lent and received (setdk).
+-- Loan screens send cash as hkhs '现金' with no account id.
+create function gld_select_zjmx(@gsid int) returns table as return
+(select zhid,rq,'' as ph,'期初余额' as zy,hkhs as dm,je as sr,0 as zc,0 as px from gld_zjqcye where gsid=@gsid
+union all select szhid,rq,ph,zy,dm,je,0,1 from gld_xjck where gsid=@gsid
+union all select qzhid,rq,ph,zy,dm,0,je,1 from gld_xjck where gsid=@gsid
+union all select zhid,rq,ph,hymc,'费用',0,je,1 from gld_hydata where gsid=@gsid
+union all select zhid,rq,ph,hymc,'其他收入',je,0,1 from gld_qtsydata where gsid=@gsid
+union all select case when b.hkhs='现金' then 0 else b.zhid end,a.dkrq,a.ph,a.khmc,a.dm,a.dkje,0,1 from gld_getdkdata a,gld_getdk_khh b where a.gsid=@gsid and b.gsid=@gsid and b.ph=a.ph
+union all select case when hkhs='现金' then 0 else zhid end,hxrq,hxph,khmc,dm,0,dklx,1 from gld_getdkhxhd where gsid=@gsid and che=1
+union all select case when b.hkhs='现金' then 0 else b.zhid end,a.dkrq,a.ph,a.khmc,a.dm,0,a.dkje,1 from gld_setdkdata a,gld_setdk_khh b where a.gsid=@gsid and b.gsid=@gsid and b.ph=a.ph
+union all select case when hkhs='现金' then 0 else zhid end,hxrq,hxph,khmc,dm,dklx,0,1 from gld_setdkhxhd where gsid=@gsid and che=1)
+GO
+-- banks (id, mc) and their accounts (id, pranid, mc)
+create procedure gld_select_khhallxx @gsid int as
+select khhid as id,rtrim(khhmc) as mc from gld_khhxx where gsid=@gsid and lb='hl' and che=1
+select khhid as id,pranid,rtrim(khhmc) as mc from gld_khhxx where gsid=@gsid and lb='khh' and che=1
+GO
+-- J111-J113: a deposit (缴款), withdrawal (提现) or transfer (转款); s* receives, q* pays, account id 0 = cash
+create procedure gld_insert_xjck @gsid int, @skhh char(50), @szhid int, @szh char(50), @qkhh char(50), @qzhid int, @qzh char(50), @dh char(50), @je decimal(18,2), @rq datetime, @zy char(300), @dm char(20), @czyid int, @czymc char(30), @ph char(20) output as
+declare @n int
+if not exists(select id from gld_ph where gsid=@gsid and lb='xjck' and nd=year(getdate())) insert into gld_ph(gsid,lb,nd,n) values(@gsid,'xjck',year(getdate()),0)
+update gld_ph set n=n+1 where gsid=@gsid and lb='xjck' and nd=year(getdate())
+select @n=n from gld_ph where gsid=@gsid and lb='xjck' and nd=year(getdate())
+set @ph='XJ'+convert(varchar(10),year(getdate())*100000+@n)
+insert into gld_xjck(gsid,ph,skhh,szhid,szh,qkhh,qzhid,qzh,dh,je,rq,zy,dm,czyid,czymc) values(@gsid,@ph,@skhh,@szhid,@szh,@qkhh,@qzhid,@qzh,@dh,@je,@rq,@zy,@dm,@czyid,@czymc)
+select rtrim(ph) as 票号,convert(varchar(10),rq,120) as 日期,rtrim(dm) as 方式,rtrim(skhh) as 收款银行,rtrim(szh) as 收款账号,rtrim(qkhh) as 付款银行,rtrim(qzh) as 付款账号,rtrim(dh) as 单号,je as 金额,rtrim(zy) as 摘要 from gld_xjck where gsid=@gsid and ph=@ph
+GO
+-- J114: movements between two dates, @dm '' = every kind
+create procedure gld_select_xjck @gsid int, @ksrq datetime, @jsrq datetime, @dm char(20) as
+select id,month(rq) as 月,day(rq) as 日,rtrim(ph) as 票号,rtrim(dm) as 方式,rtrim(skhh) as 收款银行,rtrim(szh) as 收款账号,rtrim(qkhh) as 付款银行,rtrim(qzh) as 付款账号,rtrim(dh) as 单号,je as 金额,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
+from gld_xjck where gsid=@gsid and rq>=@ksrq and rq<dateadd(day,1,@jsrq) and (@dm='' or dm=@dm) order by rq,id
+GO
+-- J115
+create procedure gld_delete_xjck @gsid int, @ph char(30), @je char(30) as
+delete from gld_xjck where gsid=@gsid and ph=@ph
+GO
+-- J110: one opening balance per fund (cash: 现金 and 0; account: 转账 and its id)
+create procedure gld_insert_zjqcye @gsid int, @hkhs char(20), @zhid int, @zh char(50), @je decimal(18,2), @rq datetime, @czyid int, @czymc char(30) as
+if not exists(select id from gld_zjqcye where gsid=@gsid and hkhs=@hkhs and zhid=@zhid)
+insert into gld_zjqcye(gsid,hkhs,zhid,zh,je,rq,czyid,czymc) values(@gsid,@hkhs,@zhid,@zh,@je,@rq,@czyid,@czymc)
+GO
+create procedure gld_update_zjqcye @gsid int, @id int, @je decimal(18,2), @rq datetime, @czyid int, @czymc char(30) as
+update gld_zjqcye set je=@je,rq=@rq,czyid=@czyid,czymc=@czymc where gsid=@gsid and id=@id
+GO
+-- J110 list for zj_qcye: id, 方式, 账号, 金额, 日期, zhid
+create procedure gld_select_zjqcye @gsid int as
+select id,rtrim(hkhs) as 方式,case when zhid=0 then '现金' else rtrim(zh) end as 账号,je as 金额,convert(varchar(10),rq,120) as 日期,zhid,rtrim(czymc) as 操作员 from gld_zjqcye where gsid=@gsid order by zhid
+GO
+-- J118: what each fund holds now (id = 0 for cash, else the account id)
+create procedure gld_select_zjye @gsid int as
+select a.id,a.账号,isnull(sum(b.sr),0)-isnull(sum(b.zc),0) as 金额 from (select 0 as id,'现金' as 账号
+union all select k.khhid,rtrim(h.khhmc)+' '+rtrim(k.khhmc) from gld_khhxx k left join gld_khhxx h on h.khhid=k.pranid where k.gsid=@gsid and k.lb='khh' and k.che=1) a
+left join gld_select_zjmx(@gsid) b on b.zhid=a.id group by a.id,a.账号 order by a.id
+GO
+-- J118 资金余额调整: the fund @id is brought to @je by an adjustment movement (方式 调整)
+create procedure gld_update_zjye @gsid int, @id int, @je decimal(18,2), @czyid int, @czymc char(30) as
+declare @ye decimal(18,2), @n int, @ph char(20)
+select @ye=isnull(sum(sr),0)-isnull(sum(zc),0) from gld_select_zjmx(@gsid) where zhid=@id
+if not exists(select id from gld_ph where gsid=@gsid and lb='xjck' and nd=year(getdate())) insert into gld_ph(gsid,lb,nd,n) values(@gsid,'xjck',year(getdate()),0)
+update gld_ph set n=n+1 where gsid=@gsid and lb='xjck' and nd=year(getdate())
+select @n=n from gld_ph where gsid=@gsid and lb='xjck' and nd=year(getdate())
+set @ph='XJ'+convert(varchar(10),year(getdate())*100000+@n)
+insert into gld_xjck(gsid,ph,skhh,szhid,szh,qkhh,qzhid,qzh,dh,je,rq,zy,dm,czyid,czymc) values(@gsid,@ph,'',@id,'','',-1,'','',@je-@ye,convert(varchar(10),getdate(),120),'资金余额调整','调整',@czyid,@czymc)
+GO
+-- J119/J120: a year's ledger of one fund (@zhid 0 = cash): the balance carried in, the movements with a running
+-- balance, then per month a month-total row (日 35) and a year-to-date row (日 36)
+create procedure gld_select_zjmxz @gsid int, @zhid int, @ld char(10) as
+declare @ksrq datetime, @qc decimal(18,2)
+set @ksrq=rtrim(@ld)+'-01-01'
+select @qc=isnull(sum(sr),0)-isnull(sum(zc),0) from gld_select_zjmx(@gsid) where zhid=@zhid and rq<@ksrq
+create table #t(pxid int identity(1,1), yf int, rf int, ph varchar(50), zy varchar(300), dm varchar(50), sr decimal(18,2), zc decimal(18,2))
+insert into #t(yf,rf,ph,zy,dm,sr,zc) select month(rq),day(rq),rtrim(ph),rtrim(zy),rtrim(dm),sr,zc from gld_select_zjmx(@gsid) where zhid=@zhid and rq>=@ksrq and rq<dateadd(year,1,@ksrq) order by rq,px
+select 月,日,票号,摘要,方式,收入,支出,余额,px from (
+select null as 月,null as 日,'' as 票号,'上年结转' as 摘要,'' as 方式,null as 收入,null as 支出,@qc as 余额,0 as px,0 as yf,0 as pxid
+union all select yf,rf,ph,zy,dm,sr,zc,@qc+(select sum(sr-zc) from #t b where b.pxid<=a.pxid),1,yf,pxid from #t a
+union all select yf,35,'','本月合计','',sum(sr),sum(zc),@qc+(select sum(sr-zc) from #t b where b.yf<=a.yf),2,yf,0 from #t a group by yf
+union all select yf,36,'','本年累计','',(select sum(sr) from #t b where b.yf<=a.yf),(select sum(zc) from #t b where b.yf<=a.yf),@qc+(select sum(sr-zc) from #t b where b.yf<=a.yf),3,yf,0 from #t a group by yf) t order by yf,px,pxid
+drop table #t
+GO
 
 -- ==== end cash and bank ====
 
