@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace 投资担保.Tests
+{
+    /// <summary>
+    /// Answers what the screens show while a test runs: every message box is answered with OK or
+    /// Yes and its text kept in Shown; any other modal dialog is handed to Dialog (or closed).
+    /// </summary>
+    static class Ui
+    {
+        public static readonly List<string> Shown = new List<string>();
+        public static Action<Form> Dialog;
+        [ThreadStatic] static Timer timer;
+
+        public static void Start()
+        {
+            Shown.Clear();
+            Dialog = null;
+            if (timer != null) return;
+            timer = new Timer { Interval = 30 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        Shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.Yes);
+                        f.DialogResult = ok != null ? ok.DialogResult : DialogResult.Cancel;
+                    }
+                    else if (f.Modal)
+                    {
+                        if (Dialog != null) Dialog(f); else f.Close();
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Calls a screen's private handler as a click would.</summary>
+        public static void Click(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        /// <summary>A control or field of a screen by its name.</summary>
+        public static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+    }
+}
