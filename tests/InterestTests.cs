@@ -18,7 +18,7 @@ namespace 投资担保.Tests
         public void ExclusiveCountsWholeMonthsThenDays()
         {
             Assert.Equal("150", Lx("0", 0, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10)));
-            Assert.Equal("117", Lx("0", 0, new DateTime(2026, 1, 10), new DateTime(2026, 3, 15)));
+            Assert.Equal("108", Lx("0", 0, new DateTime(2026, 1, 10), new DateTime(2026, 3, 15)));
             // end day before start day: one month less, then the days from the shifted start
             Assert.Equal("72", Lx("0", 0, new DateTime(2026, 1, 20), new DateTime(2026, 3, 5)));
         }
@@ -26,7 +26,7 @@ namespace 投资担保.Tests
         [Fact]
         public void InclusiveCountsTheRepaymentDay()
         {
-            Assert.Equal("120", Lx("1", 0, new DateTime(2026, 1, 10), new DateTime(2026, 3, 15)));
+            Assert.Equal("110", Lx("1", 0, new DateTime(2026, 1, 10), new DateTime(2026, 3, 15)));
         }
 
         [Fact]

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 namespace 投资担保.Tests
 {
     /// <summary>
-    /// Answers what the screens show while a test runs: every message box is answered with OK or
-    /// Yes and its text kept in Shown; any other modal dialog is handed to Dialog (or closed).
+    /// Answers what the screens show while a test runs: every message box is answered with its
+    /// first button (OK or Yes) and its text kept in Shown; any other modal dialog is handed to Dialog (or closed).
     /// </summary>
     static class Ui
     {
@@ -29,8 +29,7 @@ namespace 投资担保.Tests
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         Shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.Yes);
-                        f.DialogResult = ok != null ? ok.DialogResult : DialogResult.Cancel;
+                        ((Button[])f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f))[0].PerformClick();
                     }
                     else if (f.Modal)
                     {
@@ -41,11 +40,15 @@ namespace 投资担保.Tests
             timer.Start();
         }
 
-        /// <summary>Calls a screen's private handler as a click would.</summary>
+        /// <summary>
+        /// Calls a screen's private handler as a click would, then takes the quit that an
+        /// Application.Exit in it leaves for the next message loop.
+        /// </summary>
         public static void Click(object form, string handler)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
                 .Invoke(form, new object[] { form, EventArgs.Empty });
+            Application.DoEvents();
         }
 
         /// <summary>A control or field of a screen by its name.</summary>
