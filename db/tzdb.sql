@@ -188,9 +188,156 @@ GO
 
 -- ==== borrowed funds, getdk (J36-J72) ====
 
+-- J36 (LoanRegistrationForm 保存; LendingForm's unwired copy): a new loan number on every call, from the counter gld_ph
+create procedure gld_insert_getdkph @gsid int, @ph char(20) output as
+declare @n int
+if not exists(select id from gld_ph where gsid=@gsid and lb='getdk' and nd=year(getdate())) insert into gld_ph(gsid,lb,nd,n) values(@gsid,'getdk',year(getdate()),0)
+update gld_ph set n=n+1 where gsid=@gsid and lb='getdk' and nd=year(getdate())
+select @n=n from gld_ph where gsid=@gsid and lb='getdk' and nd=year(getdate())
+set @ph='RZ'+convert(varchar(10),year(getdate())*100000+@n)
+GO
+-- J49, J50, J56-J60 (getdk_update, LoanExtensionForm, PayInterestForm, RepayLoanForm (twice in a row), GuaranteeFeeForm,
+-- PayCommissionForm, PaymentFeeForm): a new movement number on every call; the caller puts Hx/Hd/Zq/LL/... before it
+create procedure gld_insert_getdkhxph @gsid int, @ph char(20) output as
+declare @n int
+if not exists(select id from gld_ph where gsid=@gsid and lb='getdkhx' and nd=year(getdate())) insert into gld_ph(gsid,lb,nd,n) values(@gsid,'getdkhx',year(getdate()),0)
+update gld_ph set n=n+1 where gsid=@gsid and lb='getdkhx' and nd=year(getdate())
+select @n=n from gld_ph where gsid=@gsid and lb='getdkhx' and nd=year(getdate())
+set @ph=convert(varchar(10),year(getdate())*100000+@n)
+GO
+-- J69 (getdk_hxhd_cx): the customer category tree (pranid, khid, mc), as the other query screens build it
+create procedure gld_select_getdkhxczy @gsid int as
+select pranid,khid,rtrim(mc) as mc from gld_getdkkhdata where gsid=@gsid and che=1 and lb='hl'
+GO
+-- J69 (getdk_hxhd_cx through addCombox, sent as a batch holding only the name, so no @gsid): customers as id, jm, mc
+create procedure gld_selectgetkhxx as
+select khid as id,rtrim(jm) as jm,rtrim(mc) as mc from gld_getdkkhdata where lb='kh' and che=1
+GO
+-- J69 (getdk_hxhd_cx 搜索, tree and customer box): payments against borrowed loans between two dates for @khid and the
+-- customers under it (0 = all); columns 0-1 hidden, 客户名称 gets 合计, 金额 summed, 借款票号/票号/付款方式/方式 go to the delete
+create procedure gld_select_getdk_hxhd @gsid int, @khid int, @ksrq datetime, @jsrq datetime as
+select id,khid,convert(varchar(10),hxrq,120) as 日期,rtrim(khmc) as 客户名称,dklx as 金额,rtrim(ph) as 借款票号,rtrim(hxph) as 票号,rtrim(hkhs) as 付款方式,rtrim(dm) as 方式,rtrim(khh) as 开户行,rtrim(zh) as 账号,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
+from gld_getdkhxhd a where gsid=@gsid and hxrq>=@ksrq and hxrq<dateadd(day,1,@jsrq) and dm not in ('展期','利率调整')
+and (@khid=0 or exists(select id from gld_select_getdkkhxx_id(@khid,@gsid) where id=a.khid)) order by hxrq,id
+GO
+-- J70 (getdk_hxhd_cx 删除, rows>0): one payment taken back as LoanEditForm does it (Dkhy.cs deleteHxHd): the overdue and
+-- early-repayment interest it logged comes off the schedule period and the loan, its rows go, and paid interest and
+-- principal are spread over the schedule again
+create procedure gld_delete_getdkhx_tq @gsid int, @ph char(30), @hxph char(30), @hkhs char(30), @dm char(20) as
+declare @hj decimal(18,2)
+if exists(select id from gld_getdkhxhd where gsid=@gsid and ph=@ph and hxph=@hxph)
+begin
+update gld_getdklx set yqlx=isnull(yqlx,0)-isnull((select sum(isnull(b.yqlx,0)) from gld_getdkyqlx b where b.gsid=@gsid and b.hxph=@hxph and b.hkrq>gld_getdklx.dkrq and b.hkrq<=gld_getdklx.hkrq),0),
+lx=isnull(lx,0)-isnull((select sum(isnull(b.tqlx,0)) from gld_getdkyqlx b where b.gsid=@gsid and b.hxph=@hxph and b.hkrq>gld_getdklx.dkrq and b.hkrq<=gld_getdklx.hkrq),0)
+where gsid=@gsid and ph=@ph and exists(select id from gld_getdkyqlx b where b.gsid=@gsid and b.hxph=@hxph and b.hkrq>gld_getdklx.dkrq and b.hkrq<=gld_getdklx.hkrq)
+update gld_getdkdata set yhlx=isnull(yhlx,0)-isnull((select sum(tqlx) from gld_getdkyqlx where gsid=@gsid and hxph=@hxph),0),
+yqlx=isnull(yqlx,0)-isnull((select sum(yqlx) from gld_getdkyqlx where gsid=@gsid and hxph=@hxph),0)
+where gsid=@gsid and ph=@ph and exists(select id from gld_getdkyqlx where gsid=@gsid and hxph=@hxph)
+delete from gld_getdkyqlx where gsid=@gsid and hxph=@hxph
+delete from gld_getdkhxhd where gsid=@gsid and hxph=@hxph
+set @hj=isnull((select sum(dklx) from gld_getdkhxhd where gsid=@gsid and ph=@ph and che=1 and dm='付利息'),0)
+update gld_getdklx set hx=case when @hj-(select sum(isnull(lx,0)+isnull(yqlx,0)) from gld_getdklx a where a.gsid=@gsid and a.ph=@ph and a.id<=gld_getdklx.id)>=0 then isnull(lx,0)+isnull(yqlx,0)
+when @hj-isnull((select sum(isnull(lx,0)+isnull(yqlx,0)) from gld_getdklx a where a.gsid=@gsid and a.ph=@ph and a.id<gld_getdklx.id),0)>0 then @hj-isnull((select sum(isnull(lx,0)+isnull(yqlx,0)) from gld_getdklx a where a.gsid=@gsid and a.ph=@ph and a.id<gld_getdklx.id),0)
+else 0 end where gsid=@gsid and ph=@ph
+set @hj=isnull((select sum(dklx) from gld_getdkhxhd where gsid=@gsid and ph=@ph and che=1 and dm='还贷'),0)
+update gld_getdk_dk set hdje=case when @hj-(select sum(isnull(yhje,0)) from gld_getdk_dk a where a.gsid=@gsid and a.ph=@ph and a.id<=gld_getdk_dk.id)>=0 then isnull(yhje,0)
+when @hj-isnull((select sum(isnull(yhje,0)) from gld_getdk_dk a where a.gsid=@gsid and a.ph=@ph and a.id<gld_getdk_dk.id),0)>0 then @hj-isnull((select sum(isnull(yhje,0)) from gld_getdk_dk a where a.gsid=@gsid and a.ph=@ph and a.id<gld_getdk_dk.id),0)
+else 0 end where gsid=@gsid and ph=@ph
+end
+GO
+-- J49 (getdk_update 修改利息, through getdk_update_lx in _______.cs): @str holds "row,至,应付利息,延期利息,;" for each interest
+-- schedule row (row = its place in id order). The rows take those values, the loan's interest totals move by the change,
+-- paid interest is spread again, and the schedule comes back in the screen's layout with its 合计 row last.
+create procedure gld_update_getdk_lx @gsid int, @khid int, @ph char(30), @czyid int, @czymc char(50), @str char(2000) as
+declare @s varchar(2000), @r varchar(2000), @i int, @hkrq varchar(30), @lx varchar(30), @yqlx varchar(30), @lx0 decimal(18,2), @yqlx0 decimal(18,2), @hj decimal(18,2)
+select @lx0=isnull(sum(lx),0),@yqlx0=isnull(sum(yqlx),0) from gld_getdklx where gsid=@gsid and ph=@ph
+set @s=rtrim(@str)
+while charindex(';',@s)>0
+begin
+set @r=substring(@s,1,charindex(';',@s)-1)
+set @s=substring(@s,charindex(';',@s)+1,2000)
+set @i=convert(int,substring(@r,1,charindex(',',@r)-1))
+set @r=substring(@r,charindex(',',@r)+1,2000)
+set @hkrq=substring(@r,1,charindex(',',@r)-1)
+set @r=substring(@r,charindex(',',@r)+1,2000)
+set @lx=substring(@r,1,charindex(',',@r)-1)
+set @r=substring(@r,charindex(',',@r)+1,2000)
+set @yqlx=substring(@r,1,charindex(',',@r)-1)
+update gld_getdklx set hkrq=@hkrq,lx=isnull(convert(decimal(18,2),nullif(@lx,'')),0),yqlx=isnull(convert(decimal(18,2),nullif(@yqlx,'')),0)
+where gsid=@gsid and ph=@ph and @i=(select count(id) from gld_getdklx a where a.gsid=@gsid and a.ph=@ph and a.id<gld_getdklx.id)
+end
+update gld_getdkdata set yhlx=isnull(yhlx,0)+(select isnull(sum(lx),0) from gld_getdklx where gsid=@gsid and ph=@ph)-@lx0,
+yqlx=isnull(yqlx,0)+(select isnull(sum(yqlx),0) from gld_getdklx where gsid=@gsid and ph=@ph)-@yqlx0 where gsid=@gsid and ph=@ph
+set @hj=isnull((select sum(dklx) from gld_getdkhxhd where gsid=@gsid and ph=@ph and che=1 and dm='付利息'),0)
+update gld_getdklx set hx=case when @hj-(select sum(isnull(lx,0)+isnull(yqlx,0)) from gld_getdklx a where a.gsid=@gsid and a.ph=@ph and a.id<=gld_getdklx.id)>=0 then isnull(lx,0)+isnull(yqlx,0)
+when @hj-isnull((select sum(isnull(lx,0)+isnull(yqlx,0)) from gld_getdklx a where a.gsid=@gsid and a.ph=@ph and a.id<gld_getdklx.id),0)>0 then @hj-isnull((select sum(isnull(lx,0)+isnull(yqlx,0)) from gld_getdklx a where a.gsid=@gsid and a.ph=@ph and a.id<gld_getdklx.id),0)
+else 0 end where gsid=@gsid and ph=@ph
+select 利息日期,至,应付利息,延期利息,还息 from (
+select id,convert(varchar(10),dkrq,120) as 利息日期,convert(varchar(10),hkrq,120) as 至,lx as 应付利息,yqlx as 延期利息,hx as 还息 from gld_getdklx where gsid=@gsid and ph=@ph
+union all select 2147483647,'','合计',sum(lx),sum(yqlx),sum(hx) from gld_getdklx where gsid=@gsid and ph=@ph) t order by id
+GO
+
 -- ==== end borrowed funds ====
 
 -- ==== lent funds, setdk (J73-J86) ====
+
+-- J73 (LendingForm 保存): a new lent-loan number on every call, from the counter gld_ph
+create procedure gld_insert_setdkph @gsid int, @ph char(20) output as
+declare @n int
+if not exists(select id from gld_ph where gsid=@gsid and lb='setdk' and nd=year(getdate())) insert into gld_ph(gsid,lb,nd,n) values(@gsid,'setdk',year(getdate()),0)
+update gld_ph set n=n+1 where gsid=@gsid and lb='setdk' and nd=year(getdate())
+select @n=n from gld_ph where gsid=@gsid and lb='setdk' and nd=year(getdate())
+set @ph='FD'+convert(varchar(10),year(getdate())*100000+@n)
+GO
+-- J79 and the setdk tabs (setdk_update, LoanExtensionForm2, PayInterestForm, RepayLoanForm (twice in a row), GuaranteeFeeForm,
+-- PayCommissionForm, PaymentFeeForm): a new movement number on every call; the caller puts Hx/Hd/Zq/LL/... before it
+create procedure gld_insert_setdkhxph @gsid int, @ph char(20) output as
+declare @n int
+if not exists(select id from gld_ph where gsid=@gsid and lb='setdkhx' and nd=year(getdate())) insert into gld_ph(gsid,lb,nd,n) values(@gsid,'setdkhx',year(getdate()),0)
+update gld_ph set n=n+1 where gsid=@gsid and lb='setdkhx' and nd=year(getdate())
+select @n=n from gld_ph where gsid=@gsid and lb='setdkhx' and nd=year(getdate())
+set @ph=convert(varchar(10),year(getdate())*100000+@n)
+GO
+-- J83 (setdk_hxhd_cx): the customer category tree (pranid, khid, mc), as the other query screens build it
+create procedure gld_select_setdkhxczy @gsid int as
+select pranid,khid,rtrim(mc) as mc from gld_setdkkhdata where gsid=@gsid and che=1 and lb='hl'
+GO
+-- J83 (setdk_hxhd_cx through addCombox, sent as a batch holding only the name, so no @gsid): customers as id, jm, mc
+create procedure gld_selectsetkhxx as
+select khid as id,rtrim(jm) as jm,rtrim(mc) as mc from gld_setdkkhdata where lb='kh' and che=1
+GO
+-- J83 (setdk_hxhd_cx 搜索, tree and customer box): receipts on lent loans between two dates for @khid and the
+-- customers under it (0 = all); columns 0-1 hidden, 客户名称 gets 合计, 金额 summed, 借款票号/票号/付款方式/方式 go to the delete
+create procedure gld_select_setdk_hxhd @gsid int, @khid int, @ksrq datetime, @jsrq datetime as
+select id,khid,convert(varchar(10),hxrq,120) as 日期,rtrim(khmc) as 客户名称,dklx as 金额,rtrim(ph) as 借款票号,rtrim(hxph) as 票号,rtrim(hkhs) as 付款方式,rtrim(dm) as 方式,rtrim(khh) as 开户行,rtrim(zh) as 账号,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
+from gld_setdkhxhd a where gsid=@gsid and hxrq>=@ksrq and hxrq<dateadd(day,1,@jsrq) and dm not in ('展期','利率调整')
+and (@khid=0 or exists(select id from gld_select_setdkkhxx_id(@khid,@gsid) where id=a.khid)) order by hxrq,id
+GO
+-- J84 (setdk_hxhd_cx 删除, rows>0): one payment taken back as LoanEditForm does it (Dkhy.cs deleteHxHd): the overdue and
+-- early-repayment interest it logged comes off the schedule period and the loan, its rows go, and paid interest and
+-- principal are spread over the schedule again
+create procedure gld_delete_setdkhx_tq @gsid int, @ph char(30), @hxph char(30), @hkhs char(30), @dm char(20) as
+declare @hj decimal(18,2)
+if exists(select id from gld_setdkhxhd where gsid=@gsid and ph=@ph and hxph=@hxph)
+begin
+update gld_setdklx set yqlx=isnull(yqlx,0)-isnull((select sum(isnull(b.yqlx,0)) from gld_setdkyqlx b where b.gsid=@gsid and b.hxph=@hxph and b.hkrq>gld_setdklx.dkrq and b.hkrq<=gld_setdklx.hkrq),0),
+lx=isnull(lx,0)-isnull((select sum(isnull(b.tqlx,0)) from gld_setdkyqlx b where b.gsid=@gsid and b.hxph=@hxph and b.hkrq>gld_setdklx.dkrq and b.hkrq<=gld_setdklx.hkrq),0)
+where gsid=@gsid and ph=@ph and exists(select id from gld_setdkyqlx b where b.gsid=@gsid and b.hxph=@hxph and b.hkrq>gld_setdklx.dkrq and b.hkrq<=gld_setdklx.hkrq)
+update gld_setdkdata set yhlx=isnull(yhlx,0)-isnull((select sum(tqlx) from gld_setdkyqlx where gsid=@gsid and hxph=@hxph),0),
+yqlx=isnull(yqlx,0)-isnull((select sum(yqlx) from gld_setdkyqlx where gsid=@gsid and hxph=@hxph),0)
+where gsid=@gsid and ph=@ph and exists(select id from gld_setdkyqlx where gsid=@gsid and hxph=@hxph)
+delete from gld_setdkyqlx where gsid=@gsid and hxph=@hxph
+delete from gld_setdkhxhd where gsid=@gsid and hxph=@hxph
+set @hj=isnull((select sum(dklx) from gld_setdkhxhd where gsid=@gsid and ph=@ph and che=1 and dm='付利息'),0)
+update gld_setdklx set hx=case when @hj-(select sum(isnull(lx,0)+isnull(yqlx,0)) from gld_setdklx a where a.gsid=@gsid and a.ph=@ph and a.id<=gld_setdklx.id)>=0 then isnull(lx,0)+isnull(yqlx,0)
+when @hj-isnull((select sum(isnull(lx,0)+isnull(yqlx,0)) from gld_setdklx a where a.gsid=@gsid and a.ph=@ph and a.id<gld_setdklx.id),0)>0 then @hj-isnull((select sum(isnull(lx,0)+isnull(yqlx,0)) from gld_setdklx a where a.gsid=@gsid and a.ph=@ph and a.id<gld_setdklx.id),0)
+else 0 end where gsid=@gsid and ph=@ph
+set @hj=isnull((select sum(dklx) from gld_setdkhxhd where gsid=@gsid and ph=@ph and che=1 and dm='还贷'),0)
+update gld_setdk_dk set hdje=case when @hj-(select sum(isnull(yhje,0)) from gld_setdk_dk a where a.gsid=@gsid and a.ph=@ph and a.id<=gld_setdk_dk.id)>=0 then isnull(yhje,0)
+when @hj-isnull((select sum(isnull(yhje,0)) from gld_setdk_dk a where a.gsid=@gsid and a.ph=@ph and a.id<gld_setdk_dk.id),0)>0 then @hj-isnull((select sum(isnull(yhje,0)) from gld_setdk_dk a where a.gsid=@gsid and a.ph=@ph and a.id<gld_setdk_dk.id),0)
+else 0 end where gsid=@gsid and ph=@ph
+end
+GO
 
 -- ==== end lent funds ====
 
@@ -426,6 +573,59 @@ GO
 -- ==== end cash and bank ====
 
 -- ==== warnings and reports (J4-J10, J105-J109) ====
+
+-- J106 MonthlyIncomeForm (ProfitReportForm.gethzxx puts the procedure name in hy_stau.Mc, the year text in Ld and the month
+-- in Yh): the rows behind one month of a profit-report column (selectGetDksql.lybb), all six with the same columns
+-- 还息: interest paid on borrowed loans
+create procedure gld_select_yh_hx @gsid int, @ld char(10), @yh int as
+declare @ksrq datetime
+set @ksrq=rtrim(@ld)+'-01-01'
+set @ksrq=dateadd(month,@yh-1,@ksrq)
+select convert(varchar(10),hxrq,120) as 日期,rtrim(hxph) as 票号,rtrim(khmc) as 名称,rtrim(dm) as 项目,dklx as 金额,rtrim(hkhs) as 付款方式,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
+from gld_getdkhxhd where gsid=@gsid and dm='付利息' and hxrq>=@ksrq and hxrq<dateadd(month,1,@ksrq) order by hxrq,id
+GO
+-- 费用: expenses
+create procedure gld_select_yh_hy @gsid int, @ld char(10), @yh int as
+declare @ksrq datetime
+set @ksrq=rtrim(@ld)+'-01-01'
+set @ksrq=dateadd(month,@yh-1,@ksrq)
+select convert(varchar(10),rq,120) as 日期,rtrim(ph) as 票号,rtrim(hymc) as 名称,'费用' as 项目,je as 金额,rtrim(hkhs) as 付款方式,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
+from gld_hydata where gsid=@gsid and rq>=@ksrq and rq<dateadd(month,1,@ksrq) order by rq,id
+GO
+-- 收息: interest received on lent loans
+create procedure gld_select_yh_sx @gsid int, @ld char(10), @yh int as
+declare @ksrq datetime
+set @ksrq=rtrim(@ld)+'-01-01'
+set @ksrq=dateadd(month,@yh-1,@ksrq)
+select convert(varchar(10),hxrq,120) as 日期,rtrim(hxph) as 票号,rtrim(khmc) as 名称,rtrim(dm) as 项目,dklx as 金额,rtrim(hkhs) as 付款方式,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
+from gld_setdkhxhd where gsid=@gsid and dm='付利息' and hxrq>=@ksrq and hxrq<dateadd(month,1,@ksrq) order by hxrq,id
+GO
+-- 收担保费: guarantee fees on lent loans
+create procedure gld_select_yh_sdbh @gsid int, @ld char(10), @yh int as
+declare @ksrq datetime
+set @ksrq=rtrim(@ld)+'-01-01'
+set @ksrq=dateadd(month,@yh-1,@ksrq)
+select convert(varchar(10),hxrq,120) as 日期,rtrim(hxph) as 票号,rtrim(khmc) as 名称,rtrim(dm) as 项目,dklx as 金额,rtrim(hkhs) as 付款方式,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
+from gld_setdkhxhd where gsid=@gsid and dm='付担保费' and hxrq>=@ksrq and hxrq<dateadd(month,1,@ksrq) order by hxrq,id
+GO
+-- 其他收入: other income
+create procedure gld_select_yh_qtsy @gsid int, @ld char(10), @yh int as
+declare @ksrq datetime
+set @ksrq=rtrim(@ld)+'-01-01'
+set @ksrq=dateadd(month,@yh-1,@ksrq)
+select convert(varchar(10),rq,120) as 日期,rtrim(ph) as 票号,rtrim(hymc) as 名称,'其他收入' as 项目,je as 金额,rtrim(hkhs) as 付款方式,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
+from gld_qtsydata where gsid=@gsid and rq>=@ksrq and rq<dateadd(month,1,@ksrq) order by rq,id
+GO
+-- 提成手续费: commission and handling fees of both borrowed and lent loans
+create procedure gld_select_yh_tcssh @gsid int, @ld char(10), @yh int as
+declare @ksrq datetime
+set @ksrq=rtrim(@ld)+'-01-01'
+set @ksrq=dateadd(month,@yh-1,@ksrq)
+select convert(varchar(10),hxrq,120) as 日期,rtrim(hxph) as 票号,rtrim(khmc) as 名称,'融资'+rtrim(dm) as 项目,dklx as 金额,rtrim(hkhs) as 付款方式,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
+from gld_getdkhxhd where gsid=@gsid and dm in ('付提成费','付手续费') and hxrq>=@ksrq and hxrq<dateadd(month,1,@ksrq)
+union all select convert(varchar(10),hxrq,120),rtrim(hxph),rtrim(khmc),'借出'+rtrim(dm),dklx,rtrim(hkhs),rtrim(zy),rtrim(czymc)
+from gld_setdkhxhd where gsid=@gsid and dm in ('付提成费','付手续费') and hxrq>=@ksrq and hxrq<dateadd(month,1,@ksrq) order by 日期,票号
+GO
 
 -- ==== end warnings and reports ====
 
