@@ -195,7 +195,8 @@ partial class Session
                     break;
                 }
             case SelectStatement sel: Select(sel, f); break;
-            case InsertStatement or UpdateStatement or DeleteStatement:
+            case UpdateStatement us: Update(us.UpdateSpecification, f); break;
+            case InsertStatement or DeleteStatement:
                 {
                     if (s is InsertStatement ins && ins.InsertSpecification.InsertSource is ExecuteInsertSource) throw new SqlErr("INSERT ... EXEC is not supported");
                     var em = new Em(this, f);
@@ -341,8 +342,68 @@ partial class Session
             read(r);
             return 0;
         }
-        catch (SqliteException e) { throw new SqlErr(e.Message.Replace("SQLite Error", "Error") + " [" + em.Sb + "]", 8180); }
+        catch (SqliteException e)
+        {
+            Console.Error.WriteLine("sqlite: " + e.Message + "\n  in: " + em.Sb);
+            var m = System.Text.RegularExpressions.Regex.Match(e.Message, @"no such (table|column): (\S+)");
+            if (m.Success) throw m.Groups[1].Value == "table" ? new SqlErr($"Invalid object name '{m.Groups[2].Value.Replace("temp.", "")}'.", 208) : new SqlErr($"Invalid column name '{m.Groups[2].Value.Split('.').Last()}'.", 207);
+            throw new SqlErr(e.Message.Replace("SQLite Error ", "Error "), 8180);
+        }
     }
+
+    // UPDATE as SQL Server runs it: every new value is computed from the rows as they were, then written
+    void Update(UpdateSpecification u, Frame f)
+    {
+        if (u.Target is not NamedTableReference nt) throw new SqlErr("UPDATE target not supported");
+        var name = nt.SchemaObject.BaseIdentifier.Value;
+        var table = name;
+        if (u.FromClause != null)
+            foreach (var tr in u.FromClause.TableReferences.SelectMany(Tables))
+                if (tr.Alias?.Value.Equals(name, StringComparison.OrdinalIgnoreCase) == true) table = tr.SchemaObject.BaseIdentifier.Value;
+        var sets = u.SetClauses.Cast<AssignmentSetClause>().ToList();
+        var em = new Em(this, f);
+        var q = "\"" + name + "\"";
+        em.Sb.Append($"SELECT {q}.rowid");
+        foreach (var c in sets)
+        {
+            if (c.Column == null) throw new SqlErr("SET @v = ... in UPDATE is not supported");
+            em.Sb.Append(", ");
+            if (c.AssignmentKind == AssignmentKind.Equals) em.Emit(c.NewValue);
+            else { em.Sb.Append("tadd("); em.Emit(c.Column); em.Sb.Append(", "); em.Emit(c.NewValue); em.Sb.Append(')'); }
+        }
+        em.Sb.Append(' ');
+        if (u.FromClause != null) em.Emit(u.FromClause); else { em.Sb.Append("FROM "); em.Emit(nt); }
+        if (u.WhereClause != null) { em.Sb.Append(' '); em.Emit(u.WhereClause); }
+        if (u.TopRowFilter != null) { em.Sb.Append(" LIMIT "); em.Emit(u.TopRowFilter.Expression); }
+        List<object[]> rows = null;
+        Exec(em, r => rows = ReadAll(r, out _, out _));
+        using var c2 = Db.CreateCommand();
+        c2.CommandText = $"UPDATE {(table.StartsWith('#') ? "temp." : "")}\"{table}\" SET " + string.Join(",", sets.Select((c, i) => $"\"{c.Column.MultiPartIdentifier.Identifiers.Last().Value}\"=$p{i}")) + " WHERE rowid=$id";
+        var ps = sets.Select((c, i) => c2.Parameters.AddWithValue("$p" + i, DBNull.Value)).ToList();
+        var id = c2.Parameters.AddWithValue("$id", 0L);
+        var seen = new HashSet<long>();
+        try
+        {
+            foreach (var r in rows)
+            {
+                if (!seen.Add((long)r[0])) continue;
+                id.Value = r[0];
+                for (int i = 0; i < ps.Count; i++) ps[i].Value = r[i + 1] ?? DBNull.Value;
+                c2.ExecuteNonQuery();
+            }
+        }
+        catch (SqliteException e) { throw new SqlErr(e.Message.Replace("SQLite Error ", "Error "), 8180); }
+        RowCount = seen.Count;
+        Done(0xC5, seen.Count);
+    }
+
+    static IEnumerable<NamedTableReference> Tables(TableReference t) => t switch
+    {
+        NamedTableReference n => new[] { n },
+        JoinTableReference j => Tables(j.FirstTableReference).Concat(Tables(j.SecondTableReference)),
+        JoinParenthesisTableReference p => Tables(p.Join),
+        _ => Array.Empty<NamedTableReference>()
+    };
 
     object Eval(ScalarExpression e, Frame f)
     {
@@ -448,7 +509,7 @@ partial class Session
         if (rows.Count == 0) return;
         using var c = Db.CreateCommand();
         c.CommandText = $"INSERT INTO \"{t}\" VALUES({string.Join(",", Enumerable.Range(0, n).Select(i => "$p" + i))})";
-        var ps = Enumerable.Range(0, n).Select(i => c.Parameters.Add("$p" + i, SqliteType.Text)).ToArray();
+        var ps = Enumerable.Range(0, n).Select(i => c.Parameters.AddWithValue("$p" + i, DBNull.Value)).ToArray();
         foreach (var row in rows)
         {
             for (int i = 0; i < n; i++) ps[i].Value = row[i] ?? DBNull.Value;
