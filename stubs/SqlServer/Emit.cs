@@ -53,7 +53,7 @@ partial class Session
                     var file = Convert.ToString(Eval(b.Devices[0].PhysicalDevice, f));
                     var db = b.DatabaseName.Value;
                     var tmp = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + Srv.DbFile(db) + ";Pooling=False");
-                    tmp.Open();
+                    tmp.Open(); Funcs.Register(tmp, this);
                     using (var c = tmp.CreateCommand()) { c.CommandText = "PRAGMA wal_checkpoint(FULL)"; c.ExecuteNonQuery(); }
                     if (File.Exists(file)) File.Delete(file);
                     using (var c = tmp.CreateCommand()) { c.CommandText = "VACUUM INTO $f"; c.Parameters.AddWithValue("$f", file); c.ExecuteNonQuery(); }

@@ -55,7 +55,12 @@ class Tds
         s = new Session(sv) { Out = this, Spid = spid };
     }
 
-    public void Kill() { try { client.Close(); } catch { } }
+    public void Kill()
+    {
+        srv.Sessions.TryRemove(s.Spid, out _);
+        try { client.Close(); } catch { }
+        try { s.Db?.Dispose(); } catch { }
+    }
 
     public void Run()
     {
