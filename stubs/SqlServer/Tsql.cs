@@ -543,7 +543,7 @@ partial class Session
         if (identity) return "INTEGER PRIMARY KEY AUTOINCREMENT";
         return v.Type switch
         {
-            "decimal" or "numeric" or "money" or "smallmoney" => $"dec_{v.Len}_{v.Scale}",
+            "decimal" or "numeric" or "money" or "smallmoney" => $"dec_{v.Len}_{v.Scale}_real",
             "int" or "bigint" or "smallint" or "tinyint" or "bit" or "float" or "real" => v.Type,
             "datetime" or "smalldatetime" or "date" or "datetime2" => "datetime",
             var t when t.Contains("char") || t.Contains("text") => "varchar",
@@ -712,7 +712,7 @@ partial class Session
         Rollback();
         NoCount = false;
         using var c = Db.CreateCommand();
-        c.CommandText = "SELECT name FROM sqlite_temp_master WHERE type='table'";
+        c.CommandText = "SELECT name FROM sqlite_temp_master WHERE type='table' AND name NOT LIKE 'sqlite%'";
         var ts = new List<string>();
         using (var r = c.ExecuteReader()) while (r.Read()) ts.Add(r.GetString(0));
         foreach (var t in ts) Sql($"DROP TABLE IF EXISTS temp.\"{t}\"");
