@@ -23,6 +23,20 @@ static class Funcs
     public static string DtText(DateTime d) => d.ToString(DtFmt, Inv);
     public static bool IsDtText(string s) => s.Length == 23 && s[4] == '-' && s[10] == ' ' && s[19] == '.';
 
+    // decimals a column of computed numbers needs (2 to 6)
+    public static int Scale(IEnumerable<object> vals)
+    {
+        int sc = 2;
+        foreach (var v in vals)
+            if (v is double x)
+            {
+                var t = Math.Round(x, 6).ToString("0.######", Inv);
+                var k = t.IndexOf('.');
+                if (k >= 0) sc = Math.Max(sc, t.Length - k - 1);
+            }
+        return sc;
+    }
+
     public static object Num(object v)
     {
         if (v is string s)

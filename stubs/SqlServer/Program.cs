@@ -212,15 +212,7 @@ class Tds
         if (vals.All(v => v is long)) return Kind("int", rows, i);
         if (vals.All(v => v is long or double))
         {
-            int sc = 2;
-            foreach (var v in vals)
-                if (v is double x)
-                {
-                    var t = Math.Round(x, 6).ToString("0.######", System.Globalization.CultureInfo.InvariantCulture);
-                    var k = t.IndexOf('.');
-                    if (k >= 0) sc = Math.Max(sc, t.Length - k - 1);
-                }
-            return new Col('d', 38, (byte)sc);
+            return new Col('d', 38, (byte)Funcs.Scale(vals));
         }
         if (vals.All(v => v is string st && Funcs.IsDtText(st))) return new Col('t', 0, 0);
         return new Col('s', 0, 0);

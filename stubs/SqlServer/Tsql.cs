@@ -522,7 +522,7 @@ partial class Session
         var vals = rows.Select(r => r[i]).Where(v => v != null).ToList();
         if (vals.Count == 0) return "varchar";
         if (vals.All(v => v is long)) return "int";
-        if (vals.All(v => v is long or double)) return "float";
+        if (vals.All(v => v is long or double)) return $"dec_38_{Funcs.Scale(vals)}_real";
         if (vals.All(v => v is string s && Funcs.IsDtText(s))) return "datetime";
         return "varchar";
     }
