@@ -51,7 +51,7 @@ class Tds
 
     public Tds(TcpClient c, Server sv, int spid)
     {
-        client = c; ns = c.GetStream(); srv = sv;
+        client = c; c.NoDelay = true; ns = c.GetStream(); srv = sv;
         s = new Session(sv) { Out = this, Spid = spid };
     }
 
@@ -125,14 +125,15 @@ class Tds
     {
         var d = o.ToArray(); o.SetLength(0);
         int max = packetSize - 8, pos = 0; byte id = 1;
+        var all = new MemoryStream();
         do
         {
             var n = Math.Min(max, d.Length - pos);
-            var h = new byte[] { 4, (byte)(pos + n >= d.Length ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0, id++, 0 };
-            ns.Write(h); ns.Write(d, pos, n);
+            all.Write(new byte[] { 4, (byte)(pos + n >= d.Length ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0, id++, 0 });
+            all.Write(d, pos, n);
             pos += n;
         } while (pos < d.Length);
-        ns.Flush();
+        ns.Write(all.GetBuffer(), 0, (int)all.Length);
     }
 
     void B(byte b) => o.WriteByte(b);
