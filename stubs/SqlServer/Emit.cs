@@ -100,6 +100,20 @@ partial class Session
         return t;
     }
 
+    // the columns an INSERT with no column list fills: all but the identity column (null when there is none)
+    public string NonIdentity(string t)
+    {
+        var schema = t.StartsWith('#') || t.StartsWith('@') ? "temp" : "main";
+        using var c = Db.CreateCommand();
+        c.CommandText = $"SELECT sql FROM {schema}.sqlite_master WHERE type='table' AND name=$n";
+        c.Parameters.AddWithValue("$n", t);
+        if (c.ExecuteScalar() is not string sql || !sql.Contains("AUTOINCREMENT")) return null;
+        c.CommandText = $"SELECT name FROM pragma_table_info($n, '{schema}') WHERE NOT (pk=1 AND type='INTEGER')";
+        var cols = new List<string>();
+        using (var r = c.ExecuteReader()) while (r.Read()) cols.Add("\"" + r.GetString(0) + "\"");
+        return string.Join(",", cols);
+    }
+
     Cursor Cur(string n) => cursors.TryGetValue(n, out var c) ? c : throw new SqlErr($"A cursor with the name '{n}' does not exist.", 16916);
 }
 
@@ -278,6 +292,15 @@ class Em
                 Sb.Append("DELETE FROM "); Emit(d.Target);
                 if (d.WhereClause != null) { Sb.Append(' '); Emit(d.WhereClause); }
                 break;
+            case InsertSpecification ins:
+                {
+                    var nt = (NamedTableReference)ins.Target;
+                    var cols = S.NonIdentity(nt.SchemaObject.BaseIdentifier.Value);
+                    if (cols == null) { Range(f.ScriptTokenStream, f.FirstTokenIndex, f.LastTokenIndex, f, null); break; }
+                    Sb.Append("INSERT INTO "); Emit(nt); Sb.Append('(').Append(cols).Append(") ");
+                    Emit(ins.InsertSource);
+                    break;
+                }
             default: throw new SqlErr("cannot rewrite " + f.GetType().Name);
         }
     }

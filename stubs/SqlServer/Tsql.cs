@@ -47,6 +47,32 @@ partial class Session
         Sql("PRAGMA journal_mode=WAL"); Sql("PRAGMA busy_timeout=10000");
         Sql("CREATE TABLE IF NOT EXISTS __objects(name TEXT PRIMARY KEY COLLATE NOCASE, kind TEXT, src TEXT)");
         Tran = 0;
+        var fs = new List<string>();
+        using (var c = Db.CreateCommand())
+        {
+            c.CommandText = "SELECT name FROM __objects WHERE kind='S'";
+            using var r = c.ExecuteReader();
+            while (r.Read()) fs.Add(r.GetString(0));
+        }
+        foreach (var n in fs) Scalar(n);
+    }
+
+    // a scalar function: SQLite calls back into the interpreter
+    void Scalar(string name)
+    {
+        Db.CreateFunction<object>(name, args =>
+        {
+            var fn = (FunctionStatementBody)GetObj(name);
+            var f = new Frame();
+            for (int i = 0; i < fn.Parameters.Count; i++)
+            {
+                var v = NewVar(fn.Parameters[i].DataType);
+                Set(v, i < args.Length && args[i] is not DBNull ? args[i] : null);
+                f.Vars[fn.Parameters[i].VariableName.Value] = v;
+            }
+            RunBody(fn.StatementList.Statements, f);
+            return Coerce(NewVar(((ScalarFunctionReturnType)fn.ReturnType).DataType), f.RetVal);
+        });
     }
 
     long Sql(string sql, params (string, object)[] ps)
@@ -109,6 +135,7 @@ partial class Session
         FunctionCall fc => fc.FunctionName.Value.ToLowerInvariant() is "datediff" or "dateadd" or "datepart" or "datename",
         NamedTableReference or SchemaObjectFunctionTableReference or BooleanComparisonExpression or BooleanTernaryExpression or InPredicate => true,
         AssignmentSetClause or DeleteSpecification or VariableTableReference => true,
+        InsertSpecification i => i.Columns.Count == 0 && i.Target is NamedTableReference,
         _ => false
     };
 
@@ -230,7 +257,10 @@ partial class Session
                     break;
                 }
             case ProcedureStatementBody pb: Store(pb.ProcedureReference.Name.BaseIdentifier.Value, "P", s, pb is CreateProcedureStatement); break;
-            case FunctionStatementBody fb: Store(fb.Name.BaseIdentifier.Value, "F", s, fb is CreateFunctionStatement); break;
+            case FunctionStatementBody fb:
+                Store(fb.Name.BaseIdentifier.Value, fb.ReturnType is ScalarFunctionReturnType ? "S" : "F", s, fb is CreateFunctionStatement);
+                if (fb.ReturnType is ScalarFunctionReturnType) Scalar(fb.Name.BaseIdentifier.Value);
+                break;
             case DropProcedureStatement or DropFunctionStatement:
                 foreach (var o in ((DropObjectsStatement)s).Objects)
                 {
@@ -345,7 +375,7 @@ partial class Session
         catch (SqliteException e)
         {
             Console.Error.WriteLine("sqlite: " + e.Message + "\n  in: " + em.Sb);
-            var m = System.Text.RegularExpressions.Regex.Match(e.Message, @"no such (table|column): (\S+)");
+            var m = System.Text.RegularExpressions.Regex.Match(e.Message, @"no such (table|column): ([^'\s]+)");
             if (m.Success) throw m.Groups[1].Value == "table" ? new SqlErr($"Invalid object name '{m.Groups[2].Value.Replace("temp.", "")}'.", 208) : new SqlErr($"Invalid column name '{m.Groups[2].Value.Split('.').Last()}'.", 207);
             throw new SqlErr(e.Message.Replace("SQLite Error ", "Error "), 8180);
         }
