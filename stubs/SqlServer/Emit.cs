@@ -125,6 +125,7 @@ class Em
     public Session S; public Frame F;
     public Dictionary<TSqlFragment, (int, int)> Cuts = new();
     Dictionary<string, string> subst;
+    readonly HashSet<TSqlFragment> active = new();
 
     public Em(Session s, Frame f) { S = s; F = f; }
 
@@ -143,7 +144,7 @@ class Em
             if (idx != null && idx.TryGetValue(i, out var l))
             {
                 TSqlFragment best = null;
-                foreach (var n in l) if (n != excl && n.LastTokenIndex <= b && (best == null || n.LastTokenIndex > best.LastTokenIndex)) best = n;
+                foreach (var n in l) if (n != excl && !active.Contains(n) && n.LastTokenIndex <= b && (best == null || n.LastTokenIndex > best.LastTokenIndex)) best = n;
                 if (best != null) { Spec(best); i = best.LastTokenIndex; continue; }
             }
             i = Tok(toks, i, b);
@@ -230,6 +231,12 @@ class Em
 
     void Spec(TSqlFragment f)
     {
+        if (!active.Add(f) || active.Count > 400) throw new SqlErr("statement too deeply nested for the stand-in");
+        try { Spec1(f); } finally { active.Remove(f); }
+    }
+
+    void Spec1(TSqlFragment f)
+    {
         Sp();
         switch (f)
         {
@@ -292,6 +299,7 @@ class Em
                 Sb.Append("DELETE FROM "); Emit(d.Target);
                 if (d.WhereClause != null) { Sb.Append(' '); Emit(d.WhereClause); }
                 break;
+            case ExistsPredicate ep: Sb.Append("EXISTS "); Emit(ep.Subquery); break;
             case InsertSpecification ins:
                 {
                     var nt = (NamedTableReference)ins.Target;

@@ -134,7 +134,7 @@ partial class Session
         SelectScalarExpression s => s.ColumnName != null,
         FunctionCall fc => fc.FunctionName.Value.ToLowerInvariant() is "datediff" or "dateadd" or "datepart" or "datename",
         NamedTableReference or SchemaObjectFunctionTableReference or BooleanComparisonExpression or BooleanTernaryExpression or InPredicate => true,
-        AssignmentSetClause or DeleteSpecification or VariableTableReference => true,
+        AssignmentSetClause or DeleteSpecification or VariableTableReference or ExistsPredicate => true,
         InsertSpecification i => i.Columns.Count == 0 && i.Target is NamedTableReference,
         _ => false
     };
@@ -675,6 +675,7 @@ partial class Session
                 if (pp.Value == null) throw new SqlErr($"Procedure or function '{name.Trim()}' expects parameter '{pp.VariableName.Value}', which was not supplied.", 201);
                 Set(f.Vars[pp.VariableName.Value], Eval(pp.Value, f));
             }
+        if (Depth > 32) throw new SqlErr("Maximum stored procedure, function, trigger, or view nesting level exceeded (limit 32).", 217);
         Depth++;
         try { RunList(p.StatementList?.Statements ?? new List<TSqlStatement>(), f); }
         finally { Depth--; DropFrame(f); }
