@@ -136,6 +136,7 @@ static class Funcs
             var n = N(len) == null ? 30 : L(len);
             return n > 0 && s.Length > n ? s.Substring(0, (int)n) : s;
         }
+        if (t.Contains("date") && v is string e && e.Trim().Length == 0) return "1900-01-01 00:00:00.000";
         if (t.Contains("date")) return Date(v) is DateTime d ? DtText(t == "date" ? d.Date : d) : throw new SqlErr("Conversion failed when converting date and/or time from character string.", 241);
         var num = Num(v) ?? throw new SqlErr($"Error converting data type varchar to {t}.", 8114);
         if (t.Contains("int") || t == "bit") return num is double dd ? (long)Math.Truncate(dd) : num;
@@ -158,7 +159,7 @@ static class Funcs
     {
         c.CreateCollation("TS", Compare);
         c.CreateFunction("getdate", () => DtText(DateTime.Now), false);
-        c.CreateFunction("todt", (object v) => Date(N(v)) is DateTime d ? DtText(d) : N(v));
+        c.CreateFunction("todt", (object v) => v is "" ? "1900-01-01 00:00:00.000" : Date(N(v)) is DateTime d ? DtText(d) : N(v));
         c.CreateFunction("tadd", (object a, object b) => Add(a, b));
         c.CreateFunction("datediff", (object p, object a, object b) => DateDiff(p, a, b));
         c.CreateFunction("dateadd", (object p, object n, object d) => DateAdd(p, n, d));

@@ -277,6 +277,13 @@ class Tds
     public void Result(List<string> names, List<string> decls, List<object[]> rows)
     {
         var cols = names.Select((n, i) => Kind(decls[i], rows, i)).ToList();
+        var start = o.Length;
+        try { Rows(names, cols, rows); }
+        catch { o.SetLength(start); throw; }
+    }
+
+    void Rows(List<string> names, List<Col> cols, List<object[]> rows)
+    {
         B(0x81); U16(cols.Count);
         for (int i = 0; i < cols.Count; i++)
         {
