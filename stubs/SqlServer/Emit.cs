@@ -299,7 +299,6 @@ class Em
                 Sb.Append("DELETE FROM "); Emit(d.Target);
                 if (d.WhereClause != null) { Sb.Append(' '); Emit(d.WhereClause); }
                 break;
-            case ExistsPredicate ep: Sb.Append("EXISTS "); Emit(ep.Subquery); break;
             case InsertSpecification ins:
                 {
                     var nt = (NamedTableReference)ins.Target;

@@ -134,7 +134,7 @@ partial class Session
         SelectScalarExpression s => s.ColumnName != null,
         FunctionCall fc => fc.FunctionName.Value.ToLowerInvariant() is "datediff" or "dateadd" or "datepart" or "datename",
         NamedTableReference or SchemaObjectFunctionTableReference or BooleanComparisonExpression or BooleanTernaryExpression or InPredicate => true,
-        AssignmentSetClause or DeleteSpecification or VariableTableReference or ExistsPredicate => true,
+        AssignmentSetClause or DeleteSpecification or VariableTableReference => true,
         InsertSpecification i => i.Columns.Count == 0 && i.Target is NamedTableReference,
         _ => false
     };
@@ -453,6 +453,7 @@ partial class Session
     {
         var em = new Em(this, f);
         em.Sb.Append("SELECT CASE WHEN ");
+        if (b is ExistsPredicate && b.ScriptTokenStream[b.FirstTokenIndex].TokenType != TSqlTokenType.Exists) em.Sb.Append("EXISTS ");
         em.Emit(b);
         em.Sb.Append(" THEN 1 ELSE 0 END");
         long res = 0;
