@@ -238,6 +238,7 @@ partial class Session
                 {
                     var name = ct.SchemaObjectName.BaseIdentifier.Value;
                     CreateTable(name, name.StartsWith('#'), ct.Definition, f);
+                    if (name.StartsWith('#') && Depth > 0) f.Tables.Add(name);   // a procedure's temp tables end with it
                     break;
                 }
             case DropTableStatement dr:
@@ -519,6 +520,7 @@ partial class Session
                 cols.Add($"\"{names[i]}\" {d}{Collation(d)}");
             }
             Sql($"CREATE {(tmp ? "TEMP " : "")}TABLE \"{t}\"({string.Join(",", cols)})");
+            if (tmp && Depth > 0) f.Tables.Add(t);
             Triggers(t, tmp, names.Where((n, i) => (decls[i] ?? Infer(rows, i)) == "datetime"));
             InsertRows(t, names.Count, rows);
             RowCount = rows.Count;
