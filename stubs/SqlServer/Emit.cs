@@ -53,7 +53,7 @@ partial class Session
                     var file = Convert.ToString(Eval(b.Devices[0].PhysicalDevice, f));
                     var db = b.DatabaseName.Value;
                     var tmp = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + Srv.DbFile(db) + ";Pooling=False");
-                    tmp.Open();
+                    tmp.Open(); Funcs.Register(tmp, this);
                     using (var c = tmp.CreateCommand()) { c.CommandText = "PRAGMA wal_checkpoint(FULL)"; c.ExecuteNonQuery(); }
                     if (File.Exists(file)) File.Delete(file);
                     using (var c = tmp.CreateCommand()) { c.CommandText = "VACUUM INTO $f"; c.Parameters.AddWithValue("$f", file); c.ExecuteNonQuery(); }
@@ -100,6 +100,20 @@ partial class Session
         return t;
     }
 
+    // the columns an INSERT with no column list fills: all but the identity column (null when there is none)
+    public string NonIdentity(string t)
+    {
+        var schema = t.StartsWith('#') || t.StartsWith('@') ? "temp" : "main";
+        using var c = Db.CreateCommand();
+        c.CommandText = $"SELECT sql FROM {schema}.sqlite_master WHERE type='table' AND name=$n";
+        c.Parameters.AddWithValue("$n", t);
+        if (c.ExecuteScalar() is not string sql || !sql.Contains("AUTOINCREMENT")) return null;
+        c.CommandText = $"SELECT name FROM pragma_table_info($n, '{schema}') WHERE NOT (pk=1 AND type='INTEGER')";
+        var cols = new List<string>();
+        using (var r = c.ExecuteReader()) while (r.Read()) cols.Add("\"" + r.GetString(0) + "\"");
+        return string.Join(",", cols);
+    }
+
     Cursor Cur(string n) => cursors.TryGetValue(n, out var c) ? c : throw new SqlErr($"A cursor with the name '{n}' does not exist.", 16916);
 }
 
@@ -111,6 +125,7 @@ class Em
     public Session S; public Frame F;
     public Dictionary<TSqlFragment, (int, int)> Cuts = new();
     Dictionary<string, string> subst;
+    readonly HashSet<TSqlFragment> active = new();
 
     public Em(Session s, Frame f) { S = s; F = f; }
 
@@ -129,7 +144,7 @@ class Em
             if (idx != null && idx.TryGetValue(i, out var l))
             {
                 TSqlFragment best = null;
-                foreach (var n in l) if (n != excl && n.LastTokenIndex <= b && (best == null || n.LastTokenIndex > best.LastTokenIndex)) best = n;
+                foreach (var n in l) if (n != excl && !active.Contains(n) && n.LastTokenIndex <= b && (best == null || n.LastTokenIndex > best.LastTokenIndex)) best = n;
                 if (best != null) { Spec(best); i = best.LastTokenIndex; continue; }
             }
             i = Tok(toks, i, b);
@@ -216,6 +231,12 @@ class Em
 
     void Spec(TSqlFragment f)
     {
+        if (!active.Add(f) || active.Count > 400) throw new SqlErr("statement too deeply nested for the stand-in");
+        try { Spec1(f); } finally { active.Remove(f); }
+    }
+
+    void Spec1(TSqlFragment f)
+    {
         Sp();
         switch (f)
         {
@@ -278,6 +299,15 @@ class Em
                 Sb.Append("DELETE FROM "); Emit(d.Target);
                 if (d.WhereClause != null) { Sb.Append(' '); Emit(d.WhereClause); }
                 break;
+            case InsertSpecification ins:
+                {
+                    var nt = (NamedTableReference)ins.Target;
+                    var cols = S.NonIdentity(nt.SchemaObject.BaseIdentifier.Value);
+                    if (cols == null) { Range(f.ScriptTokenStream, f.FirstTokenIndex, f.LastTokenIndex, f, null); break; }
+                    Sb.Append("INSERT INTO "); Emit(nt); Sb.Append('(').Append(cols).Append(") ");
+                    Emit(ins.InsertSource);
+                    break;
+                }
             default: throw new SqlErr("cannot rewrite " + f.GetType().Name);
         }
     }

@@ -47,6 +47,32 @@ partial class Session
         Sql("PRAGMA journal_mode=WAL"); Sql("PRAGMA busy_timeout=10000");
         Sql("CREATE TABLE IF NOT EXISTS __objects(name TEXT PRIMARY KEY COLLATE NOCASE, kind TEXT, src TEXT)");
         Tran = 0;
+        var fs = new List<string>();
+        using (var c = Db.CreateCommand())
+        {
+            c.CommandText = "SELECT name FROM __objects WHERE kind='S'";
+            using var r = c.ExecuteReader();
+            while (r.Read()) fs.Add(r.GetString(0));
+        }
+        foreach (var n in fs) Scalar(n);
+    }
+
+    // a scalar function: SQLite calls back into the interpreter
+    void Scalar(string name)
+    {
+        Db.CreateFunction<object>(name, args =>
+        {
+            var fn = (FunctionStatementBody)GetObj(name);
+            var f = new Frame();
+            for (int i = 0; i < fn.Parameters.Count; i++)
+            {
+                var v = NewVar(fn.Parameters[i].DataType);
+                Set(v, i < args.Length && args[i] is not DBNull ? args[i] : null);
+                f.Vars[fn.Parameters[i].VariableName.Value] = v;
+            }
+            RunBody(fn.StatementList.Statements, f);
+            return Coerce(NewVar(((ScalarFunctionReturnType)fn.ReturnType).DataType), f.RetVal);
+        });
     }
 
     long Sql(string sql, params (string, object)[] ps)
@@ -109,6 +135,7 @@ partial class Session
         FunctionCall fc => fc.FunctionName.Value.ToLowerInvariant() is "datediff" or "dateadd" or "datepart" or "datename",
         NamedTableReference or SchemaObjectFunctionTableReference or BooleanComparisonExpression or BooleanTernaryExpression or InPredicate => true,
         AssignmentSetClause or DeleteSpecification or VariableTableReference => true,
+        InsertSpecification i => i.Columns.Count == 0 && i.Target is NamedTableReference,
         _ => false
     };
 
@@ -195,7 +222,8 @@ partial class Session
                     break;
                 }
             case SelectStatement sel: Select(sel, f); break;
-            case InsertStatement or UpdateStatement or DeleteStatement:
+            case UpdateStatement us: Update(us.UpdateSpecification, f); break;
+            case InsertStatement or DeleteStatement:
                 {
                     if (s is InsertStatement ins && ins.InsertSpecification.InsertSource is ExecuteInsertSource) throw new SqlErr("INSERT ... EXEC is not supported");
                     var em = new Em(this, f);
@@ -210,6 +238,7 @@ partial class Session
                 {
                     var name = ct.SchemaObjectName.BaseIdentifier.Value;
                     CreateTable(name, name.StartsWith('#'), ct.Definition, f);
+                    if (name.StartsWith('#') && Depth > 0) f.Tables.Add(name);   // a procedure's temp tables end with it
                     break;
                 }
             case DropTableStatement dr:
@@ -229,7 +258,10 @@ partial class Session
                     break;
                 }
             case ProcedureStatementBody pb: Store(pb.ProcedureReference.Name.BaseIdentifier.Value, "P", s, pb is CreateProcedureStatement); break;
-            case FunctionStatementBody fb: Store(fb.Name.BaseIdentifier.Value, "F", s, fb is CreateFunctionStatement); break;
+            case FunctionStatementBody fb:
+                Store(fb.Name.BaseIdentifier.Value, fb.ReturnType is ScalarFunctionReturnType ? "S" : "F", s, fb is CreateFunctionStatement);
+                if (fb.ReturnType is ScalarFunctionReturnType) Scalar(fb.Name.BaseIdentifier.Value);
+                break;
             case DropProcedureStatement or DropFunctionStatement:
                 foreach (var o in ((DropObjectsStatement)s).Objects)
                 {
@@ -341,8 +373,68 @@ partial class Session
             read(r);
             return 0;
         }
-        catch (SqliteException e) { throw new SqlErr(e.Message.Replace("SQLite Error", "Error") + " [" + em.Sb + "]", 8180); }
+        catch (SqliteException e)
+        {
+            Console.Error.WriteLine("sqlite: " + e.Message + "\n  in: " + em.Sb);
+            var m = System.Text.RegularExpressions.Regex.Match(e.Message, @"no such (table|column): ([^'\s]+)");
+            if (m.Success) throw m.Groups[1].Value == "table" ? new SqlErr($"Invalid object name '{m.Groups[2].Value.Replace("temp.", "")}'.", 208) : new SqlErr($"Invalid column name '{m.Groups[2].Value.Split('.').Last()}'.", 207);
+            throw new SqlErr(e.Message.Replace("SQLite Error ", "Error "), 8180);
+        }
     }
+
+    // UPDATE as SQL Server runs it: every new value is computed from the rows as they were, then written
+    void Update(UpdateSpecification u, Frame f)
+    {
+        if (u.Target is not NamedTableReference nt) throw new SqlErr("UPDATE target not supported");
+        var name = nt.SchemaObject.BaseIdentifier.Value;
+        var table = name;
+        if (u.FromClause != null)
+            foreach (var tr in u.FromClause.TableReferences.SelectMany(Tables))
+                if (tr.Alias?.Value.Equals(name, StringComparison.OrdinalIgnoreCase) == true) table = tr.SchemaObject.BaseIdentifier.Value;
+        var sets = u.SetClauses.Cast<AssignmentSetClause>().ToList();
+        var em = new Em(this, f);
+        var q = "\"" + name + "\"";
+        em.Sb.Append($"SELECT {q}.rowid");
+        foreach (var c in sets)
+        {
+            if (c.Column == null) throw new SqlErr("SET @v = ... in UPDATE is not supported");
+            em.Sb.Append(", ");
+            if (c.AssignmentKind == AssignmentKind.Equals) em.Emit(c.NewValue);
+            else { em.Sb.Append("tadd("); em.Emit(c.Column); em.Sb.Append(", "); em.Emit(c.NewValue); em.Sb.Append(')'); }
+        }
+        em.Sb.Append(' ');
+        if (u.FromClause != null) em.Emit(u.FromClause); else { em.Sb.Append("FROM "); em.Emit(nt); }
+        if (u.WhereClause != null) { em.Sb.Append(' '); em.Emit(u.WhereClause); }
+        if (u.TopRowFilter != null) { em.Sb.Append(" LIMIT "); em.Emit(u.TopRowFilter.Expression); }
+        List<object[]> rows = null;
+        Exec(em, r => rows = ReadAll(r, out _, out _));
+        using var c2 = Db.CreateCommand();
+        c2.CommandText = $"UPDATE {(table.StartsWith('#') ? "temp." : "")}\"{table}\" SET " + string.Join(",", sets.Select((c, i) => $"\"{c.Column.MultiPartIdentifier.Identifiers.Last().Value}\"=$p{i}")) + " WHERE rowid=$id";
+        var ps = sets.Select((c, i) => c2.Parameters.AddWithValue("$p" + i, DBNull.Value)).ToList();
+        var id = c2.Parameters.AddWithValue("$id", 0L);
+        var seen = new HashSet<long>();
+        try
+        {
+            foreach (var r in rows)
+            {
+                if (!seen.Add((long)r[0])) continue;
+                id.Value = r[0];
+                for (int i = 0; i < ps.Count; i++) ps[i].Value = r[i + 1] ?? DBNull.Value;
+                c2.ExecuteNonQuery();
+            }
+        }
+        catch (SqliteException e) { throw new SqlErr(e.Message.Replace("SQLite Error ", "Error "), 8180); }
+        RowCount = seen.Count;
+        Done(0xC5, seen.Count);
+    }
+
+    static IEnumerable<NamedTableReference> Tables(TableReference t) => t switch
+    {
+        NamedTableReference n => new[] { n },
+        JoinTableReference j => Tables(j.FirstTableReference).Concat(Tables(j.SecondTableReference)),
+        JoinParenthesisTableReference p => Tables(p.Join),
+        _ => Array.Empty<NamedTableReference>()
+    };
 
     object Eval(ScalarExpression e, Frame f)
     {
@@ -362,6 +454,7 @@ partial class Session
     {
         var em = new Em(this, f);
         em.Sb.Append("SELECT CASE WHEN ");
+        if (b is ExistsPredicate && b.ScriptTokenStream[b.FirstTokenIndex].TokenType != TSqlTokenType.Exists) em.Sb.Append("EXISTS ");
         em.Emit(b);
         em.Sb.Append(" THEN 1 ELSE 0 END");
         long res = 0;
@@ -427,6 +520,7 @@ partial class Session
                 cols.Add($"\"{names[i]}\" {d}{Collation(d)}");
             }
             Sql($"CREATE {(tmp ? "TEMP " : "")}TABLE \"{t}\"({string.Join(",", cols)})");
+            if (tmp && Depth > 0) f.Tables.Add(t);
             Triggers(t, tmp, names.Where((n, i) => (decls[i] ?? Infer(rows, i)) == "datetime"));
             InsertRows(t, names.Count, rows);
             RowCount = rows.Count;
@@ -448,7 +542,7 @@ partial class Session
         if (rows.Count == 0) return;
         using var c = Db.CreateCommand();
         c.CommandText = $"INSERT INTO \"{t}\" VALUES({string.Join(",", Enumerable.Range(0, n).Select(i => "$p" + i))})";
-        var ps = Enumerable.Range(0, n).Select(i => c.Parameters.Add("$p" + i, SqliteType.Text)).ToArray();
+        var ps = Enumerable.Range(0, n).Select(i => c.Parameters.AddWithValue("$p" + i, DBNull.Value)).ToArray();
         foreach (var row in rows)
         {
             for (int i = 0; i < n; i++) ps[i].Value = row[i] ?? DBNull.Value;
@@ -461,7 +555,7 @@ partial class Session
         var vals = rows.Select(r => r[i]).Where(v => v != null).ToList();
         if (vals.Count == 0) return "varchar";
         if (vals.All(v => v is long)) return "int";
-        if (vals.All(v => v is long or double)) return "float";
+        if (vals.All(v => v is long or double)) return $"dec_38_{Funcs.Scale(vals)}_real";
         if (vals.All(v => v is string s && Funcs.IsDtText(s))) return "datetime";
         return "varchar";
     }
@@ -482,7 +576,7 @@ partial class Session
         if (identity) return "INTEGER PRIMARY KEY AUTOINCREMENT";
         return v.Type switch
         {
-            "decimal" or "numeric" or "money" or "smallmoney" => $"dec_{v.Len}_{v.Scale}",
+            "decimal" or "numeric" or "money" or "smallmoney" => $"dec_{v.Len}_{v.Scale}_real",
             "int" or "bigint" or "smallint" or "tinyint" or "bit" or "float" or "real" => v.Type,
             "datetime" or "smalldatetime" or "date" or "datetime2" => "datetime",
             var t when t.Contains("char") || t.Contains("text") => "varchar",
@@ -584,6 +678,7 @@ partial class Session
                 if (pp.Value == null) throw new SqlErr($"Procedure or function '{name.Trim()}' expects parameter '{pp.VariableName.Value}', which was not supplied.", 201);
                 Set(f.Vars[pp.VariableName.Value], Eval(pp.Value, f));
             }
+        if (Depth > 32) throw new SqlErr("Maximum stored procedure, function, trigger, or view nesting level exceeded (limit 32).", 217);
         Depth++;
         try { RunList(p.StatementList?.Statements ?? new List<TSqlStatement>(), f); }
         finally { Depth--; DropFrame(f); }
@@ -651,7 +746,7 @@ partial class Session
         Rollback();
         NoCount = false;
         using var c = Db.CreateCommand();
-        c.CommandText = "SELECT name FROM sqlite_temp_master WHERE type='table'";
+        c.CommandText = "SELECT name FROM sqlite_temp_master WHERE type='table' AND name NOT LIKE 'sqlite%'";
         var ts = new List<string>();
         using (var r = c.ExecuteReader()) while (r.Read()) ts.Add(r.GetString(0));
         foreach (var t in ts) Sql($"DROP TABLE IF EXISTS temp.\"{t}\"");
