@@ -242,7 +242,7 @@ namespace 投资担保
                 treeTable = sql.getDatable();
                 tree1.Nodes.Clear();
                 TreeNode root = new TreeNode("客户类别");
-                // Tag "0" is the pranid of top-level categories and customers.
+                // Tag "0" is the pranid of the top-level rows.
                 root.Tag = "0";
                 tree1.Nodes.Add(root);
                 CreatTreeViewSp(root.Nodes, 0);
