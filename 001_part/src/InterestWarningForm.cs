@@ -53,6 +53,11 @@ namespace 投资担保
         private ExcelExporter dbtexcel;
         private delegate void toExcel(); 
         private qx_form getqx;
+        // The direction (getdk/setdk), repayments (gethdbj) or interest (gethxbj), and the columns summed.
+        private string jd;
+        private bool hd;
+        private string[] hjl;
+        private string bt;
 
         protected override void Dispose(bool disposing)
         {
@@ -245,15 +250,24 @@ namespace 投资担保
         /// <summary>
         /// Private, so instances come only through createForm.
         /// </summary>
-        private InterestWarningForm()
+        private InterestWarningForm() : this("getdk", false, "融资还息预警", "融  资 还 息 预  警  信  息")
+        {
+        }
+        protected InterestWarningForm(string jd, bool hd, string text, string bt)
         {
             InitializeComponent();
+            this.jd = jd;
+            this.hd = hd;
+            this.bt = bt;
+            this.Text = text;
+            this.toolStripLabel12.Text = text;
+            hjl = hd ? new string[] { "贷款金额", "累计还贷", "应付利息", "累计还息" } : new string[] { "贷款金额", "本月应付利息", "本月还息" };
             grid1.CellDoubleClick += new DataGridViewCellEventHandler(grid1_CellDoubleClick);
         }
         private void grid1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // The 借入资金修改 permission is checked before any loan can be opened.
-            getqx = new qx_form("借入资金修改", CurrentOperator.qx);
+            getqx = new qx_form(jd == "getdk" ? "借入资金修改" : "借出资金修改", CurrentOperator.qx);
             if (getqx.che())
             {
                 if (grid1.CurrentRow != null)
@@ -262,7 +276,7 @@ namespace 投资担保
                     // editing.
                     if (grid1.CurrentRow.Cells["客户名称"].Value.ToString() != "合计")
                     {
-                        LoanEditForm getdkxg = new LoanEditForm("getdk", grid1.CurrentRow.Cells["票号"].Value.ToString());
+                        LoanEditForm getdkxg = new LoanEditForm(jd, grid1.CurrentRow.Cells["票号"].Value.ToString());
                         getdkxg.ShowDialog();
                     }
                 }
@@ -306,8 +320,8 @@ namespace 投资担保
         {
             try
             {
-                selectDksql dksql = new selectGetDksql("getdk");
-                ds = dksql.gethxbj();
+                selectDksql dksql = new selectGetDksql(jd);
+                ds = hd ? dksql.gethdbj() : dksql.gethxbj();
                 if (ds != null)
                 {
                     // If no DataSet comes back, tab keeps whatever it held before.
@@ -348,20 +362,17 @@ namespace 投资担保
             // 1500. Text that isn't a number makes decimal.Parse throw, and getgrid's catch ends
             // the load.
             int rows = tab.Rows.Count;
-            decimal dkjehj = 0;
-            decimal fxhj = 0;
-            decimal hxhj =0;
-            for (int i = 0; i < rows; i++)
+            foreach (string c in hjl)
             {
-                dkjehj = dkjehj + (tab.Rows[i]["贷款金额"].ToString() == "" ? 0 : decimal.Parse(tab.Rows[i]["贷款金额"].ToString()));
-                fxhj = fxhj + (tab.Rows[i]["本月应付利息"].ToString() == "" ? 0 : decimal.Parse(tab.Rows[i]["本月应付利息"].ToString()));
-                hxhj = hxhj + (tab.Rows[i]["本月还息"].ToString() == "" ? 0 : decimal.Parse(tab.Rows[i]["本月还息"].ToString()));
+                decimal hj = 0;
+                for (int i = 0; i < rows; i++)
+                {
+                    hj = hj + (tab.Rows[i][c].ToString() == "" ? 0 : decimal.Parse(tab.Rows[i][c].ToString()));
+                }
+                dr[c] = hj;
             }
 
             dr["客户名称"] = "合计";
-            dr["贷款金额"] = dkjehj;
-            dr["本月应付利息"] = fxhj;
-            dr["本月还息"] = hxhj;
 
             tab.Rows.Add(dr);
            
@@ -393,7 +404,7 @@ namespace 投资担保
         }
         private void Getstu()
         {
-            stu.bt = "融  资 还 息 预  警  信  息";
+            stu.bt = bt;
             clumwithlist = new ArrayList();
             lastbt = new ArrayList();
             int count = grid1.Columns.Count;
@@ -446,7 +457,7 @@ namespace 投资担保
                             printtable.Columns.RemoveAt(i);
                         }
                     }
-                    string title = "融  资 还 息 预  警  信  息";
+                    string title = bt;
                     Getstu();
                     dbtexcel = new ExcelExporter(printtable, title, lastbt, clumwithlist, stu);
                     dbtexcel.GetExcel();
@@ -495,7 +506,7 @@ namespace 投资担保
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            getqx = new qx_form("借入资金修改", CurrentOperator.qx);
+            getqx = new qx_form(jd == "getdk" ? "借入资金修改" : "借出资金修改", CurrentOperator.qx);
             if (getqx.che())
             {
                 if (grid1.CurrentRow != null)
@@ -503,7 +514,7 @@ namespace 投资担保
                     // Same totals-row rule as the double-click handler.
                     if (grid1.CurrentRow.Cells["客户名称"].Value.ToString() != "合计")
                     {
-                        LoanEditForm getdkxg = new LoanEditForm("getdk", grid1.CurrentRow.Cells["票号"].Value.ToString());
+                        LoanEditForm getdkxg = new LoanEditForm(jd, grid1.CurrentRow.Cells["票号"].Value.ToString());
                         getdkxg.ShowDialog();
                     }
                 }
