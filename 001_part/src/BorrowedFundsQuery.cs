@@ -29,32 +29,46 @@ namespace 投资担保
         ArrayList clumwithlist;
         ExcelExporter dbtexcel;
         qx_form getqx;
+        // "getdk" (借入资金查询) or "setdk" (借出资金查询, setdk_cx)
+        private string jd;
+        private string xgqx;
         #endregion
         public event SupplierChangedHandler deletePage
         {
             add { bn += value; }
             remove { bn -= value; }
         }
-        public BorrowedFundsQuery()
+        public BorrowedFundsQuery() : this("getdk")
+        {
+        }
+        protected BorrowedFundsQuery(string jd)
         {
             InitializeComponent();
+            this.jd = jd;
+            xgqx = jd == "getdk" ? "借入资金修改" : "借出资金修改";
+            if (jd == "setdk")
+            {
+                this.Text = this.toolStripLabel12.Text = "借出资金查询";
+                this.cmbcxhs.Items[2] = "年度借出资金";
+                this.labrqks.Text = "放贷日期：";
+            }
             this.tree1.AfterSelect += new TreeViewEventHandler(tree1_AfterSelect);
             this.grid1.CellDoubleClick += new DataGridViewCellEventHandler(grid1_CellDoubleClick);
         }
 
         /// <summary>
-        /// Needs the 借入资金修改 permission. The totals row is skipped because it is not a loan.
+        /// Needs the 借入资金修改 (setdk: 借出资金修改) permission. The totals row is skipped because it is not a loan.
         /// </summary>
         private void grid1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            getqx = new qx_form("借入资金修改", CurrentOperator.qx);
+            getqx = new qx_form(xgqx, CurrentOperator.qx);
             if (getqx.che())
             {
                 if (grid1.CurrentRow != null)
                 {
                     if (grid1.CurrentRow.Cells["客户名称"].Value.ToString() != "合计")
                     {
-                        LoanEditForm f = new LoanEditForm("getdk", this.grid1.CurrentRow.Cells["票号"].Value.ToString());
+                        LoanEditForm f = new LoanEditForm(jd, this.grid1.CurrentRow.Cells["票号"].Value.ToString());
                         f.ShowDialog();
                     }
                 }
@@ -76,7 +90,7 @@ namespace 投资担保
             gsid = CurrentOperator.gsid;
             czyid = CurrentOperator.czyid;
             czymc = CurrentOperator.czymc;
-            selectDksql ds = new selectGetDksql("getdk");
+            selectDksql ds = new selectGetDksql(jd);
             ds.cmbld = cmbld;
             ds.datks =datks;
             ds.datjs = datjs;
@@ -98,7 +112,7 @@ namespace 投资担保
 
         private void addkh()
         {
-            selectDksql f = new selectGetDksql("getdk");
+            selectDksql f = new selectGetDksql(jd);
             f.cmbjm = this.cmbjm;
             f.addKh();
             this.cmbjm.SelectedIndexChanged+=new EventHandler(cmbjm_SelectedIndexChanged);
@@ -117,7 +131,7 @@ namespace 投资担保
         {
             try
             {
-                selectDksql ss = new selectGetDksql("getdk");
+                selectDksql ss = new selectGetDksql(jd);
                 ss.cmbjm = cmbjm;
                 this.dv = ss.getKhmx();
                 this.tab = dv.ToTable();
@@ -208,7 +222,7 @@ namespace 投资担保
         {
             try
             {
-                selectDksql f = new selectGetDksql("getdk");
+                selectDksql f = new selectGetDksql(jd);
                 f.cmbyg =cmbyg;
                 f.tree = tree1;
                 f.getAllxx();
@@ -286,7 +300,7 @@ namespace 投资担保
                     JGid = int.Parse(this.tree1.SelectedNode.Tag.ToString());
                 }
                 get_dkcx_class spsx;
-                spsx=fact_get_dkcx.creatSpsx_yg(this.cmbcxhs.SelectedIndex,JGid, int.Parse(this.cmbyg.ComboBox.SelectedValue.ToString()),this.cmbld.Text,"getdk");
+                spsx=fact_get_dkcx.creatSpsx_yg(this.cmbcxhs.SelectedIndex,JGid, int.Parse(this.cmbyg.ComboBox.SelectedValue.ToString()),this.cmbld.Text,jd);
                 // Outside the date-range mode the pickers are hidden, and today is passed for both
                 // ends.
                 if (this.datks.Visible == false || this.datjs.Visible == false)
@@ -676,14 +690,14 @@ namespace 投资担保
 
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            getqx = new qx_form("借入资金修改", CurrentOperator.qx);
+            getqx = new qx_form(xgqx, CurrentOperator.qx);
             if (getqx.che())
             {
                 if (grid1.CurrentRow != null)
                 {
                     if (grid1.CurrentRow.Cells["客户名称"].Value.ToString() != "合计")
                     {
-                        LoanEditForm f = new LoanEditForm("getdk", this.grid1.CurrentRow.Cells["票号"].Value.ToString());
+                        LoanEditForm f = new LoanEditForm(jd, this.grid1.CurrentRow.Cells["票号"].Value.ToString());
                         f.ShowDialog();
                     }
                 }
@@ -698,7 +712,7 @@ namespace 投资担保
             if (grid1.CurrentRow != null)
             {
                 string ph = grid1.CurrentRow.Cells["票号"].Value.ToString();
-               open_word open = factOpenWord.create_openWord("getdkht");
+               open_word open = factOpenWord.create_openWord(jd + "ht");
                open.Ph = ph;
                open.openWord();
               
@@ -713,7 +727,7 @@ namespace 投资担保
             if (grid1.CurrentRow != null)
             {
                 string ph = grid1.CurrentRow.Cells["票号"].Value.ToString();
-                open_word open = factOpenWord.create_openWord("getdkjh");
+                open_word open = factOpenWord.create_openWord(jd + "jh");
                 open.Ph = ph;
                 open.openWord();
 
@@ -732,7 +746,7 @@ namespace 投资担保
                         int id = int.Parse(this.grid1.CurrentRow.Cells["khid"].Value.ToString());
                         string khmc = this.grid1.CurrentRow.Cells["客户名称"].Value.ToString();
                         string ph = this.grid1.CurrentRow.Cells["票号"].Value.ToString();
-                        setdk_mx xx = new setdk_mx(id,khmc,ph,"getdk");
+                        setdk_mx xx = new setdk_mx(id,khmc,ph,jd);
                         xx.ShowDialog();
                     }
                 }
@@ -741,11 +755,11 @@ namespace 投资担保
        
 
         /// <summary>
-        /// Needs the 融资利率调整 permission. The rate dialog gets the loan's 票号 and khid.
+        /// Needs the 融资利率调整 (setdk: 借贷利率调整, setdk_update) permission. The rate dialog gets the loan's 票号 and khid.
         /// </summary>
         private void toolStripButton14_Click(object sender, EventArgs e)
         {
-            getqx = new qx_form("融资利率调整", CurrentOperator.qx);
+            getqx = new qx_form(jd == "getdk" ? "融资利率调整" : "借贷利率调整", CurrentOperator.qx);
             if (getqx.che())
             {
                 if (grid1.CurrentRow != null)
@@ -753,13 +767,13 @@ namespace 投资担保
                     if (grid1.CurrentRow.Cells["客户名称"].Value.ToString() != "合计")
                     {
                        
-                        string table = "getdk";
+                        string table = jd;
                         insert_Dkhy sc = new insert_Dkll(table);
                         string ph = grid1.CurrentRow.Cells["票号"].Value.ToString();
                         string id = grid1.CurrentRow.Cells["khid"].Value.ToString();
                         sc.ph=ph;
                         sc.id=id;
-                        getdk_update  fg = new getdk_update(sc);
+                        Form fg = jd == "getdk" ? (Form)new getdk_update(sc) : new setdk_update(sc);
                         fg.ShowDialog();
                     }
                 }
@@ -778,11 +792,11 @@ namespace 投资担保
         }
 
         /// <summary>
-        /// Needs the 融资贷款展期 permission. The extension dialog gets the loan's 票号 and khid.
+        /// Needs the 融资贷款展期 (setdk: 借出资金展期, LoanExtensionForm2) permission. The extension dialog gets the loan's 票号 and khid.
         /// </summary>
         private void toolStripButton15_Click(object sender, EventArgs e)
         {
-            getqx = new qx_form("融资贷款展期", CurrentOperator.qx);
+            getqx = new qx_form(jd == "getdk" ? "融资贷款展期" : "借出资金展期", CurrentOperator.qx);
             if (getqx.che())
             {
                 if (grid1.CurrentRow != null)
@@ -790,13 +804,13 @@ namespace 投资担保
                     if (grid1.CurrentRow.Cells["客户名称"].Value.ToString() != "合计")
                     {
 
-                        string table = "getdk";
+                        string table = jd;
                         insert_Dkhy sc = new insert_Dkzq(table);
                         string ph = grid1.CurrentRow.Cells["票号"].Value.ToString();
                         string id = grid1.CurrentRow.Cells["khid"].Value.ToString();
                         sc.ph = ph;
                         sc.id = id;
-                        LoanExtensionForm fg = new LoanExtensionForm(sc);
+                        Form fg = jd == "getdk" ? (Form)new LoanExtensionForm(sc) : new LoanExtensionForm2(sc);
                         fg.ShowDialog();
                     }
                 }
@@ -819,7 +833,7 @@ namespace 投资担保
                         int id = int.Parse(this.grid1.CurrentRow.Cells["khid"].Value.ToString());
                         string khmc = this.grid1.CurrentRow.Cells["客户名称"].Value.ToString();
                         string ph = this.grid1.CurrentRow.Cells["票号"].Value.ToString();
-                        setdk_mx xx = new setdk_mx(id, khmc, ph, "gld_select_getdk_phmx_hb");
+                        setdk_mx xx = new setdk_mx(id, khmc, ph, "gld_select_" + jd + "_phmx_hb");
                         xx.ShowDialog();
                     }
                 }
