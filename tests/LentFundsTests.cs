@@ -1,0 +1,115 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace 投资担保.Tests
+{
+    /// <summary>
+    /// 借贷业务 (lent funds, jd "setdk"): lending, 借出资金查询, the loan screen's tabs, the month's
+    /// interest receivable and the collection records (J73-J86).
+    /// </summary>
+    public class LentFundsTests
+    {
+        static string outDir;
+        // The rows of the last file Word or Excel showed or printed under that name.
+        static string[] Out(string kind, string name)
+        {
+            return File.ReadAllText(Directory.GetFiles(outDir, "*-" + kind + "-" + name + ".txt").Max()).Replace("\r", "").Split('\n');
+        }
+        static void NewOut()
+        {
+            outDir = Path.Combine(Path.GetTempPath(), "office-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("OFFICE_OUT", outDir);
+        }
+
+        // Waits for what the screen loads on a worker thread.
+        static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 300 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        /// <summary>A new company with one lent-funds customer 王五 (added through add_setdkkhxx).</summary>
+        static void Company(string gs)
+        {
+            Db.Company(gs, gs);
+            add_setdkkhxx k = new add_setdkkhxx(new Lbxx_class(0, "客户类别"));
+            Ui.Click(k, "add_setdkkhxx_Load");
+            Ui.Get<TextBox>(k, "txtmc").Text = "王五";
+            Ui.Click(k, "toolStripButton1_Click");
+        }
+
+        /// <summary>Lends 12000 to 王五 from a month ago for a year on 借出资金 (LendingForm), as a user saves it.</summary>
+        static LendingForm Lend()
+        {
+            get_lxxx.get_setdklxxx = "0"; // as the main window reads it from setdklxxx.xml
+            LendingForm f = LendingForm.createForm();
+            f.Show();
+            ComboBox jm = Ui.Get<ComboBox>(f, "cmbjm");
+            Until(() => jm.Items.Count > 0);
+            jm.SelectedIndex = 0;
+            Ui.Get<DateTimePicker>(f, "datks").Value = DateTime.Today.AddMonths(-1);
+            Ui.Get<DateTimePicker>(f, "datjs").Value = DateTime.Today.AddMonths(11);
+            Ui.Get<TextBox>(f, "txtll").Text = "1.5";
+            Ui.Get<TextBox>(f, "txtdbll").Text = "2";
+            Ui.Get<TextBox>(f, "txttcll").Text = "1";
+            Ui.Get<TextBox>(f, "txtsshll").Text = "0.5";
+            Ui.Get<TextBox>(f, "txtje").Text = "12000";
+            Ui.Click(f, "toolStripButton2_Click_1");
+            return f;
+        }
+
+        [Fact]
+        public void J73_J78_LendingSavesTheLoanAndMakesItsDocuments()
+        {
+            Company("放贷登记");
+            NewOut();
+            LendingForm f = Lend();
+            Assert.Equal("成功", Ui.Shown.Last());
+            string ph = Ui.Get<TextBox>(f, "txtph").Text;
+            Assert.Equal(ph, Ui.Get<TextBox>(f, "txthth").Text);
+            Assert.Equal("2160", Ui.Get<TextBox>(f, "txtlx").Text);
+            Assert.Equal("240", Ui.Get<TextBox>(f, "txtdbh").Text);
+            mySql q = new mySql();
+            q.cmd.Parameters.Add("@ph", SqlDbType.Char, 50).Value = ph;
+            q.sqlstr = "select dkje,dkll,dm from gld_setdkdata where ph=@ph select count(*) from gld_setdklx where ph=@ph";
+            DataSet ds = q.getDataset();
+            Assert.Equal(12000m, Convert.ToDecimal(ds.Tables[0].Rows[0][0]));
+            Assert.Equal("放贷", ds.Tables[0].Rows[0][2].ToString().Trim());
+            Assert.Equal(12, Convert.ToInt32(ds.Tables[1].Rows[0][0]));
+            // J74: the schedule, by the system, cleared, and entered through HdTableForm
+            DataGridView g1 = Ui.Get<DataGridView>(f, "grid1");
+            Ui.Click(f, "butclear_Click");
+            Assert.Null(g1.DataSource);
+            Ui.Click(f, "butsystemcreatetable_Click");
+            Assert.Equal(2, g1.Rows.Count);
+            Ui.Click(f, "butclear_Click");
+            Ui.Dialog = d => { Ui.Get<TextBox>(d, "txtje").Text = "12000"; Ui.Click(d, "button1_Click"); d.Close(); };
+            Ui.Click(f, "butusercreateTable_Click");
+            Assert.Equal("12000", g1.Rows[0].Cells[0].Value);
+            Ui.Click(f, "toolStripButton4_Click_1");
+            Assert.Equal(13, Ui.Get<DataGridView>(f, "grid2").Rows.Count);
+            // J75: the receipt printed and previewed
+            Ui.Click(f, "but5_Click");
+            Ui.Click(f, "but6_Click");
+            Assert.Contains("金额：\t12000.00\t月利率：\t1.5", Out("printed", "skpt.xlt"));
+            Assert.Contains("金额大写：\t壹万贰仟元整", Out("shown", "skpt.xlt").Select(r => r.TrimEnd('\t')));
+            // J76, J77: the contract from 借款合同书 and the plan, saved under the numbers and shown
+            string ht = Path.Combine(Application.StartupPath, "setdkht", ph + ".doc"), jh = Path.Combine(Application.StartupPath, "setdkjh", ph + ".doc");
+            File.Delete(ht); File.Delete(jh);
+            Ui.Click(f, "but3_Click");
+            Assert.Contains("壹万贰仟元整", File.ReadAllText(ht));
+            Ui.Click(f, "but4_Click_1");
+            Assert.StartsWith("王五利息计划", File.ReadAllText(jh));
+            Assert.Equal(2, Directory.GetFiles(outDir, "*-shown-" + ph + ".doc.txt").Length);
+            // J78: the interest plan in Excel
+            Ui.Click(f, "toolStripButton6_Click_1");
+            Assert.Equal("收王五利息计划", Out("shown", "Book1.xlt")[0].Split('\t')[0]);
+            Assert.Equal(new[] { "设置成功,将退出程序，请用新用户登陆", "成功", "确定添加 ", "成功" }, Ui.Shown);
+            Ui.Click(f, "toolStripButton3_Click_2");
+        }
+    }
+}
