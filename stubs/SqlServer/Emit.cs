@@ -316,12 +316,16 @@ class Em
     {
         var v = Session.NewVar(dt);
         Sb.Append("tconvert('").Append(v.Type).Append("', ").Append(v.Len == 0 && !v.Type.Contains("char") ? "NULL" : v.Len.ToString())
-          .Append(", ").Append(v.Type is "decimal" or "numeric" or "money" ? v.Scale.ToString() : "NULL").Append(", ");
+          .Append(", ").Append(v.Type is "decimal" or "numeric" or "money" ? v.Scale.ToString() : SrcScale(e, v.Type)).Append(", ");
         Emit(e);
         Sb.Append(", ");
         if (style != null) Emit(style); else Sb.Append("NULL");
         Sb.Append(')');
     }
+
+    // a decimal variable turned into text keeps its scale, as SQL Server writes 100.50
+    string SrcScale(ScalarExpression e, string to) =>
+        to.Contains("char") && e is VariableReference r && F.Vars.TryGetValue(r.Name, out var x) && x.Type is "decimal" or "numeric" or "money" ? x.Scale.ToString() : "NULL";
 
     // table-valued functions: an inline one becomes a subquery; a multi-statement one runs first into a temp table
     void Tvf(SchemaObjectFunctionTableReference fr)

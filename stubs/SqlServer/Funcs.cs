@@ -131,6 +131,7 @@ static class Funcs
                     8 => "HH:mm:ss", 11 => "yy/MM/dd", 12 => "yyMMdd", _ => "yyyy-MM-dd HH:mm:ss"
                 }, Inv);
             else if (v is string vs2 && IsDtText(vs2)) s = Date(vs2).Value.ToString("MMM d yyyy h:mmtt", Inv);
+            else if (N(scale) != null && Num(v) != null) s = Convert.ToDouble(Num(v), Inv).ToString("F" + L(scale), Inv);
             else if (v is double f) s = f.ToString(Inv);
             else s = Convert.ToString(v, Inv);
             var n = N(len) == null ? 30 : L(len);

@@ -287,7 +287,7 @@ class Tds
         B(0x81); U16(cols.Count);
         for (int i = 0; i < cols.Count; i++)
         {
-            U32(0); U16(cols[i].K == 's' ? 0x09 : 0x09);   // nullable, updateable-unknown
+            U32(0); U16(0x09);   // nullable (the client misreads non-nullable INTN etc.), updateable unknown
             TypeInfo(cols[i]);
             var n = names[i];
             if (n.Any(ch => !(char.IsLetterOrDigit(ch) || ch is '_' or '#' or '@' or '$')) || n.Length == 0 || char.IsDigit(n[0])) n = "";
