@@ -223,6 +223,8 @@ partial class Session
                 }
             case SelectStatement sel: Select(sel, f); break;
             case UpdateStatement us: Update(us.UpdateSpecification, f); break;
+            case DeleteStatement ds when ds.DeleteSpecification.FromClause != null: DeleteJoin(ds.DeleteSpecification, f); break;
+            case SetRowCountStatement: break;
             case InsertStatement or DeleteStatement:
                 {
                     if (s is InsertStatement ins && ins.InsertSpecification.InsertSource is ExecuteInsertSource) throw new SqlErr("INSERT ... EXEC is not supported");
@@ -426,6 +428,24 @@ partial class Session
         catch (SqliteException e) { throw new SqlErr(e.Message.Replace("SQLite Error ", "Error "), 8180); }
         RowCount = seen.Count;
         Done(0xC5, seen.Count);
+    }
+
+    // DELETE t FROM t join ...: the rows are found first, then deleted by rowid
+    void DeleteJoin(DeleteSpecification d, Frame f)
+    {
+        if (d.Target is not NamedTableReference nt) throw new SqlErr("DELETE target not supported");
+        var name = nt.SchemaObject.BaseIdentifier.Value; var table = name;
+        foreach (var tr in d.FromClause.TableReferences.SelectMany(Tables))
+            if (tr.Alias?.Value.Equals(name, StringComparison.OrdinalIgnoreCase) == true) table = tr.SchemaObject.BaseIdentifier.Value;
+        var em = new Em(this, f);
+        em.Sb.Append($"SELECT DISTINCT \"{name}\".rowid ");
+        em.Emit(d.FromClause);
+        if (d.WhereClause != null) { em.Sb.Append(' '); em.Emit(d.WhereClause); }
+        List<object[]> rows = null;
+        Exec(em, r => rows = ReadAll(r, out _, out _));
+        foreach (var r in rows) Sql($"DELETE FROM {(table.StartsWith('#') ? "temp." : "")}\"{table}\" WHERE rowid=$id", ("$id", r[0]));
+        RowCount = rows.Count;
+        Done(0xC4, rows.Count);
     }
 
     static IEnumerable<NamedTableReference> Tables(TableReference t) => t switch
