@@ -499,8 +499,9 @@ partial class Session
             for (int i = 0; i < row.Length; i++) row[i] = r.IsDBNull(i) ? null : r.GetValue(i);
             rows.Add(row);
         }
-        if (rows.Count > 0)
-            for (int i = 0; i < r.FieldCount; i++) try { if (decls[i] == null || decls[i] is "INTEGER" or "REAL" or "TEXT" or "BLOB") decls[i] = null; } catch { }
+        // with no declared type the reader names the first row's storage class (BLOB when there is no row)
+        for (int i = 0; i < decls.Count; i++)
+            if (decls[i] is "BLOB" || rows.Count > 0 && decls[i] is "INTEGER" or "REAL" or "TEXT") decls[i] = null;
         return rows;
     }
 
@@ -552,6 +553,8 @@ partial class Session
         {
             var rows = ReadAll(r, out var names, out var decls);
             RowCount = rows.Count;
+            for (int i = 0; i < decls.Count; i++)
+                if (decls[i] == null && rows.All(x => x[i] == null)) decls[i] = Hint(sel.QueryExpression, i);
             Out?.Result(names, decls, rows);
             Done(0xC1, rows.Count);
         });
@@ -579,6 +582,60 @@ partial class Session
         if (vals.All(v => v is string s && Funcs.IsDtText(s))) return "datetime";
         return "varchar";
     }
+
+    // the type of a column that came back with no value at all, guessed from its expression (SQL Server knows it)
+    static string Hint(QueryExpression q, int i)
+    {
+        if (q is BinaryQueryExpression b) return Hint(b.FirstQueryExpression, i) ?? Hint(b.SecondQueryExpression, i);
+        if (q is QueryParenthesisExpression p) return Hint(p.QueryExpression, i);
+        if (q is not QuerySpecification qs || qs.SelectElements.Any(e => e is SelectStarExpression) || i >= qs.SelectElements.Count) return null;
+        return qs.SelectElements[i] is SelectScalarExpression se ? Hint(se.Expression, qs) : null;
+    }
+
+    static string Hint(ScalarExpression e, QuerySpecification qs)
+    {
+        const string num = "dec_38_2_real";
+        switch (e)
+        {
+            case ParenthesisExpression p: return Hint(p.Expression, qs);
+            case IntegerLiteral: return "int";
+            case NumericLiteral or MoneyLiteral or UnaryExpression: return num;
+            case BinaryExpression b: return b.BinaryExpressionType == BinaryExpressionType.Add ? Hint(b.FirstExpression, qs) ?? Hint(b.SecondExpression, qs) : num;
+            case FunctionCall fc:
+                var n = fc.FunctionName.Value.ToLowerInvariant();
+                if (n == "count") return "int";
+                if (n is "sum" or "avg") return num;
+                return n is "isnull" or "max" or "min" or "coalesce" && fc.Parameters.Count > 0 ? Hint(fc.Parameters[0], qs) : null;
+            case SearchedCaseExpression c: return c.WhenClauses.Select(w => Hint(w.ThenExpression, qs)).FirstOrDefault(h => h != null) ?? (c.ElseExpression == null ? null : Hint(c.ElseExpression, qs));
+            case SimpleCaseExpression c: return c.WhenClauses.Select(w => Hint(w.ThenExpression, qs)).FirstOrDefault(h => h != null) ?? (c.ElseExpression == null ? null : Hint(c.ElseExpression, qs));
+            case ScalarSubquery sq: return Hint(sq.QueryExpression, 0);
+            case ConvertCall or CastCall:
+                var t = NewVar(e is ConvertCall cc ? cc.DataType : ((CastCall)e).DataType).Type;
+                return t.Contains("int") ? "int" : t is "decimal" or "numeric" or "money" or "float" or "real" ? num : null;
+            case ColumnReferenceExpression cr when qs.FromClause != null:
+                {
+                    var ids = cr.MultiPartIdentifier.Identifiers;
+                    foreach (var d in qs.FromClause.TableReferences.SelectMany(Derived))
+                        if (ids.Count == 1 || d.Alias?.Value.Equals(ids[0].Value, StringComparison.OrdinalIgnoreCase) == true)
+                        {
+                            var inner = First(d.QueryExpression);
+                            var k = inner?.SelectElements.ToList().FindIndex(x => x is SelectScalarExpression s2 &&
+                                (s2.ColumnName?.Value ?? (s2.Expression as ColumnReferenceExpression)?.MultiPartIdentifier.Identifiers.Last().Value)?.Equals(ids.Last().Value, StringComparison.OrdinalIgnoreCase) == true) ?? -1;
+                            if (k >= 0) return Hint(d.QueryExpression, k);
+                        }
+                    return null;
+                }
+        }
+        return null;
+    }
+
+    static IEnumerable<QueryDerivedTable> Derived(TableReference t) => t switch
+    {
+        QueryDerivedTable d => new[] { d },
+        JoinTableReference j => Derived(j.FirstTableReference).Concat(Derived(j.SecondTableReference)),
+        JoinParenthesisTableReference p => Derived(p.Join),
+        _ => Array.Empty<QueryDerivedTable>()
+    };
 
     static QuerySpecification First(QueryExpression q) => q switch
     {
