@@ -314,7 +314,7 @@ class Em
 
     void Conv(DataTypeReference dt, ScalarExpression e, ScalarExpression style)
     {
-        var v = Session.NewVar(dt);
+        var v = Session.NewVar(dt, true);
         Sb.Append("tconvert('").Append(v.Type).Append("', ").Append(v.Len == 0 && !v.Type.Contains("char") ? "NULL" : v.Len.ToString())
           .Append(", ").Append(v.Type is "decimal" or "numeric" or "money" ? v.Scale.ToString() : SrcScale(e, v.Type)).Append(", ");
         Emit(e);

@@ -165,6 +165,7 @@ static class Funcs
         c.CreateFunction("datediff", (object p, object a, object b) => DateDiff(p, a, b));
         c.CreateFunction("dateadd", (object p, object n, object d) => DateAdd(p, n, d));
         c.CreateFunction("datepart", (object p, object d) => DatePart(p, d));
+        c.CreateFunction("datename", (object p, object d) => Convert.ToString(DatePart(p, d), Inv));
         c.CreateFunction("year", (object d) => DatePart("year", d));
         c.CreateFunction("month", (object d) => DatePart("month", d));
         c.CreateFunction("day", (object d) => DatePart("day", d));

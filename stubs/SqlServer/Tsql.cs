@@ -302,7 +302,7 @@ partial class Session
     // ---------- variables ----------
     static Var GetVar(Frame f, string name) => f.Vars.TryGetValue(name, out var v) ? v : throw new SqlErr($"Must declare the scalar variable \"{name}\".", 137);
 
-    public static Var NewVar(DataTypeReference dt)
+    public static Var NewVar(DataTypeReference dt, bool cast = false)
     {
         var v = new Var();
         if (dt is SqlDataTypeReference sd)
@@ -310,7 +310,7 @@ partial class Session
             v.Type = sd.SqlDataTypeOption.ToString().ToLowerInvariant();
             if (sd.Parameters.Count > 0) v.Len = sd.Parameters[0] is MaxLiteral ? -1 : long.Parse(sd.Parameters[0].Value, Inv);
             else if (v.Type is "char" or "nchar" or "binary") v.Len = 1;
-            else if (v.Type is "varchar" or "nvarchar") v.Len = 30;
+            else if (v.Type is "varchar" or "nvarchar") v.Len = cast ? 30 : 1;
             else if (v.Type is "decimal" or "numeric") v.Len = 18;
             if (sd.Parameters.Count > 1) v.Scale = long.Parse(sd.Parameters[1].Value, Inv);
             if (v.Type == "money") { v.Len = 19; v.Scale = 4; }
