@@ -187,6 +187,16 @@ static class Funcs
         });
         c.CreateFunction("left", (object v, object n) => N(v) == null ? null : Convert.ToString(v, Inv) is var str ? str.Substring(0, (int)Math.Clamp(L(n), 0, str.Length)) : null);
         c.CreateFunction("right", (object v, object n) => N(v) == null ? null : Convert.ToString(v, Inv) is var str ? str.Substring(str.Length - (int)Math.Clamp(L(n), 0, str.Length)) : null);
+        c.CreateFunction("reverse", (object v) => N(v) == null ? null : new string(Convert.ToString(v, Inv).Reverse().ToArray()));
+        c.CreateFunction("stuff", (object v, object st, object n, object r) =>
+        {
+            if (N(v) == null) return null;
+            var str = Convert.ToString(v, Inv); var a = (int)L(st) - 1;
+            if (a < 0 || a > str.Length) return null;
+            return str.Substring(0, a) + Convert.ToString(N(r), Inv) + str.Substring(Math.Min(str.Length, a + (int)L(n)));
+        });
+        c.CreateFunction("str", (object v, object n, object d) => N(v) == null ? null : Convert.ToDouble(Num(v), Inv).ToString("F" + L(d), Inv).PadLeft((int)L(n)));
+        c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
         c.CreateFunction("space", (object n) => new string(' ', (int)Math.Max(0, L(n))));
         c.CreateFunction("replicate", (object v, object n) => N(v) == null ? null : string.Concat(Enumerable.Repeat(Convert.ToString(v, Inv), (int)Math.Max(0, L(n)))));
         c.CreateFunction("ceiling", (object v) => N(v) == null ? null : Num(v) is long l ? l : (object)Math.Ceiling(Convert.ToDouble(Num(v), Inv)));
