@@ -10,7 +10,7 @@ data=$(mktemp -d)
 port=$(python3 -c 'import socket;s=socket.socket();s.bind(("127.0.0.1",0));print(s.getsockname()[1])')
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port "$port" --data "$data" --user sa --password tzdb2026 --script db/tzdb.sql > "$data/server.log" 2>&1 &
 srv=$!
-for i in $(seq 1 100); do grep -q listening "$data/server.log" && break; sleep 0.2; done
+for i in $(seq 1 100); do grep -qs listening "$data/server.log" && break; sleep 0.2; done
 xv=
 if [ -z "${DISPLAY:-}" ]; then Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 & xv=$!; export DISPLAY=:97; sleep 1; fi
 export TZDB_PORT=$port

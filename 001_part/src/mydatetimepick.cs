@@ -11,6 +11,15 @@ namespace 投资担保
         {
             InitializeComponent();
         }
+        /// <summary>
+        /// The screens set Text to a date's ToString(); it is parsed as any date text, as .NET's
+        /// DateTimePicker does (Mono's takes only the display format).
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { if (string.IsNullOrEmpty(value)) base.Text = value; else Value = System.DateTime.Parse(value); }
+        }
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs pe)
         {
             base.OnPaint(pe);
