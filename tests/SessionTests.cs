@@ -5,7 +5,7 @@ using Xunit;
 
 namespace 投资担保.Tests
 {
-    /// <summary>Log in, first run, password change, server settings (J1-J3, J124).</summary>
+    /// <summary>Log in, first run, server settings, password change and the other settings (J1-J3, J121-J127).</summary>
     public class SessionTests
     {
         [Fact]
@@ -60,6 +60,72 @@ namespace 投资担保.Tests
             using (SqlConnection con = new SqlConnection(userCo.Coon.getcoon())) con.Open();
             Ui.Get<TextBox>(f, "txtmc").Text = "127.0.0.1";
             Ui.Click(f, "butdl_Click");
+        }
+
+        [Fact]
+        public void SettingsScreensSaveWhatTheyShow()
+        {
+            Ui.Start();
+            BorrowInterestForm b = new BorrowInterestForm();
+            Ui.Get<ComboBox>(b, "cmblx").SelectedIndex = 1;
+            Ui.Click(b, "myButton1_Click");
+            Assert.Equal("1", get_lxxx.get_getdklxxx);
+            InterestTypeForm t = new InterestTypeForm();
+            Ui.Get<ComboBox>(t, "cmblx").SelectedIndex = 1;
+            Ui.Click(t, "myButton1_Click");
+            b = new BorrowInterestForm();
+            Ui.Click(b, "getdk_lx_Load");
+            Assert.Equal(1, Ui.Get<ComboBox>(b, "cmblx").SelectedIndex);
+            Ui.Get<ComboBox>(b, "cmblx").SelectedIndex = 0;
+            Ui.Click(b, "myButton1_Click");
+            Ui.Get<ComboBox>(t, "cmblx").SelectedIndex = 0;
+            Ui.Click(t, "myButton1_Click");
+            Assert.Equal("0", get_lxxx.get_setdklxxx);
+
+            prant_yhs p = new prant_yhs();
+            Ui.Click(p, "prant_yhs_Load");
+            Assert.Equal("20", Ui.Get<TextBox>(p, "txtyhs").Text);
+            Ui.Get<TextBox>(p, "txtyhs").Text = "15";
+            Ui.Click(p, "myButton1_Click");
+            Assert.Equal(15, prant_hs.yhs);
+            Ui.Get<TextBox>(p, "txtyhs").Text = "20";
+            Ui.Click(p, "myButton1_Click");
+
+            bb_Printxx r = new bb_Printxx();
+            Ui.Click(r, "bb_Printxx_Load");
+            Ui.Get<TextBox>(r, "txths").Text = "12";
+            Ui.Click(r, "myButton1_Click");
+            getBbPrintxx bp = new getBbPrintxx();
+            bp.getWidth();
+            Assert.Equal(12, bp.PrintHs);
+            Assert.Equal(10f, bp.TopHeight);
+            Ui.Get<TextBox>(r, "txths").Text = "9";
+            Ui.Click(r, "myButton1_Click");
+
+            dj_printxx d = dj_printxx.createForm();
+            Ui.Click(d, "dj_printxx_Load");
+            Ui.Get<TextBox>(d, "txtwidth").Text = "900";
+            Ui.Click(d, "myButton1_Click");
+            getDjPrintxx dp = new getDjPrintxx();
+            dp.getWidth();
+            Assert.Equal(900, dp.BoundWidth);
+            Assert.Equal(350, dp.BoundHeight);
+            Ui.Get<TextBox>(d, "txtwidth").Text = "830";
+            Ui.Click(d, "myButton1_Click");
+        }
+
+        [Fact]
+        public void ContractTemplatesOpenInWord()
+        {
+            Db.Company("模板公司", "mb");
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "templates-office");
+            Environment.SetEnvironmentVariable("OFFICE_OUT", dir);
+            mdiForm m = new mdiForm();
+            Ui.Click(m, "借入资金合同模板设置ToolStripMenuItem_Click");
+            Ui.Click(m, "借出资金合同模板设置ToolStripMenuItem_Click");
+            string[] shown = System.IO.Directory.GetFiles(dir, "*-shown-*");
+            Assert.Contains(shown, f => f.EndsWith("融资合同书.doc.txt") && System.IO.File.ReadAllText(f).Contains("{客户名称}"));
+            Assert.Contains(shown, f => f.EndsWith("借款合同书.doc.txt"));
         }
     }
 }
