@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,6 +31,33 @@ namespace 投资担保.Tests
         static void Until(Func<bool> done)
         {
             for (int i = 0; i < 300 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        // The next modal dialog gets a once, then is closed.
+        static void OnDialog(Action<Form> a)
+        {
+            Form seen = null;
+            Ui.Dialog = d => { if (d == seen) return; seen = d; a(d); d.Close(); };
+        }
+
+        /// <summary>借出资金查询 (Tag setdk_cx) as the menu opens it, searched.</summary>
+        static setdk_cx Query()
+        {
+            setdk_cx q = new setdk_cx();
+            q.Show();
+            Until(() => Get<ComboBox>(q, "cmbjm").Items.Count > 0);
+            Click(q, "toolStripButton3_Click");
+            return q;
+        }
+        // setdk_cx's handlers and controls are BorrowedFundsQuery's.
+        static void Click(setdk_cx q, string handler)
+        {
+            typeof(BorrowedFundsQuery).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(q, new object[] { q, EventArgs.Empty });
+            Application.DoEvents();
+        }
+        static T Get<T>(setdk_cx q, string name)
+        {
+            return (T)typeof(BorrowedFundsQuery).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(q);
         }
 
         /// <summary>A new company with one lent-funds customer 王五 (added through add_setdkkhxx).</summary>
@@ -75,7 +103,8 @@ namespace 投资担保.Tests
             Assert.Equal("240", Ui.Get<TextBox>(f, "txtdbh").Text);
             mySql q = new mySql();
             q.cmd.Parameters.Add("@ph", SqlDbType.Char, 50).Value = ph;
-            q.sqlstr = "select dkje,dkll,dm from gld_setdkdata where ph=@ph select count(*) from gld_setdklx where ph=@ph";
+            q.cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = CurrentOperator.gsid;
+            q.sqlstr = "select dkje,dkll,dm from gld_setdkdata where gsid=@gsid and ph=@ph select count(*) from gld_setdklx where gsid=@gsid and ph=@ph";
             DataSet ds = q.getDataset();
             Assert.Equal(12000m, Convert.ToDecimal(ds.Tables[0].Rows[0][0]));
             Assert.Equal("放贷", ds.Tables[0].Rows[0][2].ToString().Trim());
@@ -110,6 +139,40 @@ namespace 投资担保.Tests
             Assert.Equal("收王五利息计划", Out("shown", "Book1.xlt")[0].Split('\t')[0]);
             Assert.Equal(new[] { "设置成功,将退出程序，请用新用户登陆", "成功", "确定添加 ", "成功" }, Ui.Shown);
             Ui.Click(f, "toolStripButton3_Click_2");
+        }
+
+        [Fact]
+        public void J79_QueryFindsTheLentLoanInEveryModeAndOpensItsScreens()
+        {
+            Company("借出查询");
+            NewOut();
+            LendingForm l = Lend();
+            string ph = Ui.Get<TextBox>(l, "txtph").Text;
+            File.Delete(Path.Combine(Application.StartupPath, "setdkht", ph + ".doc"));
+            Ui.Click(l, "but3_Click");
+            l.Dispose();
+            setdk_cx q = Query();
+            Assert.Equal("借出资金查询", q.Text);
+            DataGridView g = Get<DataGridView>(q, "grid1");
+            ToolStripComboBox cx = Get<ToolStripComboBox>(q, "cmbcxhs");
+            foreach (int mode in new[] { 0, 2, 3, 1 })
+            {
+                cx.SelectedIndex = mode;
+                Assert.Equal(mode == 1 ? 1 : 2, g.Rows.Count);
+            }
+            cx.SelectedIndex = 0;
+            Assert.Equal(ph, g.Rows[0].Cells["票号"].Value);
+            Assert.Equal(12000m, Convert.ToDecimal(g.Rows[1].Cells["贷款金额"].Value));
+            string caption = null; int rows = 0;
+            OnDialog(d => caption = d.Text);
+            Click(q, "toolStripButton2_Click");
+            Assert.Equal("借出资金修改", caption);
+            OnDialog(d => rows = Ui.Get<DataGridView>(d, "grid1").Rows.Count);
+            Click(q, "toolStripButton1_Click");
+            Assert.True(rows >= 2);
+            Click(q, "toolStripButton12_Click");
+            Assert.Contains("壹万贰仟元整", string.Join("\n", Out("shown", ph + ".doc")));
+            q.Dispose();
         }
     }
 }
