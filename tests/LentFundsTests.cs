@@ -33,11 +33,18 @@ namespace 投资担保.Tests
             for (int i = 0; i < 300 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
         }
 
-        // The next modal dialog gets a once, then is closed.
+        // The next modal dialog gets a once, then is closed; a runs from the dialog's own loop, not
+        // the timer's tick, so the message boxes it raises are answered.
         static void OnDialog(Action<Form> a)
         {
             Form seen = null;
-            Ui.Dialog = d => { if (d == seen) return; seen = d; a(d); d.Close(); };
+            Ui.Dialog = d => { if (d == seen) return; seen = d; d.BeginInvoke((Action)(() => { a(d); d.Close(); })); };
+        }
+
+        // A click on a dialog's button from within OnDialog (Ui.Click's DoEvents would not return there).
+        static void Press(Form d, string handler)
+        {
+            d.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { d, EventArgs.Empty });
         }
 
         /// <summary>借出资金查询 (Tag setdk_cx) as the menu opens it, searched.</summary>
@@ -58,6 +65,15 @@ namespace 投资担保.Tests
         static T Get<T>(setdk_cx q, string name)
         {
             return (T)typeof(BorrowedFundsQuery).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(q);
+        }
+
+        // The loan's history (单据明细) as setdk_mx reads it.
+        static DataTable Mx(string ph)
+        {
+            updateDkSql u = new updateGetDkSql("setdk", ph, CurrentOperator.gsid);
+            u.sq.cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = CurrentOperator.gsid;
+            u.sq.cmd.Parameters.Add("@ph", SqlDbType.Char, 50).Value = ph;
+            return u.getMx();
         }
 
         /// <summary>A new company with one lent-funds customer 王五 (added through add_setdkkhxx).</summary>
@@ -172,6 +188,60 @@ namespace 投资担保.Tests
             Assert.True(rows >= 2);
             Click(q, "toolStripButton12_Click");
             Assert.Contains("壹万贰仟元整", string.Join("\n", Out("shown", ph + ".doc")));
+            q.Dispose();
+        }
+
+        [Fact]
+        public void J79_RateChangeFromTheQueryLowersTheInterestPlan()
+        {
+            Company("借出利率");
+            LendingForm l = Lend();
+            string ph = Ui.Get<TextBox>(l, "txtph").Text;
+            l.Dispose();
+            setdk_cx q = Query();
+            string caption = null, lx = null;
+            OnDialog(d =>
+            {
+                caption = d.Text;
+                Ui.Get<DateTimePicker>(d, "datks").Value = DateTime.Today;
+                Ui.Get<TextBox>(d, "txtxll").Text = "1.2";
+                lx = Ui.Get<TextBox>(d, "txtlx").Text;
+                Press(d, "toolStripButton1_Click");
+            });
+            Click(q, "toolStripButton14_Click");
+            Assert.Equal("借贷利率调整", caption);
+            Assert.Equal("成功", Ui.Shown.Last());
+            Assert.Equal("-396", lx);                                  // 0.3% less on 12000 for the 11 months left
+            DataTable mx = Mx(ph);
+            Assert.Equal(1764m, mx.Rows[0]["应付利息"]);
+            Assert.Equal("LL", mx.Select("方式='利率调整'").Single()["票号"].ToString().Substring(0, 2));
+            q.Dispose();
+        }
+
+        [Fact]
+        public void J79_ExtensionFromTheQueryMovesTheDueDate()
+        {
+            Company("借出展期");
+            LendingForm l = Lend();
+            string ph = Ui.Get<TextBox>(l, "txtph").Text;
+            l.Dispose();
+            setdk_cx q = Query();
+            string caption = null, lx = null;
+            OnDialog(d =>
+            {
+                caption = d.Text;
+                DateTimePicker js = Ui.Get<DateTimePicker>(d, "datjs");
+                js.Value = js.Value.AddMonths(2);
+                lx = Ui.Get<TextBox>(d, "txtlx").Text;
+                Press(d, "toolStripButton1_Click");
+            });
+            Click(q, "toolStripButton15_Click");
+            Assert.Equal("借出资金展期", caption);
+            Assert.Equal("成功", Ui.Shown.Last());
+            Assert.Equal("360", lx);                                   // two more months at 180
+            DataTable mx = Mx(ph);
+            Assert.Equal(2520m, mx.Rows[0]["应付利息"]);
+            Assert.StartsWith("原借款至" + DateTime.Today.AddMonths(11).ToString("yyyy年M月d日") + "展期至" + DateTime.Today.AddMonths(13).ToString("yyyy年M月d日"), mx.Select("方式='展期'").Single()["摘要"].ToString());
             q.Dispose();
         }
     }
