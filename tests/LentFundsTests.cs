@@ -244,5 +244,42 @@ namespace 投资担保.Tests
             Assert.StartsWith("原借款至" + DateTime.Today.AddMonths(11).ToString("yyyy年M月d日") + "展期至" + DateTime.Today.AddMonths(13).ToString("yyyy年M月d日"), mx.Select("方式='展期'").Single()["摘要"].ToString());
             q.Dispose();
         }
+
+        [Fact]
+        public void J80_J82_InterestReceivableThisMonthQueryPrintAndExcel()
+        {
+            Company("月应收息");
+            NewOut();
+            LendingForm l = Lend();
+            string ph = Ui.Get<TextBox>(l, "txtph").Text;
+            l.Dispose();
+            MonthlyLoanInterestForm f = new MonthlyLoanInterestForm();
+            f.Show();
+            ComboBox jm = Ui.Get<ComboBox>(f, "cmbjm");
+            Until(() => jm.Items.Count > 0);
+            DataGridView g = Ui.Get<DataGridView>(f, "grid1");
+            Ui.Click(f, "myButton1_Click");
+            Assert.Equal(ph, g.Rows[0].Cells["票号"].Value);
+            Assert.Equal(180m, Convert.ToDecimal(g.Rows[0].Cells["本月应付利息"].Value));
+            Assert.Equal("合计", g.Rows[1].Cells["客户名称"].Value);
+            jm.SelectedIndex = 0;
+            Assert.Equal(2, g.Rows.Count);
+            string opened = null;
+            OnDialog(d => opened = d.Text);
+            Ui.Click(f, "buthx_Click");
+            Assert.Equal("借出资金修改", opened);
+            // J81
+            OnDialog(d => opened = d.GetType().Name);
+            Ui.Click(f, "toolStripButton5_Click");
+            Assert.Equal("PrintPreviewDialog", opened);
+            Ui.Click(f, "toolStripButton4_Click");                 // 打印 (no printer here: its message)
+            string bt = DateTime.Today.Year + " 年 " + DateTime.Today.Month + " 月 收 息 收 贷 平 衡 表";
+            Assert.Equal(bt, Ui.Get<Printstu>(Ui.Get<object>(f, "print"), "stu").bt);
+            // J82
+            Ui.Click(f, "toolStripButton6_Click");
+            Until(() => Directory.Exists(outDir) && Directory.GetFiles(outDir, "*Book1.xlt*").Length > 0);
+            Assert.Equal(bt, Out("shown", "Book1.xlt")[0].Split('\t')[0]);
+            f.Dispose();
+        }
     }
 }
