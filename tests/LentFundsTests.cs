@@ -41,7 +41,8 @@ namespace 投资担保.Tests
             Ui.Dialog = d => { if (d == seen) return; seen = d; d.BeginInvoke((Action)(() => { a(d); d.Close(); })); };
         }
 
-        // A click on a dialog's button from within OnDialog (Ui.Click's DoEvents would not return there).
+        // A click on a button of a dialog (from within OnDialog) or of a loan-screen tab, where Ui.Click's
+        // DoEvents would not return under Mono.
         static void Press(Form d, string handler)
         {
             d.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { d, EventArgs.Empty });
@@ -76,7 +77,27 @@ namespace 投资担保.Tests
             return u.getMx();
         }
 
-        /// <summary>A new company with one lent-funds customer 王五 (added through add_setdkkhxx).</summary>
+        // A payment tab of the loan screen as its header click builds it.
+        static Form Tab(LoanEditForm e, string caption)
+        {
+            TabControl t = Ui.Get<TabControl>(e, "mytabPage");
+            t.SelectedTab = t.TabPages.Cast<TabPage>().Single(p => p.Text == caption);
+            return (Form)t.SelectedTab.Controls[0];
+        }
+
+        /// <summary>Collects the loan's first month of interest (180) on the loan screen's 付利息 tab.</summary>
+        static LoanEditForm Collect(string ph)
+        {
+            LoanEditForm e = new LoanEditForm("setdk", ph);
+            e.Show();
+            Form f = Tab(e, "付利息");
+            DateTimePicker js = Ui.Get<DateTimePicker>(f, "datjs");
+            js.Value = Ui.Get<DateTimePicker>(f, "datks").Value.AddMonths(1);
+            Press(f, "myButton2_Click");
+            return e;
+        }
+
+        /// <summary>A new company with one lent-funds customer 王五 (add_setdkkhxx) and a guarantor 赵六 (add_dbr).</summary>
         static void Company(string gs)
         {
             Db.Company(gs, gs);
@@ -84,6 +105,10 @@ namespace 投资担保.Tests
             Ui.Click(k, "add_setdkkhxx_Load");
             Ui.Get<TextBox>(k, "txtmc").Text = "王五";
             Ui.Click(k, "toolStripButton1_Click");
+            add_dbr d = new add_dbr();
+            Ui.Click(d, "add_dbr_Load");
+            Ui.Get<TextBox>(d, "txtmc").Text = "赵六";
+            Ui.Click(d, "myButton1_Click");
         }
 
         /// <summary>Lends 12000 to 王五 from a month ago for a year on 借出资金 (LendingForm), as a user saves it.</summary>
@@ -95,6 +120,7 @@ namespace 投资担保.Tests
             ComboBox jm = Ui.Get<ComboBox>(f, "cmbjm");
             Until(() => jm.Items.Count > 0);
             jm.SelectedIndex = 0;
+            Ui.Get<ComboBox>(f, "cmbdbr").SelectedIndex = 1;
             Ui.Get<DateTimePicker>(f, "datks").Value = DateTime.Today.AddMonths(-1);
             Ui.Get<DateTimePicker>(f, "datjs").Value = DateTime.Today.AddMonths(11);
             Ui.Get<TextBox>(f, "txtll").Text = "1.5";
@@ -153,7 +179,7 @@ namespace 投资担保.Tests
             // J78: the interest plan in Excel
             Ui.Click(f, "toolStripButton6_Click_1");
             Assert.Equal("收王五利息计划", Out("shown", "Book1.xlt")[0].Split('\t')[0]);
-            Assert.Equal(new[] { "设置成功,将退出程序，请用新用户登陆", "成功", "确定添加 ", "成功" }, Ui.Shown);
+            Assert.Equal(new[] { "设置成功,将退出程序，请用新用户登陆", "成功", "成功", "确定添加 ", "成功" }, Ui.Shown);
             Ui.Click(f, "toolStripButton3_Click_2");
         }
 
@@ -280,6 +306,34 @@ namespace 投资担保.Tests
             Until(() => Directory.Exists(outDir) && Directory.GetFiles(outDir, "*Book1.xlt*").Length > 0);
             Assert.Equal(bt, Out("shown", "Book1.xlt")[0].Split('\t')[0]);
             f.Dispose();
+        }
+
+        [Fact]
+        public void LoanScreenCollectsInterestPrincipalAndFeesOnItsSetdkTabs()
+        {
+            Company("收息收贷");
+            NewOut();
+            LendingForm l = Lend();
+            string ph = Ui.Get<TextBox>(l, "txtph").Text;
+            l.Dispose();
+            LoanEditForm e = Collect(ph);
+            Assert.Equal("借出资金修改", e.Text);
+            Form hx = Ui.Get<TabControl>(e, "mytabPage").SelectedTab.Controls[0] as Form;
+            Assert.StartsWith("收王五", Ui.Get<TextBox>(hx, "txtzy").Text);
+            Press(hx, "myButton1_Click");                                  // the receipt slip
+            Assert.Contains("项目：\t收利息\t金额：\t180.00", Out("shown", "hypt.xlt"));
+            Form hd = Tab(e, "还贷款");
+            Ui.Get<TextBox>(hd, "txtlx").Text = "2000";
+            Press(hd, "myButton2_Click");
+            foreach (string fee in new[] { "付担保费", "付提成费", "付手续费" })
+                Press(Tab(e, fee), "myButton2_Click");
+            Assert.Equal(5, Ui.Shown.Skip(5).Count(m => m == "成功"));
+            DataTable mx = Mx(ph);
+            Assert.Equal(180m, mx.Select("方式='付利息'").Single()["还息"]);
+            Assert.Equal(2000m, mx.Select("方式='还贷'").Single()["还贷"]);
+            Assert.Equal(new[] { 240m, 120m, 60m }, new[] { "付担保费", "付提成费", "付手续费" }.Select(m => (decimal)mx.Select("方式='" + m + "'").Single()["付贷款费用"]));
+            Assert.Equal(10000m, mx.Rows[mx.Rows.Count - 2]["应还贷款"]);
+            e.Dispose();
         }
     }
 }

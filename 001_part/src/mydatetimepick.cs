@@ -20,6 +20,12 @@ namespace 投资担保
             get { return base.Text; }
             set { if (string.IsNullOrEmpty(value)) base.Text = value; else Value = System.DateTime.Parse(value); }
         }
+        /// <summary>A new date is new text too, as .NET's DateTimePicker reports it (the screens listen to TextChanged).</summary>
+        protected override void OnValueChanged(System.EventArgs e)
+        {
+            base.OnValueChanged(e);
+            OnTextChanged(e);
+        }
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs pe)
         {
             base.OnPaint(pe);
