@@ -335,5 +335,45 @@ namespace 投资担保.Tests
             Assert.Equal(10000m, mx.Rows[mx.Rows.Count - 2]["应还贷款"]);
             e.Dispose();
         }
+
+        [Fact]
+        public void J83_J86_CollectionRecordsQueryPrintExcelAndDelete()
+        {
+            Company("收息查询");
+            NewOut();
+            LendingForm l = Lend();
+            string ph = Ui.Get<TextBox>(l, "txtph").Text;
+            l.Dispose();
+            Collect(ph).Dispose();
+            setdk_hxhd_cx f = new setdk_hxhd_cx();
+            f.Show();
+            ComboBox jm = Ui.Get<ComboBox>(f, "cmbjm");
+            Until(() => jm.Items.Count > 0);
+            DataGridView g = Ui.Get<DataGridView>(f, "grid1");
+            Ui.Click(f, "myButton1_Click");
+            Assert.Equal(ph, g.Rows[0].Cells["借款票号"].Value);
+            Assert.Equal(180m, Convert.ToDecimal(g.Rows[0].Cells["金额"].Value));
+            Assert.Equal("合计", g.Rows[1].Cells["客户名称"].Value);
+            int khid = Convert.ToInt32(g.Rows[0].Cells["khid"].Value);
+            jm.SelectedItem = jm.Items.Cast<khxx_class>().Single(k => k.Khid == khid);
+            Assert.Equal(2, g.Rows.Count);
+            // J85, J86
+            string opened = null;
+            OnDialog(d => opened = d.GetType().Name);
+            Ui.Click(f, "toolStripButton5_Click");
+            Assert.Equal("PrintPreviewDialog", opened);
+            Ui.Click(f, "toolStripButton4_Click");
+            Assert.Equal("借  资  收  息  收  贷  明  细  表", Ui.Get<Printstu>(Ui.Get<object>(f, "print"), "stu").bt);
+            Ui.Click(f, "toolStripButton6_Click");
+            Until(() => Directory.Exists(outDir) && Directory.GetFiles(outDir, "*Book1.xlt*").Length > 0);
+            Assert.Equal("借  资  收  息  收  贷  明  细  表", Out("shown", "Book1.xlt")[0].Split('\t')[0]);
+            // J84: the record deleted, the loan's interest unpaid again
+            g.CurrentCell = g.Rows[0].Cells["金额"];
+            Ui.Click(f, "toolStripButton1_Click");
+            Assert.Equal("成功", Ui.Shown.Last());
+            Assert.Equal(1, g.Rows.Count);
+            Assert.Empty(Mx(ph).Select("方式='付利息'"));
+            f.Dispose();
+        }
     }
 }
