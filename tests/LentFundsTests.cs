@@ -333,6 +333,13 @@ namespace 投资担保.Tests
             Assert.Equal(2000m, mx.Select("方式='还贷'").Single()["还贷"]);
             Assert.Equal(new[] { 240m, 120m, 60m }, new[] { "付担保费", "付提成费", "付手续费" }.Select(m => (decimal)mx.Select("方式='" + m + "'").Single()["付贷款费用"]));
             Assert.Equal(10000m, mx.Rows[mx.Rows.Count - 2]["应还贷款"]);
+            // the repayment taken back on the 单据明细 tab
+            Ui.Get<TabControl>(e, "mytabPage").SelectedIndex = 1;
+            DataGridView g = Ui.Get<DataGridView>(e, "gridmx");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["方式"].Value.ToString() == "还贷").Cells["摘要"];
+            Press(e, "butdelete_Click");
+            Assert.Equal("成功", Ui.Shown.Last());
+            Assert.Empty(Mx(ph).Select("方式='还贷'"));
             e.Dispose();
         }
 
