@@ -382,5 +382,34 @@ namespace 投资担保.Tests
             Assert.Empty(Mx(ph).Select("方式='付利息'"));
             f.Dispose();
         }
+
+        [Fact]
+        public void LoanScreenMakesTheLentLoansDocumentsSavesAndDeletesIt()
+        {
+            Company("借出修改");
+            NewOut();
+            LendingForm l = Lend();
+            string ph = Ui.Get<TextBox>(l, "txtph").Text;
+            l.Dispose();
+            string ht = Path.Combine(Application.StartupPath, "setdkht", ph + ".doc"), jh = Path.Combine(Application.StartupPath, "setdkjh", ph + ".doc");
+            File.Delete(ht); File.Delete(jh);
+            LoanEditForm e = new LoanEditForm("setdk", ph);
+            e.Show();
+            Ui.Click(e, "toolStripButton3_Click");                                // 生成合同
+            Assert.Contains("壹万贰仟元整", File.ReadAllText(ht));
+            Ui.Click(e, "toolStripButton4_Click");                                // 生成计划书
+            Assert.StartsWith("王五利息计划", File.ReadAllText(jh));
+            Ui.Click(e, "toolStripButton9_Click");                                // 重打收款单
+            Assert.Equal("\t付   款   凭    条", Out("printed", "skpt.xlt")[0].TrimEnd('\t'));
+            Assert.EndsWith("№：Hd" + ph, Out("printed", "skpt.xlt")[1]);
+            Ui.Click(e, "toolStripButton6_Click");                                // Excel
+            Assert.Equal("王五利息计划", Out("shown", "Book1.xlt")[0].Split('\t')[0]);
+            Ui.Get<TextBox>(e, "txtzy").Text = "借给王五";
+            Ui.Click(e, "toolStripButton1_Click");                                // 修改
+            Assert.Equal("借给王五", Mx(ph).Rows[0]["摘要"]);
+            Ui.Click(e, "toolStripButton2_Click");                                // 删除
+            Assert.Equal("成功", Ui.Shown.Last());
+            Assert.Equal(1, Mx(ph).Rows.Count);
+        }
     }
 }
