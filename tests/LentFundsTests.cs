@@ -132,6 +132,14 @@ namespace 投资担保.Tests
             return f;
         }
 
+        // The number of a loan lent as above.
+        static string Lent()
+        {
+            LendingForm l = Lend();
+            l.Dispose();
+            return Ui.Get<TextBox>(l, "txtph").Text;
+        }
+
         [Fact]
         public void J73_J78_LendingSavesTheLoanAndMakesItsDocuments()
         {
@@ -191,7 +199,9 @@ namespace 投资担保.Tests
             LendingForm l = Lend();
             string ph = Ui.Get<TextBox>(l, "txtph").Text;
             File.Delete(Path.Combine(Application.StartupPath, "setdkht", ph + ".doc"));
+            File.Delete(Path.Combine(Application.StartupPath, "setdkjh", ph + ".doc"));
             Ui.Click(l, "but3_Click");
+            Ui.Click(l, "but4_Click_1");
             l.Dispose();
             setdk_cx q = Query();
             Assert.Equal("借出资金查询", q.Text);
@@ -212,8 +222,10 @@ namespace 投资担保.Tests
             OnDialog(d => rows = Ui.Get<DataGridView>(d, "grid1").Rows.Count);
             Click(q, "toolStripButton1_Click");
             Assert.True(rows >= 2);
-            Click(q, "toolStripButton12_Click");
+            Click(q, "toolStripButton12_Click");                                  // 打开合同
             Assert.Contains("壹万贰仟元整", string.Join("\n", Out("shown", ph + ".doc")));
+            Click(q, "toolStripButton13_Click");                                  // 还息计划书
+            Assert.Equal("王五利息计划", Out("shown", ph + ".doc")[0]);
             q.Dispose();
         }
 
@@ -221,9 +233,7 @@ namespace 投资担保.Tests
         public void J79_RateChangeFromTheQueryLowersTheInterestPlan()
         {
             Company("借出利率");
-            LendingForm l = Lend();
-            string ph = Ui.Get<TextBox>(l, "txtph").Text;
-            l.Dispose();
+            string ph = Lent();
             setdk_cx q = Query();
             string caption = null, lx = null;
             OnDialog(d =>
@@ -248,9 +258,7 @@ namespace 投资担保.Tests
         public void J79_ExtensionFromTheQueryMovesTheDueDate()
         {
             Company("借出展期");
-            LendingForm l = Lend();
-            string ph = Ui.Get<TextBox>(l, "txtph").Text;
-            l.Dispose();
+            string ph = Lent();
             setdk_cx q = Query();
             string caption = null, lx = null;
             OnDialog(d =>
@@ -276,9 +284,7 @@ namespace 投资担保.Tests
         {
             Company("月应收息");
             NewOut();
-            LendingForm l = Lend();
-            string ph = Ui.Get<TextBox>(l, "txtph").Text;
-            l.Dispose();
+            string ph = Lent();
             MonthlyLoanInterestForm f = new MonthlyLoanInterestForm();
             f.Show();
             ComboBox jm = Ui.Get<ComboBox>(f, "cmbjm");
@@ -313,9 +319,7 @@ namespace 投资担保.Tests
         {
             Company("收息收贷");
             NewOut();
-            LendingForm l = Lend();
-            string ph = Ui.Get<TextBox>(l, "txtph").Text;
-            l.Dispose();
+            string ph = Lent();
             LoanEditForm e = Collect(ph);
             Assert.Equal("借出资金修改", e.Text);
             Form hx = Ui.Get<TabControl>(e, "mytabPage").SelectedTab.Controls[0] as Form;
@@ -348,9 +352,7 @@ namespace 投资担保.Tests
         {
             Company("收息查询");
             NewOut();
-            LendingForm l = Lend();
-            string ph = Ui.Get<TextBox>(l, "txtph").Text;
-            l.Dispose();
+            string ph = Lent();
             Collect(ph).Dispose();
             setdk_hxhd_cx f = new setdk_hxhd_cx();
             f.Show();
@@ -388,9 +390,7 @@ namespace 投资担保.Tests
         {
             Company("借出修改");
             NewOut();
-            LendingForm l = Lend();
-            string ph = Ui.Get<TextBox>(l, "txtph").Text;
-            l.Dispose();
+            string ph = Lent();
             string ht = Path.Combine(Application.StartupPath, "setdkht", ph + ".doc"), jh = Path.Combine(Application.StartupPath, "setdkjh", ph + ".doc");
             File.Delete(ht); File.Delete(jh);
             LoanEditForm e = new LoanEditForm("setdk", ph);
