@@ -95,7 +95,8 @@ namespace 投资担保
             {
                 int id = int.Parse(grid1.CurrentRow.Cells["id"].Value.ToString());
                 decimal je = decimal.Parse(grid1.CurrentRow.Cells["金额"].Value.ToString());
-                string rq = grid1.CurrentRow.Cells["日期"].Value.ToString();
+                // In the dialogs' date format, which their pickers take as Text.
+                string rq = DateTime.Parse(grid1.CurrentRow.Cells["日期"].Value.ToString()).ToString("yyyy年M月d日");
                 // zhid 0 is the cash balance.
                 if (grid1.CurrentRow.Cells["zhid"].Value.ToString() == "0")
                 {
