@@ -162,6 +162,8 @@ namespace 投资担保.Tests
             Pick(f, 0);
             Assert.Equal("setdk_update", Opened(f, typeof(BorrowedFundsQuery), "toolStripButton14_Click"));
             Assert.Equal("LoanExtensionForm2", Opened(f, typeof(BorrowedFundsQuery), "toolStripButton15_Click"));
+            // The customer list comes a second after Load (addCombox), into the open screen.
+            for (int i = 0; i < 60; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
             f.Close();
         }
 

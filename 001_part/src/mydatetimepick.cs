@@ -11,6 +11,15 @@ namespace 投资担保
         {
             InitializeComponent();
         }
+        /// <summary>
+        /// The code sets Text from date strings of any form ("2024-01-01", a DateTime's ToString());
+        /// Mono's picker takes Text only in its CustomFormat, so the text is parsed here.
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { Value = string.IsNullOrEmpty(value) ? System.DateTime.Now : System.DateTime.Parse(value); }
+        }
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs pe)
         {
             base.OnPaint(pe);
