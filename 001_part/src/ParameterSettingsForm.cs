@@ -15,8 +15,8 @@ namespace 投资担保
         private static readonly string[] items = { "jtjw", "yll", "dbll", "ssh", "tc", "yqll" };
         private static readonly string[] bt = { "计息方式：", "月 利 率：", "担保费率：", "手 续 率：", "提成费率：", "延 期 率：" };
         private System.ComponentModel.IContainer components = null;
-        private myGroupbox groupget;
-        private myGroupbox groupset;
+        private GroupBox groupget;
+        private GroupBox groupset;
         private mycombox cmbget;
         private mycombox cmbset;
         private mytexbox[] txtget = new mytexbox[5];
@@ -36,9 +36,10 @@ namespace 投资担保
         /// One group per file: the interest-day rule as a list (index 0 计头不计尾, 1 计头计尾, as
         /// BorrowInterestForm offers it) and a box for each rate.
         /// </summary>
-        private myGroupbox newGroup(string text, int x, mycombox cmb, mytexbox[] txt)
+        private GroupBox newGroup(string text, int x, mycombox cmb, mytexbox[] txt)
         {
-            myGroupbox g = new myGroupbox();
+            GroupBox g = new GroupBox();
+            g.BackColor = System.Drawing.Color.Transparent;
             g.Text = text;
             g.Location = new System.Drawing.Point(x, 12);
             g.Size = new System.Drawing.Size(230, 215);
