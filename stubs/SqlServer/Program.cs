@@ -51,11 +51,16 @@ class Tds
 
     public Tds(TcpClient c, Server sv, int spid)
     {
-        client = c; ns = c.GetStream(); srv = sv;
+        client = c; c.NoDelay = true; ns = c.GetStream(); srv = sv;
         s = new Session(sv) { Out = this, Spid = spid };
     }
 
-    public void Kill() { try { client.Close(); } catch { } }
+    public void Kill()
+    {
+        srv.Sessions.TryRemove(s.Spid, out _);
+        try { client.Close(); } catch { }
+        try { s.Db?.Dispose(); } catch { }
+    }
 
     public void Run()
     {
@@ -120,14 +125,15 @@ class Tds
     {
         var d = o.ToArray(); o.SetLength(0);
         int max = packetSize - 8, pos = 0; byte id = 1;
+        var all = new MemoryStream();
         do
         {
             var n = Math.Min(max, d.Length - pos);
-            var h = new byte[] { 4, (byte)(pos + n >= d.Length ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0, id++, 0 };
-            ns.Write(h); ns.Write(d, pos, n);
+            all.Write(new byte[] { 4, (byte)(pos + n >= d.Length ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0, id++, 0 });
+            all.Write(d, pos, n);
             pos += n;
         } while (pos < d.Length);
-        ns.Flush();
+        ns.Write(all.GetBuffer(), 0, (int)all.Length);
     }
 
     void B(byte b) => o.WriteByte(b);
@@ -207,15 +213,7 @@ class Tds
         if (vals.All(v => v is long)) return Kind("int", rows, i);
         if (vals.All(v => v is long or double))
         {
-            int sc = 2;
-            foreach (var v in vals)
-                if (v is double x)
-                {
-                    var t = Math.Round(x, 6).ToString("0.######", System.Globalization.CultureInfo.InvariantCulture);
-                    var k = t.IndexOf('.');
-                    if (k >= 0) sc = Math.Max(sc, t.Length - k - 1);
-                }
-            return new Col('d', 38, (byte)sc);
+            return new Col('d', 38, (byte)Funcs.Scale(vals));
         }
         if (vals.All(v => v is string st && Funcs.IsDtText(st))) return new Col('t', 0, 0);
         return new Col('s', 0, 0);
@@ -279,10 +277,17 @@ class Tds
     public void Result(List<string> names, List<string> decls, List<object[]> rows)
     {
         var cols = names.Select((n, i) => Kind(decls[i], rows, i)).ToList();
+        var start = o.Length;
+        try { Rows(names, cols, rows); }
+        catch { o.SetLength(start); throw; }
+    }
+
+    void Rows(List<string> names, List<Col> cols, List<object[]> rows)
+    {
         B(0x81); U16(cols.Count);
         for (int i = 0; i < cols.Count; i++)
         {
-            U32(0); U16(cols[i].K == 's' ? 0x09 : 0x09);   // nullable, updateable-unknown
+            U32(0); U16(0x09);   // nullable (the client misreads non-nullable INTN etc.), updateable unknown
             TypeInfo(cols[i]);
             var n = names[i];
             if (n.Any(ch => !(char.IsLetterOrDigit(ch) || ch is '_' or '#' or '@' or '$')) || n.Length == 0 || char.IsDigit(n[0])) n = "";
