@@ -18,7 +18,7 @@ namespace 投资担保.Tests
         /// The next dialog is handed to a, then closed if still open. A timer of its own does it,
         /// so that Ui's timer, which is not re-entered, can answer the message boxes a brings up.
         /// </summary>
-        static void Answer(Action<Form> a)
+        internal static void Answer(Action<Form> a)
         {
             Ui.Dialog = x => { };
             Timer t = new Timer { Interval = 30 };
@@ -38,13 +38,13 @@ namespace 投资担保.Tests
         /// A dialog's handler called as its click would be. Unlike Ui.Click there is no DoEvents
         /// after it: a dialog that closes itself would lose its modal loop's end to it.
         /// </summary>
-        static void Press(Form d, string handler, object sender, EventArgs e)
+        internal static void Press(Form d, string handler, object sender, EventArgs e)
         {
             d.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { sender, e });
         }
 
         /// <summary>The next dialog gets its name typed and its save clicked.</summary>
-        static void Add(Form f, string button, string name, string save)
+        internal static void Add(Form f, string button, string name, string save)
         {
             Answer(d =>
             {
@@ -67,7 +67,7 @@ namespace 投资担保.Tests
         }
 
         /// <summary>The caller's button opens the picker, whose first row is double-clicked.</summary>
-        static void Pick(Form caller, string button)
+        internal static void Pick(Form caller, string button)
         {
             Answer(d =>
             {
