@@ -7,7 +7,8 @@ namespace 投资担保
     /// <summary>
     /// 借入资金客户设置: the category tree and the customers of gld_getdkkhdata (lb 'hl' categories,
     /// lb 'kh' customers, che 1 active). It is also the customer picker of LoanRegistrationForm: a
-    /// double click puts the row in khclass and raises CustomerSelected.
+    /// double click puts the row in khclass and raises CustomerSelected. setdkkhxx derives from it
+    /// with jd "setdk" (gld_setdkkhdata, 借出资金客户设置) and opens its own add/edit dialogs.
     /// </summary>
     public class BorrowedFundsCustomerForm : BaseForm
     {
@@ -24,8 +25,8 @@ namespace 投资担保
         private ToolStripButton toolStripButton4;
         private ToolStripLabel toolStripLabel2;
         private mysplitContainer mysplitContainer1;
-        private mytreeView tree1;
-        private CustomDataGrid grid1;
+        protected mytreeView tree1;
+        protected CustomDataGrid grid1;
         private myToolStrip myToolStrip2;
         private ToolStripLabel toolStripLabel3;
         private ToolStripLabel labkhmc;
@@ -63,7 +64,7 @@ namespace 投资担保
             this.toolStripButton1 = newButton("添加类别", 投资担保.Properties.Resources.AddTableHS, true, this.toolStripButton1_Click);
             this.toolStripButton2 = newButton("修改", 投资担保.Properties.Resources.redo1, false, this.toolStripButton2_Click);
             this.toolStripButton4 = newButton("退出", 投资担保.Properties.Resources.NavForward, true, this.toolStripButton4_Click);
-            this.toolStripLabel2 = new ToolStripLabel("借入资金客户设置");
+            this.toolStripLabel2 = new ToolStripLabel(jd == "getdk" ? "借入资金客户设置" : "借出资金客户设置");
             this.mysplitContainer1 = new mysplitContainer();
             this.tree1 = new mytreeView();
             this.grid1 = new CustomDataGrid();
@@ -171,9 +172,9 @@ namespace 投资担保
             this.Controls.Add(this.myToolStrip1);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "getdkkhxx";
-            this.Text = "借入资金客户设置";
-            this.Load += new EventHandler(this.getdkkhxx_Load);
+            this.Name = jd + "khxx";
+            this.Text = this.toolStripLabel2.Text;
+            this.Load += new EventHandler(this.khxx_Load);
             this.myToolStrip1.ResumeLayout(false);
             this.myToolStrip1.PerformLayout();
             this.mysplitContainer1.Panel1.ResumeLayout(false);
@@ -195,7 +196,7 @@ namespace 投资担保
             {
                 if (frm == null || frm.IsDisposed)
                 {
-                    frm = new BorrowedFundsCustomerForm();
+                    frm = new BorrowedFundsCustomerForm("getdk");
                 }
             }
             catch { }
@@ -203,17 +204,21 @@ namespace 投资担保
             return frm;
         }
 
-        private BorrowedFundsCustomerForm()
+        // "getdk" (借入资金, gld_getdkkhdata) or "setdk" (借出资金, gld_setdkkhdata, setdkkhxx)
+        private string jd;
+
+        protected BorrowedFundsCustomerForm(string jd)
         {
+            this.jd = jd;
             InitializeComponent();
         }
 
         private int? gsid = null;
-        Lbxx_class lbclass;
+        protected Lbxx_class lbclass;
         TreeNode currenNode;
         DataTable treeTable;
 
-        private void getdkkhxx_Load(object sender, EventArgs e)
+        private void khxx_Load(object sender, EventArgs e)
         {
             gsid = CurrentOperator.gsid;
             // Set before the handler is attached, so loading queries the grid once, from the
@@ -232,13 +237,13 @@ namespace 投资担保
         /// <summary>
         /// Reads the active categories (lb 'hl') and rebuilds the tree under the root.
         /// </summary>
-        private void getallxx()
+        protected void getallxx()
         {
             try
             {
                 mySql sql = new mySql();
                 sql.cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = gsid;
-                sql.sqlstr = "select pranid,khid,rtrim(mc) as mc from gld_getdkkhdata where gsid=@gsid and che=1 and lb='hl'";
+                sql.sqlstr = "select pranid,khid,rtrim(mc) as mc from gld_" + jd + "khdata where gsid=@gsid and che=1 and lb='hl'";
                 treeTable = sql.getDatable();
                 tree1.Nodes.Clear();
                 TreeNode root = new TreeNode("客户类别");
@@ -277,7 +282,7 @@ namespace 投资担保
         /// Lists the customers of the selected category (all customers on the root) whose che
         /// matches the display mode: index 0 "启用" is che 1, index 1 "已作废" is che 0.
         /// </summary>
-        private void getgrid()
+        protected void getgrid()
         {
             grid1.DataSource = null;
             toolStripButton6.Enabled = toolStripButton7.Enabled = toolStripButton8.Enabled = false;
@@ -288,14 +293,14 @@ namespace 投资担保
                 sql.cmd.Parameters.Add("@che", SqlDbType.Int).Value = cmbche.SelectedIndex == 0 ? 1 : 0;
                 sql.cmd.Parameters.Add("@id", SqlDbType.Int).Value = lbclass.Lbid;
                 // Column order is the order of the 15-value khxx_class constructor read in getkhclass.
-                sql.sqlstr = "select khid,rtrim(mc) as 客户名称,rtrim(jm) as 简码,rtrim(dz) as 地址,rtrim(lxr) as 联系人,rtrim(phone) as 联系方式,rtrim(zjh) as 身份证号,rtrim(ryzjh) as 营业执照,rtrim(jgdm) as 机构代码,rtrim(dhhm) as 座机,rtrim(qzhm) as 传真,rtrim(khh) as 开户银行,rtrim(zhm) as 账户名称,rtrim(zh) as 账户号码,rtrim(zy) as 摘要 from gld_getdkkhdata where gsid=@gsid and lb='kh' and che=@che and (pranid=@id or @id=0)";
+                sql.sqlstr = "select khid,rtrim(mc) as 客户名称,rtrim(jm) as 简码,rtrim(dz) as 地址,rtrim(lxr) as 联系人,rtrim(phone) as 联系方式,rtrim(zjh) as 身份证号,rtrim(ryzjh) as 营业执照,rtrim(jgdm) as 机构代码,rtrim(dhhm) as 座机,rtrim(qzhm) as 传真,rtrim(khh) as 开户银行,rtrim(zhm) as 账户名称,rtrim(zh) as 账户号码,rtrim(zy) as 摘要 from gld_" + jd + "khdata where gsid=@gsid and lb='kh' and che=@che and (pranid=@id or @id=0)";
                 grid1.DataSource = sql.getDatable();
                 grid1.Columns[0].Visible = false;
             }
             catch { }
         }
 
-        private khxx_class getkhclass()
+        protected khxx_class getkhclass()
         {
             string[] v = new string[15];
             for (int i = 0; i < 15; i++)
@@ -317,7 +322,7 @@ namespace 投资担保
         /// Picks the customer: khclass holds the row, CustomerSelected tells the caller, and the
         /// form closes.
         /// </summary>
-        void grid1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        protected void grid1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex > -1)
             {
@@ -328,7 +333,7 @@ namespace 投资担保
             }
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        protected virtual void toolStripButton1_Click(object sender, EventArgs e)
         {
             // The new category goes under the selected one (under the root when nothing is
             // selected).
@@ -337,28 +342,28 @@ namespace 投资担保
             add.ShowDialog();
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        protected virtual void toolStripButton2_Click(object sender, EventArgs e)
         {
             CustomerCategoryEditForm edit = new CustomerCategoryEditForm(lbclass);
             edit.SupplierChanged += new SupplierChangedHandler(change_mc);
             edit.ShowDialog();
         }
 
-        private void change_mc()
+        protected void change_mc()
         {
             // The dialog wrote the new name into lbclass before raising its event.
             currenNode.Text = lbclass.Lbmc;
             labmc.Text = lbclass.Lbmc;
         }
 
-        private void toolStripButton5_Click(object sender, EventArgs e)
+        protected virtual void toolStripButton5_Click(object sender, EventArgs e)
         {
             AddCustomerForm add = new AddCustomerForm(lbclass);
             add.SupplierChanged += new SupplierChangedHandler(getgrid);
             add.ShowDialog();
         }
 
-        private void toolStripButton6_Click(object sender, EventArgs e)
+        protected virtual void toolStripButton6_Click(object sender, EventArgs e)
         {
             if (grid1.CurrentRow != null)
             {
@@ -394,7 +399,7 @@ namespace 投资担保
                 sql.cmd.Parameters.Add("@khid", SqlDbType.Int).Value = getkhclass().Khid;
                 sql.cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = gsid;
                 sql.cmd.Parameters.Add("@che", SqlDbType.Int).Value = che;
-                sql.sqlstr = "update gld_getdkkhdata set che=@che where khid=@khid and gsid=@gsid and lb='kh'";
+                sql.sqlstr = "update gld_" + jd + "khdata set che=@che where khid=@khid and gsid=@gsid and lb='kh'";
                 if (sql.updateSql() > 0)
                 {
                     MessageBox.Show("成功");

@@ -8,6 +8,8 @@ namespace 投资担保
     /// 费用科目设置: the category tree and the expense subjects of gld_hyxx (lb 'hl' categories,
     /// lb 'hy' subjects, che 1 active). It is also the subject picker of ExpensePaymentForm: a
     /// double click puts the subject in ResultId and ResultName and ends the dialog with OK.
+    /// OtherIncomeForm2 derives from it with lb "qtsy" (gld_qtsyxx, 其他收入科目) and opens its own
+    /// add/edit dialogs.
     /// </summary>
     public class ExpenseAccountForm : BaseForm
     {
@@ -23,8 +25,8 @@ namespace 投资担保
         private ToolStripButton toolStripButton4;
         private ToolStripLabel toolStripLabel2;
         private mysplitContainer mysplitContainer1;
-        private mytreeView tree1;
-        private CustomDataGrid grid1;
+        protected mytreeView tree1;
+        protected CustomDataGrid grid1;
         private myToolStrip myToolStrip2;
         private ToolStripLabel toolStripLabel3;
         private ToolStripLabel labhymc;
@@ -62,7 +64,7 @@ namespace 投资担保
             this.toolStripButton1 = newButton("添加类别", 投资担保.Properties.Resources.AddTableHS, true, this.toolStripButton1_Click);
             this.toolStripButton2 = newButton("修改", 投资担保.Properties.Resources.redo1, false, this.toolStripButton2_Click);
             this.toolStripButton4 = newButton("退出", 投资担保.Properties.Resources.NavForward, true, this.toolStripButton4_Click);
-            this.toolStripLabel2 = new ToolStripLabel("费用科目设置");
+            this.toolStripLabel2 = new ToolStripLabel(kmmc + "设置");
             this.mysplitContainer1 = new mysplitContainer();
             this.tree1 = new mytreeView();
             this.grid1 = new CustomDataGrid();
@@ -170,9 +172,9 @@ namespace 投资担保
             this.Controls.Add(this.myToolStrip1);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "hyxx";
-            this.Text = "费用科目设置";
-            this.Load += new EventHandler(this.hyxx_Load);
+            this.Name = lb + "xx";
+            this.Text = kmmc + "设置";
+            this.Load += new EventHandler(this.kmxx_Load);
             this.myToolStrip1.ResumeLayout(false);
             this.myToolStrip1.PerformLayout();
             this.mysplitContainer1.Panel1.ResumeLayout(false);
@@ -194,7 +196,7 @@ namespace 投资担保
             {
                 if (frm == null || frm.IsDisposed)
                 {
-                    frm = new ExpenseAccountForm();
+                    frm = new ExpenseAccountForm("hy", "费用科目");
                 }
             }
             catch { }
@@ -202,17 +204,24 @@ namespace 投资担保
             return frm;
         }
 
-        private ExpenseAccountForm()
+        // "hy" (费用科目, gld_hyxx: hyid, hymc, lb 'hy') or "qtsy" (其他收入科目, gld_qtsyxx, OtherIncomeForm2)
+        private string lb;
+        // the root's name, and with 设置 the title
+        protected string kmmc;
+
+        protected ExpenseAccountForm(string lb, string kmmc)
         {
+            this.lb = lb;
+            this.kmmc = kmmc;
             InitializeComponent();
         }
 
         private int? gsid = null;
-        Lbxx_class lbclass;
+        protected Lbxx_class lbclass;
         TreeNode currenNode;
         DataTable treeTable;
 
-        private void hyxx_Load(object sender, EventArgs e)
+        private void kmxx_Load(object sender, EventArgs e)
         {
             gsid = CurrentOperator.gsid;
             // Set before the handler is attached, so loading queries the grid once, from the
@@ -231,16 +240,16 @@ namespace 投资担保
         /// <summary>
         /// Reads the active categories (lb 'hl') and rebuilds the tree under the root.
         /// </summary>
-        private void getallxx()
+        protected void getallxx()
         {
             try
             {
                 mySql sql = new mySql();
                 sql.cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = gsid;
-                sql.sqlstr = "select pranid,hyid,rtrim(hymc) as mc from gld_hyxx where gsid=@gsid and che=1 and lb='hl'";
+                sql.sqlstr = "select pranid," + lb + "id as id,rtrim(" + lb + "mc) as mc from gld_" + lb + "xx where gsid=@gsid and che=1 and lb='hl'";
                 treeTable = sql.getDatable();
                 tree1.Nodes.Clear();
-                TreeNode root = new TreeNode("费用科目");
+                TreeNode root = new TreeNode(kmmc);
                 // Tag "0" is the pranid of the top-level rows.
                 root.Tag = "0";
                 tree1.Nodes.Add(root);
@@ -256,9 +265,9 @@ namespace 投资担保
             foreach (DataRow row in treeTable.Select("pranid= " + pid))
             {
                 TreeNode node = new TreeNode(row["mc"].ToString());
-                node.Tag = row["hyid"].ToString();
+                node.Tag = row["id"].ToString();
                 parentNode.Add(node);
-                CreatTreeViewSp(node.Nodes, Convert.ToInt32(row["hyid"]));
+                CreatTreeViewSp(node.Nodes, Convert.ToInt32(row["id"]));
             }
         }
 
@@ -276,7 +285,7 @@ namespace 投资担保
         /// Lists the subjects of the selected category (all subjects on the root) whose che
         /// matches the display mode: index 0 "启用" is che 1, index 1 "已作废" is che 0.
         /// </summary>
-        private void getgrid()
+        protected void getgrid()
         {
             grid1.DataSource = null;
             toolStripButton6.Enabled = toolStripButton7.Enabled = toolStripButton8.Enabled = false;
@@ -286,7 +295,8 @@ namespace 投资担保
                 sql.cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = gsid;
                 sql.cmd.Parameters.Add("@che", SqlDbType.Int).Value = cmbche.SelectedIndex == 0 ? 1 : 0;
                 sql.cmd.Parameters.Add("@id", SqlDbType.Int).Value = lbclass.Lbid;
-                sql.sqlstr = "select hyid,rtrim(hymc) as 科目名称,rtrim(jm) as 简码 from gld_hyxx where gsid=@gsid and lb='hy' and che=@che and (pranid=@id or @id=0)";
+                sql.cmd.Parameters.Add("@lb", SqlDbType.Char).Value = lb;
+                sql.sqlstr = "select " + lb + "id,rtrim(" + lb + "mc) as 科目名称,rtrim(jm) as 简码 from gld_" + lb + "xx where gsid=@gsid and lb=@lb and che=@che and (pranid=@id or @id=0)";
                 grid1.DataSource = sql.getDatable();
                 grid1.Columns[0].Visible = false;
             }
@@ -313,7 +323,7 @@ namespace 投资担保
         /// <summary>
         /// Picks the subject; a modal caller reads ResultId and ResultName after DialogResult.OK.
         /// </summary>
-        void grid1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        protected void grid1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex > -1)
             {
@@ -324,37 +334,37 @@ namespace 投资担保
             }
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        protected virtual void toolStripButton1_Click(object sender, EventArgs e)
         {
             // The new category goes under the selected one (under the root when nothing is
             // selected).
-            add_hylb add = new add_hylb(lbclass ?? new Lbxx_class(0, "费用科目"));
+            add_hylb add = new add_hylb(lbclass ?? new Lbxx_class(0, kmmc));
             add.gysxg += new SupplierChangedHandler(getallxx);
             add.ShowDialog();
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        protected virtual void toolStripButton2_Click(object sender, EventArgs e)
         {
             update_hylbxx edit = new update_hylbxx(lbclass);
             edit.SupplierChanged += new SupplierChangedHandler(change_mc);
             edit.ShowDialog();
         }
 
-        private void change_mc()
+        protected void change_mc()
         {
             // The dialog wrote the new name into lbclass before raising its event.
             currenNode.Text = lbclass.Lbmc;
             labmc.Text = lbclass.Lbmc;
         }
 
-        private void toolStripButton5_Click(object sender, EventArgs e)
+        protected virtual void toolStripButton5_Click(object sender, EventArgs e)
         {
             add_hyxx add = new add_hyxx(lbclass);
             add.SupplierChanged += new SupplierChangedHandler(getgrid);
             add.ShowDialog();
         }
 
-        private void toolStripButton6_Click(object sender, EventArgs e)
+        protected virtual void toolStripButton6_Click(object sender, EventArgs e)
         {
             if (grid1.CurrentRow != null)
             {
@@ -388,10 +398,11 @@ namespace 投资担保
             try
             {
                 mySql sql = new mySql();
-                sql.cmd.Parameters.Add("@hyid", SqlDbType.Int).Value = gethyclass().Lbid;
+                sql.cmd.Parameters.Add("@id", SqlDbType.Int).Value = gethyclass().Lbid;
+                sql.cmd.Parameters.Add("@lb", SqlDbType.Char).Value = lb;
                 sql.cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = gsid;
                 sql.cmd.Parameters.Add("@che", SqlDbType.Int).Value = che;
-                sql.sqlstr = "update gld_hyxx set che=@che where hyid=@hyid and gsid=@gsid and lb='hy'";
+                sql.sqlstr = "update gld_" + lb + "xx set che=@che where " + lb + "id=@id and gsid=@gsid and lb=@lb";
                 if (sql.updateSql() > 0)
                 {
                     MessageBox.Show("成功");
