@@ -12,7 +12,7 @@ namespace 投资担保.Tests
         public void BackupThenRestoreBringsTheDataBack()
         {
             Db.Company("备份公司", "bk");
-            string file = Path.Combine(Path.GetTempPath(), "tzdb-test.bak");
+            string file = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".bak");
             BackupRestoreForm f = new BackupRestoreForm();
             Ui.Get<TextBox>(f, "txtbh").Text = file;
             Ui.Click(f, "myButton2_Click");
