@@ -12,13 +12,13 @@ namespace 投资担保
             InitializeComponent();
         }
         /// <summary>
-        /// The code sets Text from date strings of any form ("2024-01-01", a DateTime's ToString());
-        /// Mono's picker takes Text only in its CustomFormat, so the text is parsed here.
+        /// The screens set Text to a date's ToString(); it is parsed as any date text, as .NET's
+        /// DateTimePicker does (Mono's takes only the display format).
         /// </summary>
         public override string Text
         {
             get { return base.Text; }
-            set { Value = string.IsNullOrEmpty(value) ? System.DateTime.Now : System.DateTime.Parse(value); }
+            set { if (string.IsNullOrEmpty(value)) base.Text = value; else Value = System.DateTime.Parse(value); }
         }
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs pe)
         {

@@ -47,6 +47,32 @@ partial class Session
         Sql("PRAGMA journal_mode=WAL"); Sql("PRAGMA busy_timeout=10000");
         Sql("CREATE TABLE IF NOT EXISTS __objects(name TEXT PRIMARY KEY COLLATE NOCASE, kind TEXT, src TEXT)");
         Tran = 0;
+        var fs = new List<string>();
+        using (var c = Db.CreateCommand())
+        {
+            c.CommandText = "SELECT name FROM __objects WHERE kind='S'";
+            using var r = c.ExecuteReader();
+            while (r.Read()) fs.Add(r.GetString(0));
+        }
+        foreach (var n in fs) Scalar(n);
+    }
+
+    // a scalar function: SQLite calls back into the interpreter
+    void Scalar(string name)
+    {
+        Db.CreateFunction<object>(name, args =>
+        {
+            var fn = (FunctionStatementBody)GetObj(name);
+            var f = new Frame();
+            for (int i = 0; i < fn.Parameters.Count; i++)
+            {
+                var v = NewVar(fn.Parameters[i].DataType);
+                Set(v, i < args.Length && args[i] is not DBNull ? args[i] : null);
+                f.Vars[fn.Parameters[i].VariableName.Value] = v;
+            }
+            RunBody(fn.StatementList.Statements, f);
+            return Coerce(NewVar(((ScalarFunctionReturnType)fn.ReturnType).DataType), f.RetVal);
+        });
     }
 
     long Sql(string sql, params (string, object)[] ps)
@@ -109,6 +135,7 @@ partial class Session
         FunctionCall fc => fc.FunctionName.Value.ToLowerInvariant() is "datediff" or "dateadd" or "datepart" or "datename",
         NamedTableReference or SchemaObjectFunctionTableReference or BooleanComparisonExpression or BooleanTernaryExpression or InPredicate => true,
         AssignmentSetClause or DeleteSpecification or VariableTableReference => true,
+        InsertSpecification i => i.Columns.Count == 0 && i.Target is NamedTableReference,
         _ => false
     };
 
@@ -195,7 +222,10 @@ partial class Session
                     break;
                 }
             case SelectStatement sel: Select(sel, f); break;
-            case InsertStatement or UpdateStatement or DeleteStatement:
+            case UpdateStatement us: Update(us.UpdateSpecification, f); break;
+            case DeleteStatement ds when ds.DeleteSpecification.FromClause != null: DeleteJoin(ds.DeleteSpecification, f); break;
+            case SetRowCountStatement: break;
+            case InsertStatement or DeleteStatement:
                 {
                     if (s is InsertStatement ins && ins.InsertSpecification.InsertSource is ExecuteInsertSource) throw new SqlErr("INSERT ... EXEC is not supported");
                     var em = new Em(this, f);
@@ -210,6 +240,7 @@ partial class Session
                 {
                     var name = ct.SchemaObjectName.BaseIdentifier.Value;
                     CreateTable(name, name.StartsWith('#'), ct.Definition, f);
+                    if (name.StartsWith('#') && Depth > 0) f.Tables.Add(name);   // a procedure's temp tables end with it
                     break;
                 }
             case DropTableStatement dr:
@@ -229,7 +260,10 @@ partial class Session
                     break;
                 }
             case ProcedureStatementBody pb: Store(pb.ProcedureReference.Name.BaseIdentifier.Value, "P", s, pb is CreateProcedureStatement); break;
-            case FunctionStatementBody fb: Store(fb.Name.BaseIdentifier.Value, "F", s, fb is CreateFunctionStatement); break;
+            case FunctionStatementBody fb:
+                Store(fb.Name.BaseIdentifier.Value, fb.ReturnType is ScalarFunctionReturnType ? "S" : "F", s, fb is CreateFunctionStatement);
+                if (fb.ReturnType is ScalarFunctionReturnType) Scalar(fb.Name.BaseIdentifier.Value);
+                break;
             case DropProcedureStatement or DropFunctionStatement:
                 foreach (var o in ((DropObjectsStatement)s).Objects)
                 {
@@ -268,7 +302,7 @@ partial class Session
     // ---------- variables ----------
     static Var GetVar(Frame f, string name) => f.Vars.TryGetValue(name, out var v) ? v : throw new SqlErr($"Must declare the scalar variable \"{name}\".", 137);
 
-    public static Var NewVar(DataTypeReference dt)
+    public static Var NewVar(DataTypeReference dt, bool cast = false)
     {
         var v = new Var();
         if (dt is SqlDataTypeReference sd)
@@ -276,7 +310,7 @@ partial class Session
             v.Type = sd.SqlDataTypeOption.ToString().ToLowerInvariant();
             if (sd.Parameters.Count > 0) v.Len = sd.Parameters[0] is MaxLiteral ? -1 : long.Parse(sd.Parameters[0].Value, Inv);
             else if (v.Type is "char" or "nchar" or "binary") v.Len = 1;
-            else if (v.Type is "varchar" or "nvarchar") v.Len = 30;
+            else if (v.Type is "varchar" or "nvarchar") v.Len = cast ? 30 : 1;
             else if (v.Type is "decimal" or "numeric") v.Len = 18;
             if (sd.Parameters.Count > 1) v.Scale = long.Parse(sd.Parameters[1].Value, Inv);
             if (v.Type == "money") { v.Len = 19; v.Scale = 4; }
@@ -341,8 +375,86 @@ partial class Session
             read(r);
             return 0;
         }
-        catch (SqliteException e) { throw new SqlErr(e.Message.Replace("SQLite Error", "Error") + " [" + em.Sb + "]", 8180); }
+        catch (SqliteException e)
+        {
+            Console.Error.WriteLine("sqlite: " + e.Message + "\n  in: " + em.Sb);
+            var m = System.Text.RegularExpressions.Regex.Match(e.Message, @"no such (table|column): ([^'\s]+)");
+            if (m.Success) throw m.Groups[1].Value == "table" ? new SqlErr($"Invalid object name '{m.Groups[2].Value.Replace("temp.", "")}'.", 208) : new SqlErr($"Invalid column name '{m.Groups[2].Value.Split('.').Last()}'.", 207);
+            throw new SqlErr(e.Message.Replace("SQLite Error ", "Error "), 8180);
+        }
     }
+
+    // UPDATE as SQL Server runs it: every new value is computed from the rows as they were, then written
+    void Update(UpdateSpecification u, Frame f)
+    {
+        if (u.Target is not NamedTableReference nt) throw new SqlErr("UPDATE target not supported");
+        var name = nt.SchemaObject.BaseIdentifier.Value;
+        var table = name;
+        if (u.FromClause != null)
+            foreach (var tr in u.FromClause.TableReferences.SelectMany(Tables))
+                if (tr.Alias?.Value.Equals(name, StringComparison.OrdinalIgnoreCase) == true) table = tr.SchemaObject.BaseIdentifier.Value;
+        var sets = u.SetClauses.Cast<AssignmentSetClause>().ToList();
+        var em = new Em(this, f);
+        var q = "\"" + name + "\"";
+        em.Sb.Append($"SELECT {q}.rowid");
+        foreach (var c in sets)
+        {
+            if (c.Column == null) throw new SqlErr("SET @v = ... in UPDATE is not supported");
+            em.Sb.Append(", ");
+            if (c.AssignmentKind == AssignmentKind.Equals) em.Emit(c.NewValue);
+            else { em.Sb.Append("tadd("); em.Emit(c.Column); em.Sb.Append(", "); em.Emit(c.NewValue); em.Sb.Append(')'); }
+        }
+        em.Sb.Append(' ');
+        if (u.FromClause != null) em.Emit(u.FromClause); else { em.Sb.Append("FROM "); em.Emit(nt); }
+        if (u.WhereClause != null) { em.Sb.Append(' '); em.Emit(u.WhereClause); }
+        if (u.TopRowFilter != null) { em.Sb.Append(" LIMIT "); em.Emit(u.TopRowFilter.Expression); }
+        List<object[]> rows = null;
+        Exec(em, r => rows = ReadAll(r, out _, out _));
+        using var c2 = Db.CreateCommand();
+        c2.CommandText = $"UPDATE {(table.StartsWith('#') ? "temp." : "")}\"{table}\" SET " + string.Join(",", sets.Select((c, i) => $"\"{c.Column.MultiPartIdentifier.Identifiers.Last().Value}\"=$p{i}")) + " WHERE rowid=$id";
+        var ps = sets.Select((c, i) => c2.Parameters.AddWithValue("$p" + i, DBNull.Value)).ToList();
+        var id = c2.Parameters.AddWithValue("$id", 0L);
+        var seen = new HashSet<long>();
+        try
+        {
+            foreach (var r in rows)
+            {
+                if (!seen.Add((long)r[0])) continue;
+                id.Value = r[0];
+                for (int i = 0; i < ps.Count; i++) ps[i].Value = r[i + 1] ?? DBNull.Value;
+                c2.ExecuteNonQuery();
+            }
+        }
+        catch (SqliteException e) { throw new SqlErr(e.Message.Replace("SQLite Error ", "Error "), 8180); }
+        RowCount = seen.Count;
+        Done(0xC5, seen.Count);
+    }
+
+    // DELETE t FROM t join ...: the rows are found first, then deleted by rowid
+    void DeleteJoin(DeleteSpecification d, Frame f)
+    {
+        if (d.Target is not NamedTableReference nt) throw new SqlErr("DELETE target not supported");
+        var name = nt.SchemaObject.BaseIdentifier.Value; var table = name;
+        foreach (var tr in d.FromClause.TableReferences.SelectMany(Tables))
+            if (tr.Alias?.Value.Equals(name, StringComparison.OrdinalIgnoreCase) == true) table = tr.SchemaObject.BaseIdentifier.Value;
+        var em = new Em(this, f);
+        em.Sb.Append($"SELECT DISTINCT \"{name}\".rowid ");
+        em.Emit(d.FromClause);
+        if (d.WhereClause != null) { em.Sb.Append(' '); em.Emit(d.WhereClause); }
+        List<object[]> rows = null;
+        Exec(em, r => rows = ReadAll(r, out _, out _));
+        foreach (var r in rows) Sql($"DELETE FROM {(table.StartsWith('#') ? "temp." : "")}\"{table}\" WHERE rowid=$id", ("$id", r[0]));
+        RowCount = rows.Count;
+        Done(0xC4, rows.Count);
+    }
+
+    static IEnumerable<NamedTableReference> Tables(TableReference t) => t switch
+    {
+        NamedTableReference n => new[] { n },
+        JoinTableReference j => Tables(j.FirstTableReference).Concat(Tables(j.SecondTableReference)),
+        JoinParenthesisTableReference p => Tables(p.Join),
+        _ => Array.Empty<NamedTableReference>()
+    };
 
     object Eval(ScalarExpression e, Frame f)
     {
@@ -362,6 +474,7 @@ partial class Session
     {
         var em = new Em(this, f);
         em.Sb.Append("SELECT CASE WHEN ");
+        if (b is ExistsPredicate && b.ScriptTokenStream[b.FirstTokenIndex].TokenType != TSqlTokenType.Exists) em.Sb.Append("EXISTS ");
         em.Emit(b);
         em.Sb.Append(" THEN 1 ELSE 0 END");
         long res = 0;
@@ -386,8 +499,9 @@ partial class Session
             for (int i = 0; i < row.Length; i++) row[i] = r.IsDBNull(i) ? null : r.GetValue(i);
             rows.Add(row);
         }
-        if (rows.Count > 0)
-            for (int i = 0; i < r.FieldCount; i++) try { if (decls[i] == null || decls[i] is "INTEGER" or "REAL" or "TEXT" or "BLOB") decls[i] = null; } catch { }
+        // with no declared type the reader names the first row's storage class (BLOB when there is no row)
+        for (int i = 0; i < decls.Count; i++)
+            if (decls[i] is "BLOB" || rows.Count > 0 && decls[i] is "INTEGER" or "REAL" or "TEXT") decls[i] = null;
         return rows;
     }
 
@@ -427,6 +541,7 @@ partial class Session
                 cols.Add($"\"{names[i]}\" {d}{Collation(d)}");
             }
             Sql($"CREATE {(tmp ? "TEMP " : "")}TABLE \"{t}\"({string.Join(",", cols)})");
+            if (tmp && Depth > 0) f.Tables.Add(t);
             Triggers(t, tmp, names.Where((n, i) => (decls[i] ?? Infer(rows, i)) == "datetime"));
             InsertRows(t, names.Count, rows);
             RowCount = rows.Count;
@@ -438,6 +553,8 @@ partial class Session
         {
             var rows = ReadAll(r, out var names, out var decls);
             RowCount = rows.Count;
+            for (int i = 0; i < decls.Count; i++)
+                if (decls[i] == null && rows.All(x => x[i] == null)) decls[i] = Hint(sel.QueryExpression, i);
             Out?.Result(names, decls, rows);
             Done(0xC1, rows.Count);
         });
@@ -448,7 +565,7 @@ partial class Session
         if (rows.Count == 0) return;
         using var c = Db.CreateCommand();
         c.CommandText = $"INSERT INTO \"{t}\" VALUES({string.Join(",", Enumerable.Range(0, n).Select(i => "$p" + i))})";
-        var ps = Enumerable.Range(0, n).Select(i => c.Parameters.Add("$p" + i, SqliteType.Text)).ToArray();
+        var ps = Enumerable.Range(0, n).Select(i => c.Parameters.AddWithValue("$p" + i, DBNull.Value)).ToArray();
         foreach (var row in rows)
         {
             for (int i = 0; i < n; i++) ps[i].Value = row[i] ?? DBNull.Value;
@@ -461,10 +578,64 @@ partial class Session
         var vals = rows.Select(r => r[i]).Where(v => v != null).ToList();
         if (vals.Count == 0) return "varchar";
         if (vals.All(v => v is long)) return "int";
-        if (vals.All(v => v is long or double)) return "float";
+        if (vals.All(v => v is long or double)) return $"dec_38_{Funcs.Scale(vals)}_real";
         if (vals.All(v => v is string s && Funcs.IsDtText(s))) return "datetime";
         return "varchar";
     }
+
+    // the type of a column that came back with no value at all, guessed from its expression (SQL Server knows it)
+    static string Hint(QueryExpression q, int i)
+    {
+        if (q is BinaryQueryExpression b) return Hint(b.FirstQueryExpression, i) ?? Hint(b.SecondQueryExpression, i);
+        if (q is QueryParenthesisExpression p) return Hint(p.QueryExpression, i);
+        if (q is not QuerySpecification qs || qs.SelectElements.Any(e => e is SelectStarExpression) || i >= qs.SelectElements.Count) return null;
+        return qs.SelectElements[i] is SelectScalarExpression se ? Hint(se.Expression, qs) : null;
+    }
+
+    static string Hint(ScalarExpression e, QuerySpecification qs)
+    {
+        const string num = "dec_38_2_real";
+        switch (e)
+        {
+            case ParenthesisExpression p: return Hint(p.Expression, qs);
+            case IntegerLiteral: return "int";
+            case NumericLiteral or MoneyLiteral or UnaryExpression: return num;
+            case BinaryExpression b: return b.BinaryExpressionType == BinaryExpressionType.Add ? Hint(b.FirstExpression, qs) ?? Hint(b.SecondExpression, qs) : num;
+            case FunctionCall fc:
+                var n = fc.FunctionName.Value.ToLowerInvariant();
+                if (n == "count") return "int";
+                if (n is "sum" or "avg") return num;
+                return n is "isnull" or "max" or "min" or "coalesce" && fc.Parameters.Count > 0 ? Hint(fc.Parameters[0], qs) : null;
+            case SearchedCaseExpression c: return c.WhenClauses.Select(w => Hint(w.ThenExpression, qs)).FirstOrDefault(h => h != null) ?? (c.ElseExpression == null ? null : Hint(c.ElseExpression, qs));
+            case SimpleCaseExpression c: return c.WhenClauses.Select(w => Hint(w.ThenExpression, qs)).FirstOrDefault(h => h != null) ?? (c.ElseExpression == null ? null : Hint(c.ElseExpression, qs));
+            case ScalarSubquery sq: return Hint(sq.QueryExpression, 0);
+            case ConvertCall or CastCall:
+                var t = NewVar(e is ConvertCall cc ? cc.DataType : ((CastCall)e).DataType).Type;
+                return t.Contains("int") ? "int" : t is "decimal" or "numeric" or "money" or "float" or "real" ? num : null;
+            case ColumnReferenceExpression cr when qs.FromClause != null:
+                {
+                    var ids = cr.MultiPartIdentifier.Identifiers;
+                    foreach (var d in qs.FromClause.TableReferences.SelectMany(Derived))
+                        if (ids.Count == 1 || d.Alias?.Value.Equals(ids[0].Value, StringComparison.OrdinalIgnoreCase) == true)
+                        {
+                            var inner = First(d.QueryExpression);
+                            var k = inner?.SelectElements.ToList().FindIndex(x => x is SelectScalarExpression s2 &&
+                                (s2.ColumnName?.Value ?? (s2.Expression as ColumnReferenceExpression)?.MultiPartIdentifier.Identifiers.Last().Value)?.Equals(ids.Last().Value, StringComparison.OrdinalIgnoreCase) == true) ?? -1;
+                            if (k >= 0) return Hint(d.QueryExpression, k);
+                        }
+                    return null;
+                }
+        }
+        return null;
+    }
+
+    static IEnumerable<QueryDerivedTable> Derived(TableReference t) => t switch
+    {
+        QueryDerivedTable d => new[] { d },
+        JoinTableReference j => Derived(j.FirstTableReference).Concat(Derived(j.SecondTableReference)),
+        JoinParenthesisTableReference p => Derived(p.Join),
+        _ => Array.Empty<QueryDerivedTable>()
+    };
 
     static QuerySpecification First(QueryExpression q) => q switch
     {
@@ -482,7 +653,7 @@ partial class Session
         if (identity) return "INTEGER PRIMARY KEY AUTOINCREMENT";
         return v.Type switch
         {
-            "decimal" or "numeric" or "money" or "smallmoney" => $"dec_{v.Len}_{v.Scale}",
+            "decimal" or "numeric" or "money" or "smallmoney" => $"dec_{v.Len}_{v.Scale}_real",
             "int" or "bigint" or "smallint" or "tinyint" or "bit" or "float" or "real" => v.Type,
             "datetime" or "smalldatetime" or "date" or "datetime2" => "datetime",
             var t when t.Contains("char") || t.Contains("text") => "varchar",
@@ -584,6 +755,7 @@ partial class Session
                 if (pp.Value == null) throw new SqlErr($"Procedure or function '{name.Trim()}' expects parameter '{pp.VariableName.Value}', which was not supplied.", 201);
                 Set(f.Vars[pp.VariableName.Value], Eval(pp.Value, f));
             }
+        if (Depth > 32) throw new SqlErr("Maximum stored procedure, function, trigger, or view nesting level exceeded (limit 32).", 217);
         Depth++;
         try { RunList(p.StatementList?.Statements ?? new List<TSqlStatement>(), f); }
         finally { Depth--; DropFrame(f); }
@@ -651,7 +823,7 @@ partial class Session
         Rollback();
         NoCount = false;
         using var c = Db.CreateCommand();
-        c.CommandText = "SELECT name FROM sqlite_temp_master WHERE type='table'";
+        c.CommandText = "SELECT name FROM sqlite_temp_master WHERE type='table' AND name NOT LIKE 'sqlite%'";
         var ts = new List<string>();
         using (var r = c.ExecuteReader()) while (r.Read()) ts.Add(r.GetString(0));
         foreach (var t in ts) Sql($"DROP TABLE IF EXISTS temp.\"{t}\"");
