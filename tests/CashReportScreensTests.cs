@@ -9,8 +9,8 @@ namespace 投资担保.Tests
 {
     /// <summary>
     /// The screens of issues 11, 13 and 14 that had no class: the three warning lists (J5, J9, J10),
-    /// 借出资金查询 (J79), the interest balance sheet (J109), opening balances (J110), fund balances
-    /// (J118) and the cash and bank ledgers (J119, J120).
+    /// 借出资金查询 (J79), the profit report's month detail (J106), the interest balance sheet (J109),
+    /// opening balances (J110), fund balances (J118) and the cash and bank ledgers (J119, J120).
     /// </summary>
     public class CashReportScreensTests
     {
@@ -180,6 +180,25 @@ namespace 投资担保.Tests
             Assert.Equal(new object[] { 10000m, 400m, 100m, 20m, 100m }, new[] { "月应还借款", "实还借款", "月应收利息", "实收利息", "利息差额" }.Select(c => (object)Convert.ToDecimal(r[c])).ToArray());
             Pick(f, Grid(f).Rows.IndexOf(r));
             Assert.Equal("CollectInterestDialog", Opened(f, typeof(ld_ysyh), "butsx_Click"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ProfitReportMonthOpensTheMonthsExpenses()
+        {
+            Db.Company("月明细公司", "yh");
+            string y = DateTime.Today.Year.ToString();
+            Sql("insert into gld_hydata(gsid,ph,hymc,je,rq,hkhs) values(@gsid,'FY1','房租',100,'" + y + "-06-03','现金') " +
+                "insert into gld_hydata(gsid,ph,hymc,je,rq,hkhs) values(@gsid,'FY2','电费',50,'" + y + "-06-20','现金') " +
+                "insert into gld_hydata(gsid,ph,hymc,je,rq,hkhs) values(@gsid,'FY3','房租',70,'" + y + "-07-03','现金')");
+            ProfitReportForm f = new ProfitReportForm();
+            f.Show();
+            Click(f, typeof(ProfitReportForm), "toolStripButton1_Click");
+            Pick(f, Grid(f).Rows.IndexOf(Grid(f).Rows.Cast<DataRow>().First(x => x["月份"].ToString() == "6")));
+            Click(f, typeof(ProfitReportForm), "buthy_Click");
+            MonthlyIncomeForm m = Ui.Get<MonthlyIncomeForm>(f, "mxfrm");
+            Assert.Equal(y + "年6月费用明细", m.Text);
+            Assert.Equal(new[] { "-:房租:100", "-:电费:50", "合计::150" }, Grid(m).Rows.Cast<DataRow>().Select(r => (r["日期"].ToString() == "合计" ? "合计" : "-") + ":" + r["名称"] + ":" + Convert.ToDecimal(r["金额"]).ToString("0.##")).ToArray());
             f.Close();
         }
 
