@@ -159,8 +159,8 @@ namespace 投资担保.Tests
             DataTable p = Ui.Get<DataTable>(job, "ptab");
             Assert.Equal(ph, p.Rows[0]["票号"]);
             Assert.False(p.Columns.Contains("id"));
-            Ui.Click(q, "toolStripButton4_Click");                 // 打印: no printer here, so its message
-            Assert.Equal(new[] { "请检查打印机是否联机" }, Ui.Shown);
+            Assert.NotNull(Ui.Printed(() => Ui.Click(q, "toolStripButton4_Click")));   // 打印
+            Assert.Empty(Ui.Shown);
             string dir = Path.Combine(Path.GetTempPath(), "office-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("OFFICE_OUT", dir);
             Ui.Click(q, "toolStripButton6_Click");

@@ -51,6 +51,25 @@ namespace 投资担保.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Runs a print and returns the PDF that the PDF printer (cups-pdf, set up by .ci/run) wrote
+        /// for it into ~/PDF, or null when none came within 30 s.
+        /// </summary>
+        public static string Printed(Action print)
+        {
+            string dir = System.IO.Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            System.IO.Directory.CreateDirectory(dir);
+            string[] before = System.IO.Directory.GetFiles(dir);
+            print();
+            for (int i = 0; i < 300; i++)
+            {
+                string pdf = System.IO.Directory.GetFiles(dir).Except(before).FirstOrDefault();
+                if (pdf != null) return pdf;
+                System.Threading.Thread.Sleep(100);
+            }
+            return null;
+        }
+
         /// <summary>A control or field of a screen by its name.</summary>
         public static T Get<T>(object form, string name)
         {
