@@ -304,13 +304,14 @@ namespace 投资担保.Tests
             OnDialog(d => opened = d.GetType().Name);
             Ui.Click(f, "toolStripButton5_Click");
             Assert.Equal("PrintPreviewDialog", opened);
-            Ui.Click(f, "toolStripButton4_Click");                 // 打印 (no printer here: its message)
+            Ui.Click(f, "toolStripButton4_Click");                 // 打印
             string bt = DateTime.Today.Year + " 年 " + DateTime.Today.Month + " 月 收 息 收 贷 平 衡 表";
             Assert.Equal(bt, Ui.Get<Printstu>(Ui.Get<object>(f, "print"), "stu").bt);
             // J82
             Ui.Click(f, "toolStripButton6_Click");
             Until(() => Directory.Exists(outDir) && Directory.GetFiles(outDir, "*Book1.xlt*").Length > 0);
             Assert.Equal(bt, Out("shown", "Book1.xlt")[0].Split('\t')[0]);
+            Assert.DoesNotContain("请检查打印机是否联机", Ui.Shown);
             f.Dispose();
         }
 
@@ -376,6 +377,7 @@ namespace 投资担保.Tests
             Ui.Click(f, "toolStripButton6_Click");
             Until(() => Directory.Exists(outDir) && Directory.GetFiles(outDir, "*Book1.xlt*").Length > 0);
             Assert.Equal("借  资  收  息  收  贷  明  细  表", Out("shown", "Book1.xlt")[0].Split('\t')[0]);
+            Assert.DoesNotContain("请检查打印机是否联机", Ui.Shown);
             // J84: the record deleted, the loan's interest unpaid again
             g.CurrentCell = g.Rows[0].Cells["金额"];
             Ui.Click(f, "toolStripButton1_Click");
