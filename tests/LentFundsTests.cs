@@ -41,13 +41,6 @@ namespace 投资担保.Tests
             Ui.Dialog = d => { if (d == seen) return; seen = d; d.BeginInvoke((Action)(() => { a(d); d.Close(); })); };
         }
 
-        // A click on a button of a dialog (from within OnDialog) or of a loan-screen tab, where Ui.Click's
-        // DoEvents would not return under Mono.
-        static void Press(Form d, string handler)
-        {
-            d.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { d, EventArgs.Empty });
-        }
-
         /// <summary>借出资金查询 (Tag setdk_cx) as the menu opens it, searched.</summary>
         static setdk_cx Query()
         {
@@ -93,7 +86,7 @@ namespace 投资担保.Tests
             Form f = Tab(e, "付利息");
             DateTimePicker js = Ui.Get<DateTimePicker>(f, "datjs");
             js.Value = Ui.Get<DateTimePicker>(f, "datks").Value.AddMonths(1);
-            Press(f, "myButton2_Click");
+            Ui.Click(f, "myButton2_Click");
             return e;
         }
 
@@ -242,7 +235,7 @@ namespace 投资担保.Tests
                 Ui.Get<DateTimePicker>(d, "datks").Value = DateTime.Today;
                 Ui.Get<TextBox>(d, "txtxll").Text = "1.2";
                 lx = Ui.Get<TextBox>(d, "txtlx").Text;
-                Press(d, "toolStripButton1_Click");
+                Ui.Click(d, "toolStripButton1_Click");
             });
             Click(q, "toolStripButton14_Click");
             Assert.Equal("借贷利率调整", caption);
@@ -267,7 +260,7 @@ namespace 投资担保.Tests
                 DateTimePicker js = Ui.Get<DateTimePicker>(d, "datjs");
                 js.Value = js.Value.AddMonths(2);
                 lx = Ui.Get<TextBox>(d, "txtlx").Text;
-                Press(d, "toolStripButton1_Click");
+                Ui.Click(d, "toolStripButton1_Click");
             });
             Click(q, "toolStripButton15_Click");
             Assert.Equal("借出资金展期", caption);
@@ -325,13 +318,13 @@ namespace 投资担保.Tests
             Assert.Equal("借出资金修改", e.Text);
             Form hx = Ui.Get<TabControl>(e, "mytabPage").SelectedTab.Controls[0] as Form;
             Assert.StartsWith("收王五", Ui.Get<TextBox>(hx, "txtzy").Text);
-            Press(hx, "myButton1_Click");                                  // the receipt slip
+            Ui.Click(hx, "myButton1_Click");                                  // the receipt slip
             Assert.Contains("项目：\t收利息\t金额：\t180.00", Out("shown", "hypt.xlt"));
             Form hd = Tab(e, "还贷款");
             Ui.Get<TextBox>(hd, "txtlx").Text = "2000";
-            Press(hd, "myButton2_Click");
+            Ui.Click(hd, "myButton2_Click");
             foreach (string fee in new[] { "付担保费", "付提成费", "付手续费" })
-                Press(Tab(e, fee), "myButton2_Click");
+                Ui.Click(Tab(e, fee), "myButton2_Click");
             Assert.Equal(5, Ui.Shown.Skip(5).Count(m => m == "成功"));
             DataTable mx = Mx(ph);
             Assert.Equal(180m, mx.Select("方式='付利息'").Single()["还息"]);
@@ -342,7 +335,7 @@ namespace 投资担保.Tests
             Ui.Get<TabControl>(e, "mytabPage").SelectedIndex = 1;
             DataGridView g = Ui.Get<DataGridView>(e, "gridmx");
             g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["方式"].Value.ToString() == "还贷").Cells["摘要"];
-            Press(e, "butdelete_Click");
+            Ui.Click(e, "butdelete_Click");
             Assert.Equal("成功", Ui.Shown.Last());
             Assert.Empty(Mx(ph).Select("方式='还贷'"));
             e.Dispose();

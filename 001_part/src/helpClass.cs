@@ -573,7 +573,8 @@ namespace 投资担保
         /// </summary>
         protected override void OnPaint(PaintEventArgs pe)
         {
-            this.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+            // Set only when it differs: Mono's setter repaints even an unchanged mode, which would paint without end.
+            if (this.AutoSizeColumnsMode != DataGridViewAutoSizeColumnsMode.None) this.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             this.AllowUserToAddRows = false;
             this.BackgroundColor = Color.White;
             this.BorderStyle = BorderStyle.Fixed3D;
