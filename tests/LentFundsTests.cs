@@ -208,13 +208,18 @@ namespace 投资担保.Tests
             cx.SelectedIndex = 0;
             Assert.Equal(ph, g.Rows[0].Cells["票号"].Value);
             Assert.Equal(12000m, Convert.ToDecimal(g.Rows[1].Cells["贷款金额"].Value));
-            string caption = null; int rows = 0;
+            string caption = null;
             OnDialog(d => caption = d.Text);
             Click(q, "toolStripButton2_Click");
             Assert.Equal("借出资金修改", caption);
-            OnDialog(d => rows = Ui.Get<DataGridView>(d, "grid1").Rows.Count);
-            Click(q, "toolStripButton1_Click");
-            Assert.True(rows >= 2);
+            foreach (string mx in new[] { "toolStripButton1_Click", "toolStripButton16_Click" })  // 单据明细, 同客户合并查询
+            {
+                DataTable t = null;
+                OnDialog(d => t = (DataTable)Ui.Get<DataGridView>(d, "grid1").DataSource);
+                Click(q, mx);
+                Assert.Equal(12000m, t.Rows[0]["贷款金额"]);
+                Assert.Equal(420m, t.Rows[t.Rows.Count - 1]["贷款费用"]);
+            }
             Click(q, "toolStripButton12_Click");                                  // 打开合同
             Assert.Contains("壹万贰仟元整", string.Join("\n", Out("shown", ph + ".doc")));
             Click(q, "toolStripButton13_Click");                                  // 还息计划书

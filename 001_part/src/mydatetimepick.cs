@@ -20,7 +20,10 @@ namespace 投资担保
             get { return base.Text; }
             set { if (string.IsNullOrEmpty(value)) base.Text = value; else Value = System.DateTime.Parse(value); }
         }
-        /// <summary>A new date is new text too, as .NET's DateTimePicker reports it (the screens listen to TextChanged).</summary>
+        /// <summary>
+        /// A date the user picks is new text too: .NET's picker raises TextChanged with ValueChanged (Mono's does not),
+        /// and the payment screens recalculate on TextChanged.
+        /// </summary>
         protected override void OnValueChanged(System.EventArgs e)
         {
             base.OnValueChanged(e);
