@@ -181,6 +181,9 @@ namespace 投资担保.Tests
             Ui.Click(f, "toolStripButton6_Click_1");
             Assert.Equal("收王五利息计划", Out("shown", "Book1.xlt")[0].Split('\t')[0]);
             Assert.Equal(new[] { "设置成功,将退出程序，请用新用户登陆", "成功", "成功", "确定添加 ", "成功" }, Ui.Shown);
+            Ui.Click(f, "toolStripButton1_Click_1");                     // 新增: an empty form again
+            Assert.Equal("", Ui.Get<TextBox>(f, "txtje").Text);
+            Assert.Null(Ui.Get<DataGridView>(f, "grid2").DataSource);
             Ui.Click(f, "toolStripButton3_Click_2");
         }
 
