@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -144,14 +143,10 @@ namespace 投资担保.Tests
             Assert.Equal(ph, Ui.Get<TextBox>(f, "txthth").Text);
             Assert.Equal("2160", Ui.Get<TextBox>(f, "txtlx").Text);
             Assert.Equal("240", Ui.Get<TextBox>(f, "txtdbh").Text);
-            mySql q = new mySql();
-            q.cmd.Parameters.Add("@ph", SqlDbType.Char, 50).Value = ph;
-            q.cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = CurrentOperator.gsid;
-            q.sqlstr = "select dkje,dkll,dm from gld_setdkdata where gsid=@gsid and ph=@ph select count(*) from gld_setdklx where gsid=@gsid and ph=@ph";
-            DataSet ds = q.getDataset();
-            Assert.Equal(12000m, Convert.ToDecimal(ds.Tables[0].Rows[0][0]));
-            Assert.Equal("放贷", ds.Tables[0].Rows[0][2].ToString().Trim());
-            Assert.Equal(12, Convert.ToInt32(ds.Tables[1].Rows[0][0]));
+            DataTable mx = Mx(ph);                                      // the loan and its three fees, as 单据明细 shows them
+            Assert.Equal(new object[] { 12000m, 1.5m, 2160m, "放贷" }, new[] { "贷款金额", "利率", "应付利息", "方式" }.Select(c => mx.Rows[0][c]));
+            Assert.Equal(new[] { "担保费", "提成费", "手续费", null }, mx.Rows.Cast<DataRow>().Skip(1).Select(r => r["方式"] as string));
+            Assert.Equal(420m, mx.Rows[4]["贷款费用"]);
             // J74: the schedule, by the system, cleared, and entered through HdTableForm
             DataGridView g1 = Ui.Get<DataGridView>(f, "grid1");
             Ui.Click(f, "butclear_Click");
