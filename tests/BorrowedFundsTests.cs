@@ -1,0 +1,138 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace 投资担保.Tests
+{
+    /// <summary>
+    /// 融资业务 (borrowed funds, jd "getdk", J36-J72): registering a loan, the query screen, the loan screen and
+    /// its payments, the month's interest and the movement records, each through its screen's own handlers.
+    /// </summary>
+    public class BorrowedFundsTests
+    {
+        static string outDir;
+
+        // A new company with one customer; the loan defaults as mdiForm reads them from getdklxxx.xml.
+        public BorrowedFundsTests()
+        {
+            Db.Company("融资" + Guid.NewGuid().ToString("N").Substring(0, 8), "rz" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            get_lxxx.get_getdklxxx = "0"; get_lxxx.get_getdkyll = "1.5"; get_lxxx.get_getdkdbll = "2";
+            get_lxxx.get_getdkssh = "0.5"; get_lxxx.get_getdktc = "1"; get_lxxx.get_getdkyqll = "2";
+            AddCustomerForm c = new AddCustomerForm(new Lbxx_class(0, "客户"));
+            Ui.Click(c, "add_getdkkhxx_Load");
+            Ui.Get<TextBox>(c, "txtmc").Text = "张三";
+            Ui.Click(c, "toolStripButton1_Click");
+            outDir = Path.Combine(Path.GetTempPath(), "office-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("OFFICE_OUT", outDir);
+        }
+
+        static object Call(object o, string m, params object[] a)
+        {
+            return o.GetType().GetMethod(m, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, a);
+        }
+        static void Pump(Func<bool> done)
+        {
+            for (DateTime t = DateTime.Now; !done() && DateTime.Now - t < TimeSpan.FromSeconds(10); Thread.Sleep(20)) Application.DoEvents();
+        }
+        // Rows of this company read back with the program's own mySql.
+        static DataTable Q(string sql)
+        {
+            mySql m = new mySql();
+            m.cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = czy.gsid;
+            m.sqlstr = sql;
+            return m.getDatable();
+        }
+        static string[] Out(string kind, string name)
+        {
+            return File.ReadAllText(Directory.GetFiles(outDir, "*-" + kind + "-" + name + ".txt").Max()).Replace("\r", "").Split('\n');
+        }
+
+        // 融资业务 › 借入资金: the registration dialog with its lists loaded and the customer chosen.
+        static LoanRegistrationForm Open(decimal je, DateTime ks, DateTime js)
+        {
+            LoanRegistrationForm f = LoanRegistrationForm.createForm();
+            f.Show();
+            ComboBox jm = Ui.Get<ComboBox>(f, "cmbjm");
+            Pump(() => jm.Items.Count > 0);
+            jm.SelectedIndex = 0;
+            Ui.Get<DateTimePicker>(f, "datks").Value = ks;
+            Ui.Get<DateTimePicker>(f, "datjs").Value = js;
+            Ui.Get<TextBox>(f, "txtje").Text = je.ToString();
+            return f;
+        }
+        // A loan saved through 保存(F1); its number.
+        static string Register(decimal je, DateTime ks, DateTime js)
+        {
+            LoanRegistrationForm f = Open(je, ks, js);
+            Ui.Click(f, "toolStripButton2_Click");
+            string ph = Ui.Get<TextBox>(f, "txtph").Text.Trim();
+            f.Close();
+            return ph;
+        }
+
+        [Fact]
+        public void J36_J37_RegisteringSavesTheLoanWithItsSchedulesInOneGo()
+        {
+            LoanRegistrationForm f = Open(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
+            DataGridView g1 = Ui.Get<DataGridView>(f, "grid1");
+            Assert.Equal("12000", g1.Rows[0].Cells["金额"].Value.ToString());     // 系统生成: 每月还息到期还本
+            Assert.Equal("2026-4-10", g1.Rows[0].Cells["还贷日期"].Value.ToString());
+            Ui.Click(f, "butclear_Click");
+            Assert.Null(g1.DataSource);
+            Ui.Dialog = d => { Ui.Get<TextBox>(d, "txtje").Text = "5000"; Ui.Click(d, "button1_Click"); d.Close(); };
+            Ui.Click(f, "butusercreateTable_Click");                                  // 创  建 via HdTableForm
+            Assert.Equal("5000", g1.Rows[0].Cells["金额"].Value.ToString());
+            Ui.Click(f, "butsystemcreatetable_Click");
+            Ui.Click(f, "toolStripButton4_Click");                                    // 刷新表格
+            DataGridView g2 = Ui.Get<DataGridView>(f, "grid2");
+            Assert.Equal(4, g2.Rows.Count);                                           // three months and the total
+            Assert.Equal("540", Ui.Get<TextBox>(f, "txtlx").Text);                  // 12000 * 1.5% * 3
+            Ui.Click(f, "toolStripButton2_Click");
+            Assert.Contains("成功", Ui.Shown);
+            string ph = Ui.Get<TextBox>(f, "txtph").Text.Trim();
+            Assert.Equal(ph, Ui.Get<TextBox>(f, "txthth").Text.Trim());              // 自动生成合同号
+            DataTable d1 = Q("select dkje,yhlx,hth from gld_getdkdata where gsid=@gsid");
+            Assert.Equal(12000m, d1.Rows[0]["dkje"]);
+            Assert.Equal(540m, d1.Rows[0]["yhlx"]);
+            Assert.Equal(1, Q("select id from gld_getdk_dk where gsid=@gsid and yhje=12000").Rows.Count);
+            Assert.Equal(3, Q("select id from gld_getdklx where gsid=@gsid and lx=180").Rows.Count);
+            Assert.Equal(240m, Q("select je from gld_getdk_dbh where gsid=@gsid").Rows[0]["je"]);
+            Assert.Equal(60m, Q("select je from gld_getdk_ssh where gsid=@gsid").Rows[0]["je"]);
+            Assert.Equal(120m, Q("select je from gld_getdk_tc where gsid=@gsid").Rows[0]["je"]);
+            Assert.Equal(1, Q("select id from gld_getdk_ll where gsid=@gsid").Rows.Count);
+            Assert.Equal(1, Q("select id from gld_getdk_khh where gsid=@gsid").Rows.Count);
+            Ui.Click(f, "toolStripButton1_Click");                                    // 新增(F2)
+            Assert.Equal("", Ui.Get<TextBox>(f, "txtje").Text);
+            Assert.True(Ui.Get<ToolStripButton>(f, "toolStripButton2").Enabled);
+            f.Close();
+            Assert.NotEqual(ph, Register(1000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10)));
+        }
+
+        [Fact]
+        public void J38_J41_ReceiptContractPlanAndInterestExcelOfANewLoan()
+        {
+            LoanRegistrationForm f = Open(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
+            Ui.Click(f, "toolStripButton2_Click");
+            string ph = Ui.Get<TextBox>(f, "txtph").Text.Trim();
+            Ui.Click(f, "toolStripButton8_Click");                                    // 预览
+            Ui.Click(f, "toolStripButton7_Click");                                    // 打印收款单
+            Assert.Equal("日期：\t" + DateTime.Today.ToLongDateString() + "\t\t№：Rz" + ph, Out("printed", "skpt.xlt")[1].TrimEnd());
+            Assert.Equal("金额大写：\t壹万贰仟元整", Out("shown", "skpt.xlt")[7].TrimEnd('\t'));
+            Ui.Click(f, "toolStripButton3_Click");                                    // 生成合同
+            Assert.Contains("壹万贰仟元整，（小写）￥12000.00元", File.ReadAllText(Path.Combine(Application.StartupPath, "getdkht", ph + ".doc")));
+            Assert.Contains("（小写）￥12000.00元", string.Join("\n", Out("shown", ph + ".doc")));
+            Ui.Click(f, "but4_Click");                                                // 生成还款计划书
+            Assert.Equal("张三利息计划", File.ReadAllLines(Path.Combine(Application.StartupPath, "getdkjh", ph + ".doc"))[0]);
+            Ui.Click(f, "toolStripButton6_Click");                                    // Excel
+            string[] x = Out("shown", "Book1.xlt");
+            Assert.Equal("付张三利息计划", x[0].Split('\t')[0]);
+            Assert.Equal(3, x.Count(l => l.Contains("\t180")));
+            f.Close();
+        }
+    }
+}
