@@ -134,5 +134,129 @@ namespace 投资担保.Tests
             Assert.Equal(3, x.Count(l => l.Contains("\t180")));
             f.Close();
         }
+
+        // 融资业务 › 借入资金查询 (Tag getdk_cx): the query tab, searched in its first mode.
+        static BorrowedFundsQuery Query()
+        {
+            BorrowedFundsQuery q = (BorrowedFundsQuery)Activator.CreateInstance(Type.GetType("投资担保.BorrowedFundsQuery, 投资担保"));
+            q.Show();
+            Ui.Click(q, "toolStripButton3_Click");
+            return q;
+        }
+        static DataGridView Row(BorrowedFundsQuery q, int i)
+        {
+            DataGridView g = Ui.Get<DataGridView>(q, "grid1");
+            g.CurrentCell = g.Rows[i].Cells["客户名称"];
+            return g;
+        }
+        // Runs a on the next modal dialog the screen opens, then closes it.
+        static void OnDialog(Action<Form> a)
+        {
+            System.Collections.Generic.HashSet<Form> seen = new System.Collections.Generic.HashSet<Form>();
+            Ui.Dialog = d => { if (seen.Add(d)) { a(d); d.Close(); } };
+        }
+
+        [Fact]
+        public void J42_QueryModesFiltersAndPages()
+        {
+            string ph1 = Register(10000m, new DateTime(2025, 3, 10), new DateTime(2026, 3, 10));
+            string ph2 = Register(5000m, new DateTime(2026, 2, 1), new DateTime(2026, 8, 1));
+            prant_hs.yhs = 1;
+            BorrowedFundsQuery q = Query();
+            prant_hs.yhs = 20;
+            DataGridView g = Ui.Get<DataGridView>(q, "grid1");
+            Assert.Equal("3", Ui.Get<ToolStripLabel>(q, "labzym").Text);                 // two loans and 合计, one a page
+            Assert.Equal(ph1, g.Rows[0].Cells["票号"].Value.ToString().Trim());
+            Ui.Click(q, "toolStripButton10_Click");                                      // last page
+            Assert.Equal("合计", g.Rows[0].Cells["客户名称"].Value);
+            Assert.Equal(15000m, g.Rows[0].Cells["贷款金额"].Value);
+            Ui.Click(q, "toolStripButton8_Click");                                       // previous
+            Assert.Equal(ph2, g.Rows[0].Cells["票号"].Value.ToString().Trim());
+            Ui.Click(q, "toolStripButton7_Click");                                       // first
+            Assert.Equal(ph1, g.Rows[0].Cells["票号"].Value.ToString().Trim());
+            Ui.Click(q, "toolStripButton9_Click");                                       // next
+            Assert.Equal(ph2, g.Rows[0].Cells["票号"].Value.ToString().Trim());
+            ToolStripComboBox mode = Ui.Get<ToolStripComboBox>(q, "cmbcxhs");
+            mode.SelectedIndex = 1;                                                      // 已还贷
+            Assert.Equal("1", Ui.Get<ToolStripLabel>(q, "labzym").Text);
+            mode.SelectedIndex = 2;                                                      // 年度借入资金
+            Ui.Get<ToolStripComboBox>(q, "cmbld").Text = "2025";
+            Ui.Click(q, "toolStripButton3_Click");
+            Assert.Equal("2", Ui.Get<ToolStripLabel>(q, "labzym").Text);
+            Assert.Equal(ph1, g.Rows[0].Cells["票号"].Value.ToString().Trim());
+            Ui.Get<DateTimePicker>(q, "datks").Value = new DateTime(2026, 1, 1);
+            Ui.Get<DateTimePicker>(q, "datjs").Value = new DateTime(2026, 12, 31);
+            mode.SelectedIndex = 3;                                                      // 融资日期查询
+            Assert.Equal(ph2, g.Rows[0].Cells["票号"].Value.ToString().Trim());
+            ComboBox jm = Ui.Get<ComboBox>(q, "cmbjm");
+            jm.SelectedIndex = jm.Items.Count - 1;                                       // 客户
+            Assert.Equal("张三", g.Rows[0].Cells["客户名称"].Value.ToString().Trim());
+            q.Close();
+        }
+
+        [Fact]
+        public void J43_J48_ListPrintExcelHistoryAndSavedDocuments()
+        {
+            LoanRegistrationForm f = Open(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
+            Ui.Click(f, "toolStripButton2_Click");
+            Ui.Click(f, "toolStripButton3_Click");
+            Ui.Click(f, "but4_Click");
+            f.Close();
+            BorrowedFundsQuery q = Query();
+            Row(q, 0);
+            string ph = Row(q, 0).Rows[0].Cells["票号"].Value.ToString().Trim();
+            Ui.Click(q, "toolStripButton4_Click");                                       // 打印
+            Ui.Click(q, "toolStripButton5_Click");                                       // 预览
+            Assert.DoesNotContain("请检查打印机是否联机", Ui.Shown);
+            Ui.Click(q, "toolStripButton6_Click");                                       // Excel
+            Pump(() => Directory.Exists(outDir) && Directory.GetFiles(outDir, "*Book1.xlt*").Length > 0);
+            Assert.Equal("历年所有未还贷明细表", Out("shown", "Book1.xlt")[0].Split('\t')[0]);
+            DataTable mx = null;
+            OnDialog(d => mx = (DataTable)Ui.Get<DataGridView>(d, "grid1").DataSource);
+            Ui.Click(q, "toolStripButton1_Click");                                       // 单据明细
+            Assert.Equal(12000m, mx.Rows[0]["贷款金额"]);
+            Assert.Equal("合计", mx.Rows[mx.Rows.Count - 1]["票号"]);
+            mx = null;
+            OnDialog(d => mx = (DataTable)Ui.Get<DataGridView>(d, "grid1").DataSource);
+            Ui.Click(q, "toolStripButton16_Click");                                      // 同客户合并查询
+            Assert.Equal(12000m, mx.Rows[0]["贷款金额"]);
+            Environment.SetEnvironmentVariable("OFFICE_OUT", outDir = outDir + "-open");
+            Ui.Click(q, "toolStripButton12_Click");                                      // 打开合同
+            Assert.Contains("（小写）￥12000.00元", string.Join("\n", Out("shown", ph + ".doc")));
+            Directory.Delete(outDir, true);
+            Ui.Click(q, "toolStripButton13_Click");                                      // 还息计划书
+            Assert.Equal("张三利息计划", Out("shown", ph + ".doc")[0]);
+            q.Close();
+        }
+
+        [Fact]
+        public void J49_J51_RateChangeExtensionAndOpeningALoan()
+        {
+            string ph = Register(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
+            BorrowedFundsQuery q = Query();
+            Row(q, 0);
+            OnDialog(d =>
+            {
+                Ui.Get<DateTimePicker>(d, "datks").Value = new DateTime(2026, 3, 10);
+                Ui.Get<TextBox>(d, "txtxll").Text = "1";
+                Ui.Click(d, "toolStripButton1_Click");
+            });
+            Ui.Click(q, "toolStripButton14_Click");                                      // 利率调整
+            Assert.Contains("成功", Ui.Shown);
+            Assert.Equal(1, Q("select id from gld_getdkhxhd where gsid=@gsid and dm='利率调整'").Rows.Count);
+            OnDialog(d =>
+            {
+                Ui.Get<DateTimePicker>(d, "datjs").Value = new DateTime(2026, 6, 10);
+                Ui.Click(d, "toolStripButton1_Click");
+            });
+            Ui.Click(q, "toolStripButton15_Click");                                      // 展期
+            Assert.Equal(new DateTime(2026, 6, 10), Q("select hkrq from gld_getdkdata where gsid=@gsid").Rows[0]["hkrq"]);
+            Assert.Equal(1, Q("select id from gld_getdkhxhd where gsid=@gsid and dm='展期'").Rows.Count);
+            string opened = null;
+            OnDialog(d => opened = d.Text);
+            Ui.Click(q, "toolStripButton2_Click");                                       // 还息还贷
+            Assert.Equal("借入资金修改", opened);
+            q.Close();
+        }
     }
 }
