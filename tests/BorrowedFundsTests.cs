@@ -140,6 +140,8 @@ namespace 投资担保.Tests
         {
             BorrowedFundsQuery q = (BorrowedFundsQuery)Activator.CreateInstance(Type.GetType("投资担保.BorrowedFundsQuery, 投资担保"));
             q.Show();
+            ComboBox jm = Ui.Get<ComboBox>(q, "cmbjm");
+            Pump(() => jm.Items.Count > 0);
             Ui.Click(q, "toolStripButton3_Click");
             return q;
         }
@@ -149,11 +151,20 @@ namespace 投资担保.Tests
             g.CurrentCell = g.Rows[i].Cells["客户名称"];
             return g;
         }
-        // Runs a on the next modal dialog the screen opens, then closes it.
+        // Runs a on each modal dialog the screen opens, then closes it (posted, so message boxes it raises are answered).
         static void OnDialog(Action<Form> a)
         {
             System.Collections.Generic.HashSet<Form> seen = new System.Collections.Generic.HashSet<Form>();
-            Ui.Dialog = d => { if (seen.Add(d)) { a(d); d.Close(); } };
+            Ui.Dialog = d => { if (seen.Add(d)) d.BeginInvoke((Action)(() => { a(d); d.Close(); })); };
+        }
+
+        // A 打印 or 预览 handler run: the print job's title and the dialog it opened (none when printing).
+        static string[] Print(Form f, string handler)
+        {
+            string d = null;
+            OnDialog(x => d = x.GetType().Name);
+            Ui.Click(f, handler);
+            return new[] { Ui.Get<Printstu>(Ui.Get<object>(f, "print"), "stu").bt, d };
         }
 
         [Fact]
@@ -163,7 +174,6 @@ namespace 投资担保.Tests
             string ph2 = Register(5000m, new DateTime(2026, 2, 1), new DateTime(2026, 8, 1));
             prant_hs.yhs = 1;
             BorrowedFundsQuery q = Query();
-            prant_hs.yhs = 20;
             DataGridView g = Ui.Get<DataGridView>(q, "grid1");
             Assert.Equal("3", Ui.Get<ToolStripLabel>(q, "labzym").Text);                 // two loans and 合计, one a page
             Assert.Equal(ph1, g.Rows[0].Cells["票号"].Value.ToString().Trim());
@@ -176,6 +186,7 @@ namespace 投资担保.Tests
             Assert.Equal(ph1, g.Rows[0].Cells["票号"].Value.ToString().Trim());
             Ui.Click(q, "toolStripButton9_Click");                                       // next
             Assert.Equal(ph2, g.Rows[0].Cells["票号"].Value.ToString().Trim());
+            prant_hs.yhs = 20;
             ToolStripComboBox mode = Ui.Get<ToolStripComboBox>(q, "cmbcxhs");
             mode.SelectedIndex = 1;                                                      // 已还贷
             Assert.Equal("1", Ui.Get<ToolStripLabel>(q, "labzym").Text);
@@ -202,15 +213,14 @@ namespace 投资担保.Tests
             Ui.Click(f, "toolStripButton3_Click");
             Ui.Click(f, "but4_Click");
             f.Close();
+            Register(3000m, new DateTime(2026, 2, 10), new DateTime(2026, 5, 10));
             BorrowedFundsQuery q = Query();
-            Row(q, 0);
             string ph = Row(q, 0).Rows[0].Cells["票号"].Value.ToString().Trim();
-            Ui.Click(q, "toolStripButton4_Click");                                       // 打印
-            Ui.Click(q, "toolStripButton5_Click");                                       // 预览
-            Assert.DoesNotContain("请检查打印机是否联机", Ui.Shown);
+            Assert.Equal(new[] { "历年所有未还贷流水号明细表", "PrintPreviewDialog" }, Print(q, "toolStripButton5_Click"));   // 预览
+            Assert.Equal("历年所有未还贷流水号明细表", Print(q, "toolStripButton4_Click")[0]);                        // 打印
             Ui.Click(q, "toolStripButton6_Click");                                       // Excel
             Pump(() => Directory.Exists(outDir) && Directory.GetFiles(outDir, "*Book1.xlt*").Length > 0);
-            Assert.Equal("历年所有未还贷明细表", Out("shown", "Book1.xlt")[0].Split('\t')[0]);
+            Assert.Equal("历年所有未还贷流水号明细表", Out("shown", "Book1.xlt")[0].Split('\t')[0]);
             DataTable mx = null;
             OnDialog(d => mx = (DataTable)Ui.Get<DataGridView>(d, "grid1").DataSource);
             Ui.Click(q, "toolStripButton1_Click");                                       // 单据明细
@@ -219,7 +229,8 @@ namespace 投资担保.Tests
             mx = null;
             OnDialog(d => mx = (DataTable)Ui.Get<DataGridView>(d, "grid1").DataSource);
             Ui.Click(q, "toolStripButton16_Click");                                      // 同客户合并查询
-            Assert.Equal(12000m, mx.Rows[0]["贷款金额"]);
+            Assert.Equal(15000m, mx.Rows[mx.Rows.Count - 1]["贷款金额"]);
+            Assert.Equal(2, mx.Rows.Cast<DataRow>().Count(r => r["方式"].ToString() == "贷款"));
             Environment.SetEnvironmentVariable("OFFICE_OUT", outDir = outDir + "-open");
             Ui.Click(q, "toolStripButton12_Click");                                      // 打开合同
             Assert.Contains("（小写）￥12000.00元", string.Join("\n", Out("shown", ph + ".doc")));
@@ -239,7 +250,7 @@ namespace 投资担保.Tests
             {
                 Ui.Get<DateTimePicker>(d, "datks").Value = new DateTime(2026, 3, 10);
                 Ui.Get<TextBox>(d, "txtxll").Text = "1";
-                Ui.Click(d, "toolStripButton1_Click");
+                Call(d, "toolStripButton1_Click", d, EventArgs.Empty);
             });
             Ui.Click(q, "toolStripButton14_Click");                                      // 利率调整
             Assert.Contains("成功", Ui.Shown);
@@ -247,7 +258,7 @@ namespace 投资担保.Tests
             OnDialog(d =>
             {
                 Ui.Get<DateTimePicker>(d, "datjs").Value = new DateTime(2026, 6, 10);
-                Ui.Click(d, "toolStripButton1_Click");
+                Call(d, "toolStripButton1_Click", d, EventArgs.Empty);
             });
             Ui.Click(q, "toolStripButton15_Click");                                      // 展期
             Assert.Equal(new DateTime(2026, 6, 10), Q("select hkrq from gld_getdkdata where gsid=@gsid").Rows[0]["hkrq"]);

@@ -249,7 +249,8 @@ namespace 投资担保
                 updateDkSql updk = new updateGetDkSql(jd, ph, CurrentOperator.gsid); 
                 updk.sq.cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = CurrentOperator.gsid;
                 updk.sq.cmd.Parameters.Add("@ph", SqlDbType.Char, 50).Value = ph;
-                tab = updk.getMx();
+                // The merged view (同客户合并查询) passes a procedure name as jd: every loan of the customer khid.
+                tab = jd.StartsWith("gld_") ? getxx.getxxcs(jd, new SqlParameter[] { new SqlParameter("@gsid", CurrentOperator.gsid), new SqlParameter("@khid", khid) }, con).Tables[0] : updk.getMx();
                 grid1.DataSource = tab;
                 getcolumn();
                
