@@ -35,6 +35,11 @@ namespace 投资担保.Tests
         {
             return o.GetType().GetMethod(m, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, a);
         }
+        // A click without Ui.Click's DoEvents: a shown loan screen keeps the X queue from ever running empty.
+        static void Press(object f, string handler)
+        {
+            Call(f, handler, f, EventArgs.Empty);
+        }
         static void Pump(Func<bool> done)
         {
             for (DateTime t = DateTime.Now; !done() && DateTime.Now - t < TimeSpan.FromSeconds(10); Thread.Sleep(20)) Application.DoEvents();
@@ -268,6 +273,130 @@ namespace 投资担保.Tests
             Ui.Click(q, "toolStripButton2_Click");                                       // 还息还贷
             Assert.Equal("借入资金修改", opened);
             q.Close();
+        }
+
+        // The loan screen (借入资金修改) as 还息还贷 opens it.
+        static LoanEditForm Edit(string ph)
+        {
+            LoanEditForm e = new LoanEditForm("getdk", ph);
+            e.Show();
+            return e;
+        }
+        // Selects a tab of the loan screen; the payment form it hosts, if any.
+        static Form Tab(LoanEditForm e, string name)
+        {
+            TabControl t = Ui.Get<TabControl>(e, "mytabPage");
+            t.SelectedTab = t.TabPages.Cast<TabPage>().First(p => p.Text == name);
+            return t.SelectedTab.Controls.OfType<Form>().FirstOrDefault();
+        }
+        static decimal Num(Form f, string box)
+        {
+            return decimal.Parse(Ui.Get<TextBox>(f, box).Text);
+        }
+
+        [Fact]
+        public void J52_J54_EditHistoryAndDeleteOfALoan()
+        {
+            string ph = Register(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
+            LoanEditForm e = Edit(ph);
+            Assert.Equal(12000m, Num(e, "txtje"));
+            Ui.Get<TextBox>(e, "txtzy").Text = "续借款";
+            Press(e, "toolStripButton1_Click");                                      // 修改
+            Assert.Equal("续借款", Q("select rtrim(zy) as zy from gld_getdkdata where gsid=@gsid").Rows[0]["zy"]);
+            Tab(e, "单据明细");
+            DataGridView mx = Ui.Get<DataGridView>(e, "gridmx");
+            Assert.Equal("续借款", mx.Rows[0].Cells["摘要"].Value);
+            Assert.Equal(12000m, mx.Rows[0].Cells["贷款金额"].Value);
+            Press(e, "toolStripButton7_Click");                                      // 刷新
+            Assert.Equal("合计", mx.Rows[mx.Rows.Count - 1].Cells["票号"].Value);
+            Press(e, "toolStripButton2_Click");                                      // 删除
+            Assert.Contains("确定删除 ", Ui.Shown);
+            foreach (string t in new[] { "gld_getdkdata", "gld_getdklx", "gld_getdk_dk", "gld_getdk_ll", "gld_getdk_khh", "gld_getdk_dbh", "gld_getdk_tc", "gld_getdk_ssh" })
+                Assert.Equal(0, Q("select id from " + t + " where gsid=@gsid").Rows.Count);
+        }
+
+        [Fact]
+        public void J55_J56_InterestWithOverduePaidReducesWhatIsDueAndDeletingItUndoesIt()
+        {
+            string ph = Register(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
+            LoanEditForm e = Edit(ph);
+            Form p = Tab(e, "付利息");
+            Assert.Equal("PayInterestForm", p.GetType().Name);
+            Ui.Get<DateTimePicker>(p, "datjs").Value = new DateTime(2026, 2, 10);
+            Assert.Equal(180m, Num(p, "txtlx"));                                       // one month at 1.5%
+            Ui.Get<CheckBox>(p, "cheyq").Checked = true;
+            Ui.Get<DateTimePicker>(p, "datrq").Value = new DateTime(2026, 2, 20);
+            Assert.Equal(80m, Num(p, "txtyqlx"));                                      // OverdueInterest: 10 days * 12000 * 2% / 30
+            Assert.Equal(260m, Num(p, "txtlxhj"));
+            Press(p, "myButton2_Click");                                             // 添加
+            Assert.Equal(260m, Q("select dklx from gld_getdkhxhd where gsid=@gsid and dm='付利息'").Rows[0]["dklx"]);
+            Assert.Equal(80m, Q("select yqlx from gld_getdkdata where gsid=@gsid").Rows[0]["yqlx"]);
+            Assert.Equal(new[] { 260m, 0m, 0m }, Q("select hx from gld_getdklx where gsid=@gsid order by id").Rows.Cast<DataRow>().Select(r => (decimal)r["hx"]));
+            Press(e, "toolStripButton8_Click");                                      // 刷新
+            Assert.Equal(260m, Num(e, "txthx"));
+            Assert.Equal(620m, Num(e, "txtlxhj"));                                     // 540 due plus 80 overdue
+            Tab(e, "单据明细");
+            DataGridView mx = Ui.Get<DataGridView>(e, "gridmx");
+            mx.CurrentCell = mx.Rows.Cast<DataGridViewRow>().First(r => r.Cells["方式"].Value.ToString() == "付利息").Cells["票号"];
+            Press(e, "butdelete_Click");                                             // 删除选择行
+            Assert.Empty(Q("select id from gld_getdkhxhd where gsid=@gsid").Rows);
+            Assert.Empty(Q("select id from gld_getdkyqlx where gsid=@gsid").Rows);
+            Assert.Equal(0m, Q("select yqlx from gld_getdkdata where gsid=@gsid").Rows[0]["yqlx"]);
+            Assert.Equal(new[] { 0m, 0m, 0m }, Q("select hx+yqlx as h from gld_getdklx where gsid=@gsid order by id").Rows.Cast<DataRow>().Select(r => (decimal)r["h"]));
+            Assert.DoesNotContain(mx.Rows.Cast<DataGridViewRow>(), x => x.Cells["方式"].Value.ToString() == "付利息");
+        }
+
+        [Fact]
+        public void J57_J61_PrincipalRepaidFeesPaidAndTheirSlips()
+        {
+            add_dbr g = new add_dbr();                                                  // a guarantor, who is paid the guarantee fee
+            Press(g, "add_dbr_Load");
+            Ui.Get<TextBox>(g, "txtmc").Text = "李保";
+            Press(g, "myButton1_Click");
+            LoanRegistrationForm l = Open(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
+            Ui.Get<ComboBox>(l, "cmbdbr").SelectedIndex = 1;
+            Press(l, "toolStripButton2_Click");
+            string ph = Ui.Get<TextBox>(l, "txtph").Text.Trim();
+            l.Close();
+            LoanEditForm e = Edit(ph);
+            Form r = Tab(e, "还贷款");
+            Assert.Equal(12000m, Num(r, "txtlx"));
+            Ui.Get<TextBox>(r, "txtlx").Text = "5000";
+            Press(r, "myButton2_Click");
+            Assert.Equal(5000m, Q("select hdje from gld_getdk_dk where gsid=@gsid").Rows[0]["hdje"]);
+            Press(r, "myButton1_Click");                                             // 导出付款单
+            Assert.Equal("项目：\t还贷款\t金额：\t5000.00", Out("shown", "hypt.xlt")[5]);
+            foreach (string[] fee in new[] { new[] { "付担保费", "240", "txthdbh" }, new[] { "付提成费", "120", "txthtc" }, new[] { "付手续费", "60", "txthssh" } })
+            {
+                Form f = Tab(e, fee[0]);
+                Assert.Equal(decimal.Parse(fee[1]), Num(f, "txtje"));                   // the fee on the loan less what is paid
+                Press(f, "myButton2_Click");
+                Press(f, "myButton1_Click");
+                Assert.Contains(fee[1] + ".00", Out("shown", "hypt.xlt")[5]);
+            }
+            Press(e, "toolStripButton8_Click");
+            Assert.Equal(5000m, Num(e, "txthd"));
+            Assert.Equal(new[] { 240m, 120m, 60m }, new[] { "txthdbh", "txthtc", "txthssh" }.Select(b => Num(e, b)));
+            Assert.Equal(0m, Num(Tab(e, "付担保费"), "txtje"));
+            Assert.Equal(7000m, Num(Tab(e, "还贷款"), "txtlx"));
+        }
+
+        [Fact]
+        public void J62_J65_ContractPlanReceiptAndExcelFromTheLoanScreen()
+        {
+            string ph = Register(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
+            LoanEditForm e = Edit(ph);
+            Press(e, "toolStripButton3_Click");                                      // 生成合同
+            Assert.Contains("壹万贰仟元整，（小写）￥12000.00元", File.ReadAllText(Path.Combine(Application.StartupPath, "getdkht", ph + ".doc")));
+            Press(e, "toolStripButton4_Click");                                      // 生成计划书
+            Assert.Equal(3, File.ReadAllLines(Path.Combine(Application.StartupPath, "getdkjh", ph + ".doc")).Count(l => l.Contains("\t180")));
+            Press(e, "toolStripButton10_Click");                                     // 预览
+            Press(e, "toolStripButton9_Click");                                      // 重打收款单
+            Assert.Equal("金额：\t12000.00\t月利率：\t1.5", Out("printed", "skpt.xlt")[5].TrimEnd('\t').Replace("1.5000", "1.5"));
+            Press(e, "toolStripButton6_Click");                                      // Excel
+            string[] x = Out("shown", "Book1.xlt");
+            Assert.Equal("张三利息计划", x[0].Split('\t')[0]);
+            Assert.Equal(3, x.Count(l => l.Contains("\t180")));
         }
     }
 }

@@ -20,6 +20,15 @@ namespace 投资担保
             get { return base.Text; }
             set { if (string.IsNullOrEmpty(value)) base.Text = value; else Value = System.DateTime.Parse(value); }
         }
+        /// <summary>
+        /// A new date is new text too: .NET's picker raises TextChanged with ValueChanged (Mono's does not),
+        /// and the payment screens recalculate on TextChanged.
+        /// </summary>
+        protected override void OnValueChanged(System.EventArgs e)
+        {
+            base.OnValueChanged(e);
+            OnTextChanged(e);
+        }
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs pe)
         {
             base.OnPaint(pe);
