@@ -398,5 +398,82 @@ namespace 投资担保.Tests
             Assert.Equal("张三利息计划", x[0].Split('\t')[0]);
             Assert.Equal(3, x.Count(l => l.Contains("\t180")));
         }
+
+        // A loan from the 10th of last month to the 10th two months on, its first month's interest paid today
+        // and 2000 of it repaid today (interest left as planned), through the loan screen.
+        static string PaidLoan()
+        {
+            DateTime m = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 10);
+            string ph = Register(12000m, m.AddMonths(-1), m.AddMonths(2));
+            LoanEditForm e = Edit(ph);
+            Form p = Tab(e, "付利息");
+            Ui.Get<DateTimePicker>(p, "datjs").Value = m;
+            Press(p, "myButton2_Click");
+            Form r = Tab(e, "还贷款");
+            Ui.Get<CheckBox>(r, "cheyq").Checked = false;                                 // no interest adjusted for repaying early
+            Ui.Get<DateTimePicker>(r, "datrq").Value = DateTime.Today;
+            Ui.Get<TextBox>(r, "txtlx").Text = "2000";
+            Press(r, "myButton2_Click");
+            e.Close();
+            return ph;
+        }
+
+        [Fact]
+        public void J66_J68_LoansWithInterestDueThisMonth()
+        {
+            string ph = PaidLoan();
+            MonthlyLoanInterestQuery q = (MonthlyLoanInterestQuery)Activator.CreateInstance(Type.GetType("投资担保.MonthlyLoanInterestQuery, 投资担保"));
+            q.Show();
+            ComboBox jm = Ui.Get<ComboBox>(q, "cmbjm");
+            Pump(() => jm.Items.Count > 0);
+            Ui.Click(q, "myButton1_Click");                                               // 搜索
+            DataGridView g = Ui.Get<DataGridView>(q, "grid1");
+            DataGridViewRow row = g.Rows[0];
+            Assert.Equal(ph, row.Cells["票号"].Value.ToString().Trim());
+            Assert.Equal(180m, row.Cells["本月应付利息"].Value);                          // the period starting this month
+            Assert.Equal(2000m, row.Cells["本月还贷"].Value);
+            Assert.Equal(180m, row.Cells["累计还息"].Value);
+            Assert.Equal("合计", g.Rows[1].Cells["客户名称"].Value);
+            jm.SelectedIndex = 0;                                                         // 客户
+            Assert.Equal(2, g.Rows.Count);
+            string opened = null;
+            OnDialog(d => opened = d.Text);
+            g.CurrentCell = g.Rows[0].Cells["客户名称"];
+            Ui.Click(q, "buthx_Click");                                                   // 还息还贷
+            Assert.Equal("借入资金修改", opened);
+            Assert.Equal(DateTime.Today.Year + " 年 " + DateTime.Today.Month + " 月 还 息 还 贷 明 细 表", Print(q, "toolStripButton5_Click")[0]);
+            Print(q, "toolStripButton4_Click");
+            Ui.Click(q, "toolStripButton6_Click");                                        // Excel
+            Pump(() => Directory.Exists(outDir));
+            Assert.Contains(ph, string.Join("\n", Out("shown", "Book1.xlt")));
+            q.Close();
+        }
+
+        [Fact]
+        public void J69_J72_MovementRecordsAndDeletingOne()
+        {
+            string ph = PaidLoan();
+            getdk_hxhd_cx q = new getdk_hxhd_cx();
+            q.Show();
+            ComboBox jm = Ui.Get<ComboBox>(q, "cmbjm");
+            Pump(() => jm.Items.Count > 0);
+            Ui.Click(q, "myButton1_Click");                                               // 搜索
+            DataGridView g = Ui.Get<DataGridView>(q, "grid1");
+            Assert.Equal(new[] { "付利息", "还贷", "" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["方式"].Value.ToString()));
+            Assert.Equal(2180m, g.Rows[2].Cells["金额"].Value);
+            jm.SelectedIndex = 0;                                                         // 客户
+            Assert.Equal(3, g.Rows.Count);
+            g.CurrentCell = g.Rows[0].Cells["客户名称"];
+            Ui.Click(q, "toolStripButton1_Click");                                        // 删除选中行
+            Assert.Equal(new[] { "还贷", "" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["方式"].Value.ToString()));
+            Assert.Equal(0m, Q("select sum(hx) as h from gld_getdklx where gsid=@gsid").Rows[0]["h"]);
+            Assert.Equal(2000m, Q("select sum(hdje) as h from gld_getdk_dk where gsid=@gsid").Rows[0]["h"]);
+            Assert.Equal("融  资  还  息  还  贷  明  细  表", Print(q, "toolStripButton5_Click")[0].Replace("明细表", "明  细  表"));
+            Print(q, "toolStripButton4_Click");
+            Ui.Click(q, "toolStripButton6_Click");                                        // Excel
+            Pump(() => Directory.Exists(outDir));
+            Assert.Equal("融  资  还  息  还  贷  明  细  表", Out("shown", "Book1.xlt")[0].TrimEnd('\t'));
+            q.Close();
+        }
     }
 }
