@@ -192,6 +192,11 @@ namespace 投资担保.Tests
             Ui.Click(q, "toolStripButton9_Click");                                       // next
             Assert.Equal(ph2, g.Rows[0].Cells["票号"].Value.ToString().Trim());
             prant_hs.yhs = 20;
+            Ui.Get<ToolStripComboBox>(q, "cmbpx").SelectedIndex = 4;                     // 排序: 贷款金额
+            Assert.Equal(ph2, g.Rows[0].Cells["票号"].Value.ToString().Trim());
+            ToolStripComboBox yg = Ui.Get<ToolStripComboBox>(q, "cmbyg");
+            yg.SelectedIndex = 1;                                                        // 经办人: the operator who registered both
+            Assert.Equal(3, g.Rows.Count);
             ToolStripComboBox mode = Ui.Get<ToolStripComboBox>(q, "cmbcxhs");
             mode.SelectedIndex = 1;                                                      // 已还贷
             Assert.Equal("1", Ui.Get<ToolStripLabel>(q, "labzym").Text);
@@ -260,6 +265,7 @@ namespace 投资担保.Tests
             Ui.Click(q, "toolStripButton14_Click");                                      // 利率调整
             Assert.Contains("成功", Ui.Shown);
             Assert.Equal(1, Q("select id from gld_getdkhxhd where gsid=@gsid and dm='利率调整'").Rows.Count);
+            Assert.Equal(480m, Q("select yhlx from gld_getdkdata where gsid=@gsid").Rows[0]["yhlx"]);   // the last month at 1%: 540 - 60
             OnDialog(d =>
             {
                 Ui.Get<DateTimePicker>(d, "datjs").Value = new DateTime(2026, 6, 10);
@@ -267,6 +273,9 @@ namespace 投资担保.Tests
             });
             Ui.Click(q, "toolStripButton15_Click");                                      // 展期
             Assert.Equal(new DateTime(2026, 6, 10), Q("select hkrq from gld_getdkdata where gsid=@gsid").Rows[0]["hkrq"]);
+            DataTable lx = Q("select lx from gld_getdklx where gsid=@gsid order by id");
+            Assert.Equal(5, lx.Rows.Count);                                              // two more periods
+            Assert.Equal(lx.Rows.Cast<DataRow>().Sum(r => (decimal)r["lx"]), Q("select yhlx from gld_getdkdata where gsid=@gsid").Rows[0]["yhlx"]);
             Assert.Equal(1, Q("select id from gld_getdkhxhd where gsid=@gsid and dm='展期'").Rows.Count);
             string opened = null;
             OnDialog(d => opened = d.Text);
@@ -461,14 +470,14 @@ namespace 投资担保.Tests
             DataGridView g = Ui.Get<DataGridView>(q, "grid1");
             Assert.Equal(new[] { "付利息", "还贷", "" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["方式"].Value.ToString()));
             Assert.Equal(2180m, g.Rows[2].Cells["金额"].Value);
-            jm.SelectedIndex = 0;                                                         // 客户
+            jm.SelectedItem = jm.Items.Cast<khxx_class>().OrderBy(k => k.Khid).Last();    // 客户 (the list holds every company's)
             Assert.Equal(3, g.Rows.Count);
             g.CurrentCell = g.Rows[0].Cells["客户名称"];
             Ui.Click(q, "toolStripButton1_Click");                                        // 删除选中行
             Assert.Equal(new[] { "还贷", "" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["方式"].Value.ToString()));
             Assert.Equal(0m, Q("select sum(hx) as h from gld_getdklx where gsid=@gsid").Rows[0]["h"]);
             Assert.Equal(2000m, Q("select sum(hdje) as h from gld_getdk_dk where gsid=@gsid").Rows[0]["h"]);
-            Assert.Equal("融  资  还  息  还  贷  明  细  表", Print(q, "toolStripButton5_Click")[0].Replace("明细表", "明  细  表"));
+            Assert.Equal("融  资  还  息  还  贷  明  细  表", Print(q, "toolStripButton5_Click")[0]);
             Print(q, "toolStripButton4_Click");
             Ui.Click(q, "toolStripButton6_Click");                                        // Excel
             Pump(() => Directory.Exists(outDir));
