@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using userXx;
+using Xunit;
+
+namespace 投资担保.Tests
+{
+    /// <summary>
+    /// The warning box (J4-J10) and the reports (J105-J109). Each company gets, borrowed (getdk) and
+    /// lent (setdk), a one-month loan due in 3 days (its repayment and its one interest period
+    /// inside the 7 warning days of yjxx.xml) and a three-month loan starting in 30 days (outside), registered through
+    /// LoanRegistrationForm and LendingForm, then 120 interest paid and 200 received today.
+    /// </summary>
+    public class WarningReportTests
+    {
+        static readonly DateTime Today = DateTime.Today, In = Today.AddDays(3), Out = Today.AddDays(30);
+        static Dictionary<string, string> ph;   // "getdk in", "getdk out", "setdk in", "setdk out" -> ticket
+        static Dictionary<string, int> khid = new Dictionary<string, int>();
+
+        static Dictionary<string, string> Company(string name)
+        {
+            string t = DateTime.Now.Ticks.ToString();
+            Db.Company(name + t, "yj" + t);
+            // the loan defaults as mdiForm reads them at sign-in
+            typeof(mdiForm).GetMethod("get_get_lxxx", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(FormatterServices.GetUninitializedObject(typeof(mdiForm)), new object[] { null });
+            Form c = new AddCustomerForm(new Lbxx_class(0, "客户"));
+            Ui.Click(c, "add_getdkkhxx_Load");
+            Ui.Get<TextBox>(c, "txtmc").Text = "借入方" + t;
+            Ui.Click(c, "toolStripButton1_Click");
+            c = new add_setdkkhxx(new Lbxx_class(0, "客户"));
+            Ui.Click(c, "add_setdkkhxx_Load");
+            Ui.Get<TextBox>(c, "txtmc").Text = "借出方" + t;
+            Ui.Click(c, "toolStripButton1_Click");
+            var p = new Dictionary<string, string>();
+            p["getdk in"] = Loan(LoanRegistrationForm.createForm(), "LoanRegistrationForm_Load", "toolStripButton2_Click", "借入方" + t, In.AddMonths(-1), In);
+            p["getdk out"] = Loan(LoanRegistrationForm.createForm(), "LoanRegistrationForm_Load", "toolStripButton2_Click", "借入方" + t, Out, Out.AddMonths(3));
+            p["setdk in"] = Loan(LendingForm.createForm(), "setdk1_Load", "toolStripButton2_Click_1", "借出方" + t, In.AddMonths(-1), In);
+            p["setdk out"] = Loan(LendingForm.createForm(), "setdk1_Load", "toolStripButton2_Click_1", "借出方" + t, Out, Out.AddMonths(3));
+            return p;
+        }
+
+        /// <summary>A loan of 10000 at 1.5% a month saved as the screen saves it; returns its ticket.</summary>
+        static string Loan(Form f, string load, string save, string kh, DateTime ks, DateTime js)
+        {
+            Open(f, load);
+            ComboBox jm = Ui.Get<ComboBox>(f, "cmbjm");
+            Wait(() => jm.Items.Count > 0);
+            jm.SelectedItem = jm.Items.Cast<khxx_class>().Single(k => k.Mc == kh);
+            Ui.Get<DateTimePicker>(f, "datks").Value = ks;
+            Ui.Get<DateTimePicker>(f, "datjs").Value = js;
+            Ui.Get<TextBox>(f, "txtje").Text = "10000";
+            Ui.Get<TextBox>(f, "txtll").Text = "1.5";
+            Ui.Click(f, save);
+            string s = Ui.Get<TextBox>(f, "txtph").Text;
+            khid[s] = Ui.Get<int?>(f, "khid").Value;
+            Assert.Equal("成功", Ui.Shown.Last());
+            f.Dispose();
+            return s;
+        }
+
+        /// <summary>Interest paid (getdk) or received (setdk) today on a loan, as LoanEditForm's 付利息 tab does.</summary>
+        static void Pay(string jd, string ticket, string lx)
+        {
+            insert_Dkhy c = new insert_DkHx(jd);
+            c.ph = ticket; c.hyll = "1.5"; c.yqll = "0"; c.je = 10000; c.id = khid[ticket].ToString();
+            c.ksrq = In.AddMonths(-1); c.jsrq = In;
+            PayInterestForm f = new PayInterestForm(jd, c);
+            Open(f, "getdk_hx_Load");
+            Ui.Get<TextBox>(f, "txtlx").Text = lx;
+            Ui.Click(f, "myButton2_Click");
+            Assert.Equal("成功", Ui.Shown.Last());
+            f.Dispose();
+        }
+
+        /// <summary>Loads a screen with the window handles made (a date picker has no text without one) but not shown.</summary>
+        static void Open(Control f, string load)
+        {
+            foreach (Control c in f.Controls) Open(c, null);
+            if (f is DateTimePicker || f is Form) { IntPtr h = f.Handle; }
+            if (load != null) Ui.Click(f, load);
+        }
+
+        /// <summary>Runs the message loop (the screens' worker threads post back to it) until done, at most 3 s.</summary>
+        static void Wait(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(30); }
+        }
+
+        static void Shared()
+        {
+            if (ph != null) { Db.Login(name, "123456"); return; }
+            ph = Company("报表公司");
+            name = czy.czymc;
+            Pay("getdk", ph["getdk out"], "120");
+            Pay("setdk", ph["setdk out"], "200");
+        }
+        static string name;
+
+        static string[] Labels(xxForm f)
+        {
+            Wait(() => Ui.Get<Label>(f, "labhx").Text != "0");
+            return new[] { "labhd", "labhx", "labsd", "labsx" }.Select(l => Ui.Get<Label>(f, l).Text).ToArray();
+        }
+
+        [Fact]
+        public void J4_CountsLoansDueWithinTheWarningDaysAndRefreshes()
+        {
+            var p = Company("预警公司");
+            xxForm f = new xxForm();
+            Open(f, "xxForm_Load");
+            Assert.Equal(new[] { "1", "1", "1", "1" }, Labels(f));
+            Pay("getdk", p["getdk in"], "150");
+            Ui.Click(f, "myPictureBox2_Click");
+            Wait(() => Ui.Get<Label>(f, "labhx").Text == "0");
+            Assert.Equal(new[] { "1", "0", "1", "1" }, Labels(f));
+        }
+    }
+}
