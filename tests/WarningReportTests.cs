@@ -59,7 +59,7 @@ namespace 投资担保.Tests
             Ui.Get<TextBox>(f, "txtje").Text = "10000";
             Ui.Get<TextBox>(f, "txtll").Text = "1.5";
             Ui.Click(f, save);
-            string s = Ui.Get<TextBox>(f, "txtph").Text;
+            string s = Ui.Get<TextBox>(f, "txtph").Text.Trim();
             khid[s] = Ui.Get<int?>(f, "khid").Value;
             Assert.Equal("成功", Ui.Shown.Last());
             f.Dispose();
@@ -121,6 +121,75 @@ namespace 投资担保.Tests
             Ui.Click(f, "myPictureBox2_Click");
             Wait(() => Ui.Get<Label>(f, "labhx").Text == "0");
             Assert.Equal(new[] { "1", "0", "1", "1" }, Labels(f));
+        }
+
+        /// <summary>The warning box of the shared company, loaded; a click on one of its counts opens that list.</summary>
+        static T List<T>(string count, Func<T> form) where T : Form
+        {
+            Shared();
+            xxForm x = new xxForm();
+            Open(x, "xxForm_Load");
+            Wait(() => Ui.Get<Label>(x, "labhx").Text != "0");
+            Ui.Click(x, count);
+            return form();
+        }
+
+        static DataTable Grid(Form f)
+        {
+            return (DataTable)((DataGridView)f.Controls.Find("grid1", false)[0]).DataSource;
+        }
+
+        static string[] Column(Form f, string c)
+        {
+            return Grid(f).Rows.Cast<DataRow>().Select(r => r[c].ToString()).ToArray();
+        }
+
+        /// <summary>Selects a row of the list and clicks 单号明细: the loan opens in LoanEditForm, whose title and ticket come back.</summary>
+        static string OpenLoan(Form f)
+        {
+            DataGridView g = (DataGridView)f.Controls.Find("grid1", false)[0];
+            g.CurrentCell = g.Rows[0].Cells["客户名称"];
+            string opened = null;
+            Ui.Dialog = d => { opened = d.Text + ":" + Ui.Get<TextBox>(d, "txtph").Text.Trim(); d.Close(); };
+            typeof(InterestWarningForm).GetMethod("toolStripButton1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+            return opened;
+        }
+
+        [Fact]
+        public void J5_RepayWarningListsTheBorrowedLoanDueInside()
+        {
+            RepayWarningForm f = List("labhd_Click", RepayWarningForm.createForm);
+            Assert.Equal(new[] { ph["getdk in"], "" }, Column(f, "票号"));
+            Assert.Equal(new[] { "10000", "10000" }, Column(f, "贷款金额").Select(v => decimal.Parse(v).ToString("0")));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void J6_InterestWarningListsTheBorrowedInterestDueInsideAndOpensTheLoan()
+        {
+            InterestWarningForm f = List("labhx_Click", InterestWarningForm.createForm);
+            Assert.Equal(new[] { ph["getdk in"], "" }, Column(f, "票号"));
+            Assert.Equal(new[] { "150", "150" }, Column(f, "本月应付利息").Select(v => decimal.Parse(v).ToString("0")));
+            Assert.Equal("借入资金修改:" + ph["getdk in"], OpenLoan(f));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void J9_LoanRecoveryWarningListsTheLentLoanDueInsideAndOpensIt()
+        {
+            LoanRecoveryWarningForm f = List("labsd_Click", LoanRecoveryWarningForm.createForm);
+            Assert.Equal(new[] { ph["setdk in"], "" }, Column(f, "票号"));
+            Assert.Equal("借出资金修改:" + ph["setdk in"], OpenLoan(f));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void J10_LendInterestWarningListsTheLentInterestDueInside()
+        {
+            LendInterestWarningForm f = List("labsx_Click", LendInterestWarningForm.createForm);
+            Assert.Equal(new[] { ph["setdk in"], "" }, Column(f, "票号"));
+            Assert.Equal("合计", Column(f, "客户名称")[1]);
+            f.Dispose();
         }
     }
 }
