@@ -191,5 +191,136 @@ namespace 投资担保.Tests
             Assert.Equal("合计", Column(f, "客户名称")[1]);
             f.Dispose();
         }
+
+        /// <summary>Clicks 预览: the preview window that opens, with the landscape document it previews.</summary>
+        static string Preview(Form f, string handler)
+        {
+            string shown = null;
+            Ui.Dialog = d => { shown = d.GetType().Name + ":" + ((PrintPreviewDialog)d).Document.DefaultPageSettings.Landscape; d.Close(); };
+            Ui.Click(f, handler);
+            return shown;
+        }
+
+        /// <summary>Clicks Excel (a worker thread posts the export back to the screen) and returns the rows Excel shows.</summary>
+        static string[] Excel(Form f, string handler)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "office-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("OFFICE_OUT", dir);
+            Ui.Click(f, handler);
+            Wait(() => Directory.Exists(dir) && Directory.GetFiles(dir, "*-shown-Book1.xlt.txt").Length > 0);
+            return File.ReadAllText(Directory.GetFiles(dir).Single()).Replace("\r", "").Split('\n');
+        }
+
+        [Fact]
+        public void J7_InterestWarningListIsPreviewedAndPrinted()
+        {
+            InterestWarningForm f = List("labhx_Click", InterestWarningForm.createForm);
+            Assert.Equal("PrintPreviewDialog:True", Preview(f, "toolStripButton5_Click"));
+            Ui.Click(f, "toolStripButton4_Click");
+            Assert.DoesNotContain("请检查打印机是否联机", Ui.Shown);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void J8_InterestWarningListIsExportedToExcel()
+        {
+            InterestWarningForm f = List("labhx_Click", InterestWarningForm.createForm);
+            string[] rows = Excel(f, "toolStripButton6_Click");
+            Assert.Equal("融  资 还 息 预  警  信  息", rows[0].Split('\t')[0]);
+            Assert.StartsWith("客户名称\t票号\t贷款日期", rows[3]);
+            Assert.StartsWith("借入方", rows[4]);
+            Assert.Contains("\t" + ph["getdk in"] + "\t", rows[4]);
+            Assert.StartsWith("合计", rows[5]);
+            f.Dispose();
+        }
+
+        /// <summary>The annual profit report of this year, refreshed, with the row of this month selected.</summary>
+        static ProfitReportForm Profit()
+        {
+            Shared();
+            ProfitReportForm f = new ProfitReportForm();
+            Open(f, "ProfitReportForm_Load");
+            Ui.Click(f, "toolStripButton1_Click");
+            Pick(f, Today.Month, "本月业务");
+            return f;
+        }
+
+        static DataRow Pick(Form f, int month, string zy)
+        {
+            DataGridView g = (DataGridView)f.Controls.Find("grid1", false)[0];
+            DataRow r = Grid(f).Rows.Cast<DataRow>().Single(x => x["月份"].ToString() == month.ToString() && x["摘要"].ToString() == zy);
+            g.CurrentCell = g.Rows[Grid(f).Rows.IndexOf(r)].Cells["摘要"];
+            return r;
+        }
+
+        static string[] Values(DataRow r, params string[] c)
+        {
+            return c.Select(n => r[n] is DBNull ? "" : Convert.ToDecimal(r[n]).ToString("0.##")).ToArray();
+        }
+
+        [Fact]
+        public void J105_ProfitReportShowsThisMonthsInterestPaidAndReceived()
+        {
+            ProfitReportForm f = Profit();
+            Assert.Equal(12 * 2, Grid(f).Rows.Count);
+            Assert.Equal(new[] { "120", "", "0", "200", "", "80" }, Values(Pick(f, Today.Month, "本月业务"), "还息", "费用", "提成手续费", "收息", "其他收入", "利润"));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void J106_MonthlyDrillDownListsTheMonthsMovements()
+        {
+            ProfitReportForm f = Profit();
+            var shown = new List<string>();
+            foreach (string b in new[] { "buthx_Click", "buthy_Click", "butsx_Click", "butsdbh_Click", "butqtsy_Click", "月收担保费明细ToolStripMenuItem_Click" })
+            {
+                Ui.Click(f, b);
+                MonthlyIncomeForm m = Ui.Get<MonthlyIncomeForm>(f, "mxfrm");
+                shown.Add(m.Text + ":" + string.Join(",", Column(m, "日期").Zip(Column(m, "金额"), (t, j) => (t == "合计" ? t : "") + decimal.Parse(j).ToString("0"))));
+            }
+            string y = Today.Year + "年" + Today.Month + "月";
+            Assert.Equal(new[] { y + "还息明细:120,合计120", y + "费用明细:合计0", y + "收息明细:200,合计200",
+                y + "收担保费明细:合计0", y + "其他收入明细:合计0", y + "付手续费提成明细:合计0" }, shown);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void J107_ProfitReportIsPreviewedAndPrinted()
+        {
+            ProfitReportForm f = Profit();
+            Assert.Equal("PrintPreviewDialog:True", Preview(f, "toolStripButton3_Click"));
+            Ui.Click(f, "toolStripButton2_Click");
+            Assert.DoesNotContain("请检查打印机是否联机", Ui.Shown);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void J108_ProfitReportIsExportedToExcel()
+        {
+            ProfitReportForm f = Profit();
+            string[] rows = Excel(f, "toolStripButton4_Click");
+            Assert.Equal(Today.Year + " 年  年 度 利 润 表", rows[0].Split('\t')[0]);
+            Assert.Equal("月份\t摘要\t还息\t费用\t提成手续费\t收息\t其他收入\t利润", rows[3]);
+            Assert.Equal(Today.Month + "\t本月业务\t120.00\t\t0\t200.00\t\t80.00", rows[4 + 2 * (Today.Month - 1)]);
+            Assert.StartsWith("主管", rows[4 + 24]);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void J109_InterestBalanceSheetShowsDueAndPaidByMonthAndOpensTheMonth()
+        {
+            Shared();
+            ld_ysyh f = new ld_ysyh();
+            Open(f, "ld_ysyh_Load");
+            Assert.Equal(new[] { "10000", "", "", "", "10000", "", "", "" },
+                Values(Pick(f, In.Month, "本月业务"), "月应还借款", "实还借款", "月应还利息", "实还利息", "月应收借款", "实收借款", "月应收利息", "实收利息"));
+            Assert.Equal(new[] { "150", "150", "" }, Values(Pick(f, In.AddMonths(-1).Month, "本月业务"), "月应还利息", "月应收利息", "利息差额"));
+            Pick(f, In.Month, "本月业务");
+            string[] loans = null;
+            Ui.Dialog = d => { loans = Column(d, "票号").Select(t => t.Trim()).ToArray(); d.Close(); };
+            Ui.Click(f, "butsx_Click");
+            Assert.Equal(new[] { ph["setdk in"], "" }, loans);
+            f.Dispose();
+        }
     }
 }
