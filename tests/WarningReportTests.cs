@@ -16,7 +16,7 @@ namespace 投资担保.Tests
     /// The warning box (J4-J10) and the reports (J105-J109). Each company gets, borrowed (getdk) and
     /// lent (setdk), a one-month loan due in 3 days (its repayment and its one interest period
     /// inside the 7 warning days of yjxx.xml) and a three-month loan starting in 30 days (outside), registered through
-    /// LoanRegistrationForm and LendingForm, then 120 interest paid and 200 received today.
+    /// LoanRegistrationForm and LendingForm, then 120 interest paid, 200 received and 30 commission paid today.
     /// </summary>
     public class WarningReportTests
     {
@@ -72,9 +72,14 @@ namespace 投资担保.Tests
             insert_Dkhy c = new insert_DkHx(jd);
             c.ph = ticket; c.hyll = "1.5"; c.yqll = "0"; c.je = 10000; c.id = khid[ticket].ToString();
             c.ksrq = In.AddMonths(-1); c.jsrq = In;
-            PayInterestForm f = new PayInterestForm(jd, c);
-            Open(f, "getdk_hx_Load");
-            Ui.Get<TextBox>(f, "txtlx").Text = lx;
+            Pay(new PayInterestForm(jd, c), "getdk_hx_Load", "txtlx", lx);
+        }
+
+        /// <summary>A payment screen of LoanEditForm's tabs: loaded, the amount typed, saved.</summary>
+        static void Pay(Form f, string load, string amount, string je)
+        {
+            Open(f, load);
+            Ui.Get<TextBox>(f, amount).Text = je;
             Ui.Click(f, "myButton2_Click");
             Assert.Equal("成功", Ui.Shown.Last());
             f.Dispose();
@@ -101,6 +106,9 @@ namespace 投资担保.Tests
             name = czy.czymc;
             Pay("getdk", ph["getdk out"], "120");
             Pay("setdk", ph["setdk out"], "200");
+            insert_Dkhy tc = new insert_ygDkHy("getdk");
+            tc.ph = ph["getdk out"]; tc.hyll = "0"; tc.hy = "0"; tc.yhhy = "0"; tc.id = czy.czyid.ToString();
+            Pay(new PayCommissionForm("getdk", tc), "PayCommissionForm_Load", "txtje", "30");
         }
         static string name;
 
@@ -259,11 +267,13 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J105_ProfitReportShowsThisMonthsInterestPaidAndReceived()
+        public void J105_ProfitReportShowsThisMonthsMovementsForTheChosenYear()
         {
             ProfitReportForm f = Profit();
             Assert.Equal(12 * 2, Grid(f).Rows.Count);
-            Assert.Equal(new[] { "120", "", "0", "200", "", "80" }, Values(Pick(f, Today.Month, "本月业务"), "还息", "费用", "提成手续费", "收息", "其他收入", "利润"));
+            Assert.Equal(new[] { "120", "", "30", "200", "", "50" }, Values(Pick(f, Today.Month, "本月业务"), "还息", "费用", "提成手续费", "收息", "其他收入", "利润"));
+            Ui.Get<ToolStripComboBox>(f, "cmbld").SelectedIndex = 1;
+            Assert.Equal((Today.Year - 1) + ":24:", Ui.Get<ToolStripComboBox>(f, "cmbld").Text + ":" + Grid(f).Rows.Count + ":" + string.Concat(Column(f, "还息")));
             f.Dispose();
         }
 
@@ -280,7 +290,7 @@ namespace 投资担保.Tests
             }
             string y = Today.Year + "年" + Today.Month + "月";
             Assert.Equal(new[] { y + "还息明细:120,合计120", y + "费用明细:合计0", y + "收息明细:200,合计200",
-                y + "收担保费明细:合计0", y + "其他收入明细:合计0", y + "付手续费提成明细:合计0" }, shown);
+                y + "收担保费明细:合计0", y + "其他收入明细:合计0", y + "付手续费提成明细:30,合计30" }, shown);
             f.Dispose();
         }
 
@@ -301,7 +311,7 @@ namespace 投资担保.Tests
             string[] rows = Excel(f, "toolStripButton4_Click");
             Assert.Equal(Today.Year + " 年  年 度 利 润 表", rows[0].Split('\t')[0]);
             Assert.Equal("月份\t摘要\t还息\t费用\t提成手续费\t收息\t其他收入\t利润", rows[3]);
-            Assert.Equal(Today.Month + "\t本月业务\t120.00\t\t0\t200.00\t\t80.00", rows[4 + 2 * (Today.Month - 1)]);
+            Assert.Equal(Today.Month + "\t本月业务\t120.00\t\t30.00\t200.00\t\t50.00", rows[4 + 2 * (Today.Month - 1)]);
             Assert.StartsWith("主管", rows[4 + 24]);
             f.Dispose();
         }
