@@ -14,13 +14,15 @@ namespace 投资担保.Tests
 {
     /// <summary>
     /// The warning box (J4-J10) and the reports (J105-J109). Each company gets, borrowed (getdk) and
-    /// lent (setdk), a one-month loan due in 3 days (its repayment and its one interest period
-    /// inside the 7 warning days of yjxx.xml) and a three-month loan starting in 30 days (outside), registered through
-    /// LoanRegistrationForm and LendingForm, then 120 interest paid, 200 received and 30 commission paid today.
+    /// lent (setdk), a one-month loan due in 3 days (3 days ago in the year's last days), its repayment
+    /// and its one interest period inside the 7 warning days of yjxx.xml, and a three-month loan
+    /// starting in 30 days (outside), registered through LoanRegistrationForm and LendingForm; then
+    /// 120 interest paid, 200 received and 30 commission paid today on the later loans.
     /// </summary>
     public class WarningReportTests
     {
-        static readonly DateTime Today = DateTime.Today, In = Today.AddDays(3), Out = Today.AddDays(30);
+        static readonly DateTime Today = DateTime.Today, Out = Today.AddDays(30),
+            In = Today.AddDays(Today.AddDays(3).Year == Today.Year ? 3 : -3);
         static Dictionary<string, string> ph;   // "getdk in", "getdk out", "setdk in", "setdk out" -> ticket
         static Dictionary<string, int> khid = new Dictionary<string, int>();
 
@@ -322,10 +324,11 @@ namespace 投资担保.Tests
             Shared();
             ld_ysyh f = new ld_ysyh();
             Open(f, "ld_ysyh_Load");
+            Ui.Get<ToolStripComboBox>(f, "cmbld").SelectedIndex = Today.Year - In.AddMonths(-1).Year;
+            Assert.Equal(new[] { "150", "150", "" }, Values(Pick(f, In.AddMonths(-1).Month, "本月业务"), "月应还利息", "月应收利息", "利息差额"));
+            Ui.Get<ToolStripComboBox>(f, "cmbld").SelectedIndex = 0;
             Assert.Equal(new[] { "10000", "", "", "", "10000", "", "", "" },
                 Values(Pick(f, In.Month, "本月业务"), "月应还借款", "实还借款", "月应还利息", "实还利息", "月应收借款", "实收借款", "月应收利息", "实收利息"));
-            Assert.Equal(new[] { "150", "150", "" }, Values(Pick(f, In.AddMonths(-1).Month, "本月业务"), "月应还利息", "月应收利息", "利息差额"));
-            Pick(f, In.Month, "本月业务");
             string[] loans = null;
             Ui.Dialog = d => { loans = Column(d, "票号").Select(t => t.Trim()).ToArray(); d.Close(); };
             Ui.Click(f, "butsx_Click");
