@@ -116,7 +116,6 @@ namespace 投资担保.Tests
 
         static string[] Labels(xxForm f)
         {
-            Wait(() => Ui.Get<Label>(f, "labhx").Text != "0");
             return new[] { "labhd", "labhx", "labsd", "labsx" }.Select(l => Ui.Get<Label>(f, l).Text).ToArray();
         }
 
@@ -126,6 +125,7 @@ namespace 投资担保.Tests
             var p = Company("预警公司");
             xxForm f = new xxForm();
             Open(f, "xxForm_Load");
+            Wait(() => Ui.Get<Label>(f, "labhx").Text != "0");
             Assert.Equal(new[] { "1", "1", "1", "1" }, Labels(f));
             Pay("getdk", p["getdk in"], "150");
             Ui.Click(f, "myPictureBox2_Click");
@@ -141,6 +141,7 @@ namespace 投资担保.Tests
             Open(x, "xxForm_Load");
             Wait(() => Ui.Get<Label>(x, "labhx").Text != "0");
             Ui.Click(x, count);
+            x.Dispose();
             return form();
         }
 
