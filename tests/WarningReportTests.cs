@@ -227,7 +227,7 @@ namespace 投资担保.Tests
         {
             InterestWarningForm f = List("labhx_Click", InterestWarningForm.createForm);
             Assert.Equal("PrintPreviewDialog:True", Preview(f, "toolStripButton5_Click"));
-            Ui.Click(f, "toolStripButton4_Click");
+            Assert.NotNull(Ui.Printed(() => Ui.Click(f, "toolStripButton4_Click")));
             Assert.DoesNotContain("请检查打印机是否联机", Ui.Shown);
             f.Dispose();
         }
@@ -302,7 +302,7 @@ namespace 投资担保.Tests
         {
             ProfitReportForm f = Profit();
             Assert.Equal("PrintPreviewDialog:True", Preview(f, "toolStripButton3_Click"));
-            Ui.Click(f, "toolStripButton2_Click");
+            Assert.NotNull(Ui.Printed(() => Ui.Click(f, "toolStripButton2_Click")));
             Assert.DoesNotContain("请检查打印机是否联机", Ui.Shown);
             f.Dispose();
         }

@@ -32,13 +32,6 @@ namespace 投资担保
             CustomFormat = "yyyy年M月d日";
             base.OnCreateControl();
         }
-        // Text set as a date in any form the culture reads becomes the Value, whatever the display
-        // format; empty text is now.
-        public override string Text
-        {
-            get { return base.Text; }
-            set { Value = string.IsNullOrEmpty(value) ? System.DateTime.Now : System.DateTime.Parse(value); }
-        }
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
