@@ -16,12 +16,12 @@ namespace 投资担保.Tests
     /// The warning box (J4-J10) and the reports (J105-J109). Each company gets, borrowed (getdk) and
     /// lent (setdk), a one-month loan due in 3 days (3 days ago in the year's last days), its repayment
     /// and its one interest period inside the 7 warning days of yjxx.xml, and a three-month loan
-    /// starting in 30 days (outside), registered through LoanRegistrationForm and LendingForm; then
+    /// starting in 40 days (outside), registered through LoanRegistrationForm and LendingForm; then
     /// 120 interest paid, 200 received and 30 commission paid today on the later loans.
     /// </summary>
     public class WarningReportTests
     {
-        static readonly DateTime Today = DateTime.Today, Out = Today.AddDays(30),
+        static readonly DateTime Today = DateTime.Today, Out = Today.AddDays(40),
             In = Today.AddDays(Today.AddDays(3).Year == Today.Year ? 3 : -3);
         static Dictionary<string, string> ph;   // "getdk in", "getdk out", "setdk in", "setdk out" -> ticket
         static Dictionary<string, int> khid = new Dictionary<string, int>();
