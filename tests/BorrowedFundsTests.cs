@@ -251,7 +251,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J49_J51_RateChangeExtensionAndOpeningALoan()
+        public void J49_J51_RateChangeExtensionOpeningALoanAndTheExtensionTakenBack()
         {
             string ph = Register(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
             BorrowedFundsQuery q = Query();
@@ -281,6 +281,14 @@ namespace 投资担保.Tests
             OnDialog(d => opened = d.Text);
             Ui.Click(q, "toolStripButton2_Click");                                       // 还息还贷
             Assert.Equal("借入资金修改", opened);
+            LoanEditForm e = Edit(ph);                                                  // the extension taken back (J55)
+            Tab(e, "单据明细");
+            DataGridView mx = Ui.Get<DataGridView>(e, "gridmx");
+            mx.CurrentCell = mx.Rows.Cast<DataGridViewRow>().First(r => r.Cells["方式"].Value.ToString() == "展期").Cells["票号"];
+            Press(e, "butdelete_Click");
+            Assert.Equal(new DateTime(2026, 4, 10), Q("select hkrq from gld_getdkdata where gsid=@gsid").Rows[0]["hkrq"]);
+            Assert.Equal(new[] { 180m, 180m, 120m }, Q("select lx from gld_getdklx where gsid=@gsid order by id").Rows.Cast<DataRow>().Select(r => (decimal)r["lx"]));
+            Assert.Equal(480m, Q("select yhlx from gld_getdkdata where gsid=@gsid").Rows[0]["yhlx"]);
             q.Close();
         }
 
