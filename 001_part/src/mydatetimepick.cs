@@ -21,7 +21,7 @@ namespace 投资担保
             set { if (string.IsNullOrEmpty(value)) base.Text = value; else Value = System.DateTime.Parse(value); }
         }
         /// <summary>
-        /// A new date is new text too: .NET's picker raises TextChanged with ValueChanged (Mono's does not),
+        /// A date the user picks is new text too: .NET's picker raises TextChanged with ValueChanged (Mono's does not),
         /// and the payment screens recalculate on TextChanged.
         /// </summary>
         protected override void OnValueChanged(System.EventArgs e)
