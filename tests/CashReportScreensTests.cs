@@ -8,9 +8,9 @@ using Xunit;
 namespace 投资担保.Tests
 {
     /// <summary>
-    /// The screens of issues 11, 13 and 14 that had no class: the three warning lists (J5, J9, J10),
-    /// 借出资金查询 (J79), the profit report's month detail (J106), the interest balance sheet (J109),
-    /// opening balances (J110), fund balances (J118) and the cash and bank ledgers (J119, J120).
+    /// The screens of issues 11 and 13 that had no class: 借出资金查询 (J79), opening balances (J110),
+    /// fund balances (J118) and the cash and bank ledgers (J119, J120). The warning lists and the
+    /// reports are in WarningReportTests.
     /// </summary>
     public class CashReportScreensTests
     {
@@ -95,7 +95,7 @@ namespace 投资担保.Tests
             return name;
         }
 
-        /// <summary>Two loans of each direction: one due in 3 days, inside the 7 days of yjxx.xml, and one in 30.</summary>
+        /// <summary>Two loans of each direction: one due in 3 days and one in 30.</summary>
         static void Loans()
         {
             foreach (string jd in new[] { "getdk", "setdk" })
@@ -106,47 +106,11 @@ namespace 投资担保.Tests
                     "insert into gld_" + jd + "lx(px,gsid,khid,ph,dkrq,hkrq,mrlx,lx) select 0,gsid,khid,ph,hkrq,hkrq,100,100 from gld_" + jd + "data where gsid=@gsid " +
                     "insert into gld_" + jd + "_dk(gsid,khid,px,yhrq,yhje,hdje,ph) select gsid,khid,0,hkrq,dkje,400,ph from gld_" + jd + "data where gsid=@gsid");
             }
-            new selectGetDksql("getdk").getbj();
         }
 
         static string[] Names(Form f)
         {
             return Grid(f).Rows.Cast<DataRow>().Select(r => r["客户名称"].ToString()).ToArray();
-        }
-
-        [Fact]
-        public void RepayWarningListsTheBorrowedLoanDueWithinTheWarningDays()
-        {
-            Db.Company("还贷预警公司", "yj1");
-            Loans();
-            RepayWarningForm f = RepayWarningForm.createForm();
-            f.Show();
-            Assert.Equal(new[] { "getdk近", "合计" }, Names(f));
-            Assert.Equal(10000m, Convert.ToDecimal(Grid(f).Rows[1]["贷款金额"]));
-            f.Close();
-        }
-
-        [Fact]
-        public void LoanRecoveryWarningListsTheLentLoanDueWithinTheWarningDays()
-        {
-            Db.Company("收贷预警公司", "yj2");
-            Loans();
-            LoanRecoveryWarningForm f = LoanRecoveryWarningForm.createForm();
-            f.Show();
-            Assert.Equal(new[] { "setdk近", "合计" }, Names(f));
-            f.Close();
-        }
-
-        [Fact]
-        public void LendInterestWarningListsTheLentInterestDueWithinTheWarningDays()
-        {
-            Db.Company("收息预警公司", "yj3");
-            Loans();
-            LendInterestWarningForm f = LendInterestWarningForm.createForm();
-            f.Show();
-            Assert.Equal(new[] { "setdk近", "合计" }, Names(f));
-            Assert.Equal(100m, Convert.ToDecimal(Grid(f).Rows[1]["本月应付利息"]));
-            f.Close();
         }
 
         [Fact]
@@ -164,41 +128,6 @@ namespace 投资担保.Tests
             Assert.Equal("LoanExtensionForm2", Opened(f, typeof(BorrowedFundsQuery), "toolStripButton15_Click"));
             // The customer list comes a second after Load (addCombox), into the open screen.
             for (int i = 0; i < 60; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
-            f.Close();
-        }
-
-        [Fact]
-        public void InterestBalanceSheetShowsTheMonthAndOpensItsCollectionDetail()
-        {
-            Db.Company("利息平衡公司", "ph");
-            string d = "'" + DateTime.Today.Year + "-06-15'";
-            Sql("insert into gld_getdk_dk(gsid,khid,px,yhrq,yhje,hdje,ph) values(@gsid,1,0," + d + ",10000,400,'P1') " +
-                "insert into gld_setdklx(px,gsid,khid,ph,dkrq,hkrq,mrlx,lx,hx) values(0,@gsid,1,'P2'," + d + "," + d + ",100,100,20)");
-            ld_ysyh f = new ld_ysyh();
-            f.Show();
-            DataRow r = Grid(f).Rows.Cast<DataRow>().First(x => x["月份"].ToString() == "6" && x["摘要"].ToString() == "本月业务");
-            Assert.Equal(new object[] { 10000m, 400m, 100m, 20m, 100m }, new[] { "月应还借款", "实还借款", "月应收利息", "实收利息", "利息差额" }.Select(c => (object)Convert.ToDecimal(r[c])).ToArray());
-            Pick(f, Grid(f).Rows.IndexOf(r));
-            Assert.Equal("CollectInterestDialog", Opened(f, typeof(ld_ysyh), "butsx_Click"));
-            f.Close();
-        }
-
-        [Fact]
-        public void ProfitReportMonthOpensTheMonthsExpenses()
-        {
-            Db.Company("月明细公司", "yh");
-            string y = DateTime.Today.Year.ToString();
-            Sql("insert into gld_hydata(gsid,ph,hymc,je,rq,hkhs) values(@gsid,'FY1','房租',100,'" + y + "-06-03','现金') " +
-                "insert into gld_hydata(gsid,ph,hymc,je,rq,hkhs) values(@gsid,'FY2','电费',50,'" + y + "-06-20','现金') " +
-                "insert into gld_hydata(gsid,ph,hymc,je,rq,hkhs) values(@gsid,'FY3','房租',70,'" + y + "-07-03','现金')");
-            ProfitReportForm f = new ProfitReportForm();
-            f.Show();
-            Click(f, typeof(ProfitReportForm), "toolStripButton1_Click");
-            Pick(f, Grid(f).Rows.IndexOf(Grid(f).Rows.Cast<DataRow>().First(x => x["月份"].ToString() == "6")));
-            Click(f, typeof(ProfitReportForm), "buthy_Click");
-            MonthlyIncomeForm m = Ui.Get<MonthlyIncomeForm>(f, "mxfrm");
-            Assert.Equal(y + "年6月费用明细", m.Text);
-            Assert.Equal(new[] { "-:房租:100", "-:电费:50", "合计::150" }, Grid(m).Rows.Cast<DataRow>().Select(r => (r["日期"].ToString() == "合计" ? "合计" : "-") + ":" + r["名称"] + ":" + Convert.ToDecimal(r["金额"]).ToString("0.##")).ToArray());
             f.Close();
         }
 
