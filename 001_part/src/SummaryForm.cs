@@ -12,29 +12,30 @@ namespace 投资担保
 {
     /// <summary>
     /// Fee summary screen: loads totals for the date range in hy_stau, appends a 合计 row, and
-    /// prints, previews or exports what the grid shows.
+    /// prints, previews or exports what the grid shows. MonthlyIncomeForm derives from it with its
+    /// own query, 合计 row and print title.
     /// </summary>
     public class SummaryForm : BaseForm
     {
         SqlConnection con = new SqlConnection(Coon.getcoon());
-        DataTable tab;
+        protected DataTable tab;
         Getxx getxx = new Getxx();
-        Printstu stu; 
+        protected Printstu stu; 
         bb_print print;
         DataTable printtable;
         //当前打印列表
-        ArrayList lastbt;
-        ArrayList clumwithlist;
+        protected ArrayList lastbt;
+        protected ArrayList clumwithlist;
         delegate void toExcel();
         ExcelExporter dbtexcel;
 
         private myToolStrip myToolStrip1;
-        private CustomDataGrid grid1;
+        protected CustomDataGrid grid1;
         private System.Windows.Forms.ToolStripButton toolStripButton1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripButton toolStripButton2;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripButton toolStripButton3;
+        protected System.Windows.Forms.ToolStripButton toolStripButton3;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.ComponentModel.IContainer components = null;
 
@@ -85,7 +86,7 @@ namespace 投资担保
         /// Builds the 合计 row: string columns get "" and others DBNull, so only 科目名称 and 金额 show
         /// text. Both columns must exist in the result.
         /// </summary>
-        private void addhj()
+        protected virtual void addhj()
         {
             DataRow dr = tab.NewRow();// 创建新行 
             int c = tab.Columns.Count;// 检索列数 
@@ -171,7 +172,7 @@ namespace 投资担保
             }
         }
         //形成打印结构
-        private void Getstu()
+        protected virtual void Getstu()
         {
             // clumwithlist and lastbt are rebuilt on each call, one entry per visible column, in
             // the same order as the columns left in printtable.
@@ -223,9 +224,8 @@ namespace 投资担保
                             printtable.Columns.RemoveAt(i);
                         }
                     }
-                    string bt = hy_stau.Ksrq + "至" + hy_stau.Jsrq + "费用汇总"; //报表标题
                     Getstu();
-                    dbtexcel = new ExcelExporter(printtable, bt, lastbt, clumwithlist, stu);
+                    dbtexcel = new ExcelExporter(printtable, stu.bt, lastbt, clumwithlist, stu);
                     dbtexcel.GetExcel();
                 }
             }

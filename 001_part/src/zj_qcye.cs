@@ -9,27 +9,34 @@ namespace 投资担保
     /// <summary>
     /// 资金期初余额设置: the opening balances of cash and of the bank accounts. 现金期初余额 opens add_xjye,
     /// 账户期初余额 opens add_zhye for the account chosen beside it (gld_insert_zjqcye), 修改 opens
-    /// update_xjye or update_zhye for the current row (gld_update_zjqcye).
+    /// update_xjye or update_zhye for the current row (gld_update_zjqcye). FundBalanceForm derives
+    /// from it with its own query, toolbar and 修改 dialog.
     /// </summary>
     public class zj_qcye : BaseForm
     {
         private SqlConnection con = new SqlConnection(userCo.Coon.getcoon());
         private Getxx getxx = new Getxx();
-        private int? gsid = null;
+        protected int? gsid = null;
+        // gld_select_zjqcye, or gld_select_zjye (FundBalanceForm)
+        private string proc;
         private static zj_qcye frm;
-        private myToolStrip myToolStrip1;
+        protected myToolStrip myToolStrip1;
         private ToolStripButton butxj;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripLabel toolStripLabel1;
         private ToolStripComboBox cmbzh;
         private ToolStripButton butzh;
         private ToolStripSeparator toolStripSeparator2;
-        private ToolStripButton butupdate;
-        private CustomDataGrid grid1;
+        protected ToolStripButton butupdate;
+        protected CustomDataGrid grid1;
         private System.ComponentModel.IContainer components = null;
 
-        private zj_qcye()
+        private zj_qcye() : this("gld_select_zjqcye")
         {
+        }
+        protected zj_qcye(string proc)
+        {
+            this.proc = proc;
             InitializeComponent();
         }
         public static zj_qcye createForm()
@@ -41,7 +48,7 @@ namespace 投资担保
             frm.BringToFront(); return frm;
         }
 
-        private void zj_qcye_Load(object sender, EventArgs e)
+        protected virtual void zj_qcye_Load(object sender, EventArgs e)
         {
             gsid = CurrentOperator.gsid;
             try
@@ -58,15 +65,15 @@ namespace 投资担保
             getgrid();
         }
 
-        private void getgrid()
+        protected void getgrid()
         {
             try
             {
                 SqlParameter[] spc = { new SqlParameter("@gsid", SqlDbType.Int) };
                 spc[0].Value = gsid;
-                grid1.DataSource = getxx.getxxcs("gld_select_zjqcye", spc, con).Tables[0];
+                grid1.DataSource = getxx.getxxcs(proc, spc, con).Tables[0];
                 grid1.Columns["id"].Visible = false;
-                grid1.Columns["zhid"].Visible = false;
+                if (grid1.Columns["zhid"] != null) grid1.Columns["zhid"].Visible = false;
             }
             catch { }
             finally { con.Close(); }
@@ -89,7 +96,7 @@ namespace 投资担保
             }
         }
 
-        private void butupdate_Click(object sender, EventArgs e)
+        protected virtual void butupdate_Click(object sender, EventArgs e)
         {
             if (grid1.CurrentRow != null)
             {
