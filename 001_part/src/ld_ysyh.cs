@@ -3,30 +3,20 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using System.Threading;
-using System.Collections;
 
 namespace 投资担保
 {
     /// <summary>
     /// 年度利息平衡表 (Tag ld_ysyh): the year's borrowed and lent repayments and interest, due and paid,
-    /// month by month (selectGetDksql.ld_ysyh), written as ProfitReportForm. 收息收贷月明细 or a double
-    /// click on a month opens CollectInterestDialog for that month.
+    /// month by month (selectGetDksql.ld_ysyh), written as ProfitReportForm and printed by GridPrintForm.
+    /// 收息收贷月明细 or a double click on a month opens CollectInterestDialog for that month.
     /// </summary>
-    public class ld_ysyh : BaseForm
+    public class ld_ysyh : GridPrintForm
     {
         public event SupplierChangedHandler deletePage;
-        private delegate void toExcel();
         private System.ComponentModel.IContainer components = null;
         private SqlConnection con = new SqlConnection(userCo.Coon.getcoon());
         int clumnWidth = 80;
-        private DataTable tab;
-        Printstu stu;
-        bb_print print;
-        DataTable printtable;
-        ArrayList lastbt;
-        ArrayList clumwithlist;
-        ExcelExporter dbtexcel;
 
         private myToolStrip myToolStrip1;
         private ToolStripButton toolStripButton2;
@@ -53,6 +43,9 @@ namespace 投资担保
             grid1.CellClick += new DataGridViewCellEventHandler(grid1_CellClick);
             grid1.CellDoubleClick += new DataGridViewCellEventHandler(grid1_CellDoubleClick);
         }
+
+        protected override DataGridView Grid { get { return grid1; } }
+        protected override string Title { get { return cmbld.Text + " 年  年 度 利 息 平 衡 表"; } }
 
         protected override void Dispose(bool disposing)
         {
@@ -179,106 +172,6 @@ namespace 投资担保
             }
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                getprint();
-                print.Tjprintshow();
-            }
-            catch
-            {
-                MessageBox.Show("请检查打印机是否联机");
-            }
-        }
-
-        private void toolStripButton2_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                getprint();
-                print.Tjprint();
-            }
-            catch
-            {
-                MessageBox.Show("请检查打印机是否联机");
-            }
-        }
-
-        private void toolStripButton4_Click(object sender, EventArgs e)
-        {
-            Thread filethread = new Thread(getExcelTable);
-            filethread.Start();
-        }
-
-        private void getExcelTable()
-        {
-            if (this.InvokeRequired)
-            {
-                toExcel ex = new toExcel(getExce);
-                this.BeginInvoke(ex);
-            }
-        }
-
-        private void getExce()
-        {
-            try
-            {
-                if (tab.Rows.Count > 0)
-                {
-                    gettable();
-                    Getstu();
-                    dbtexcel = new ExcelExporter(printtable, stu.bt, lastbt, clumwithlist, stu);
-                    dbtexcel.GetExcel();
-                }
-            }
-            catch
-            {
-                MessageBox.Show("导出Excel错误");
-            }
-        }
-
-        private void Getstu()
-        {
-            stu.bt = cmbld.Text + " 年  年 度 利 息 平 衡 表";
-            clumwithlist = new ArrayList();
-            lastbt = new ArrayList();
-            for (int i = 0; i < grid1.ColumnCount; i++)
-            {
-                if (grid1.Columns[i].Visible)
-                {
-                    clumwithlist.Add(grid1.Columns[i].Width + 20f);
-                    lastbt.Add(grid1.Columns[i].HeaderText);
-                }
-            }
-        }
-
-        /// <summary>
-        /// The grid's table without the hidden columns (grid column i is table column i).
-        /// </summary>
-        private void gettable()
-        {
-            printtable = tab.Copy();
-            for (int i = grid1.ColumnCount - 1; i >= 0; i--)
-            {
-                if (!grid1.Columns[i].Visible)
-                {
-                    printtable.Columns.RemoveAt(i);
-                }
-            }
-        }
-
-        private void getprint()
-        {
-            if (tab.Rows.Count > 0)
-            {
-                gettable();
-                float rowheight = grid1.Rows[0].Height + 3f;
-                Getstu();
-                print = new bb_print(printtable, clumwithlist, lastbt, rowheight, stu);
-            }
-        }
-
         private void InitializeComponent()
         {
             DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
@@ -330,7 +223,7 @@ namespace 投资担保
             this.toolStripButton2.ImageTransparentColor = Color.Magenta;
             this.toolStripButton2.Name = "toolStripButton2";
             this.toolStripButton2.Text = "打印";
-            this.toolStripButton2.Click += new EventHandler(this.toolStripButton2_Click);
+            this.toolStripButton2.Click += new EventHandler(this.print_Click);
             // 
             // toolStripButton3
             // 
@@ -339,7 +232,7 @@ namespace 投资担保
             this.toolStripButton3.ImageTransparentColor = Color.Magenta;
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Text = "预览";
-            this.toolStripButton3.Click += new EventHandler(this.toolStripButton3_Click);
+            this.toolStripButton3.Click += new EventHandler(this.preview_Click);
             // 
             // toolStripButton4
             // 
@@ -349,7 +242,7 @@ namespace 投资担保
             this.toolStripButton4.ImageTransparentColor = Color.Magenta;
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Text = "Excel";
-            this.toolStripButton4.Click += new EventHandler(this.toolStripButton4_Click);
+            this.toolStripButton4.Click += new EventHandler(this.excel_Click);
             // 
             // toolStripButton5
             // 

@@ -1,7 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Collections;
-using System.Threading;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -11,26 +9,19 @@ using userCo;
 namespace 投资担保
 {
     /// <summary>
-    /// 现金明细账 (Tag xj_mxz), written as OtherIncomeLedgerForm: one year's movements of cash
-    /// (gld_select_zjmxz with @zhid 0), the balance carried in first, a running balance, and per
-    /// month a 本月合计 and a 本年累计 row. yhck_mxz is the same ledger for the bank account chosen in cmbzh.
+    /// 现金明细账 (Tag xj_mxz), written as OtherIncomeLedgerForm and printed by GridPrintForm: one year's
+    /// movements of cash (gld_select_zjmxz with @zhid 0), the balance carried in first, a running balance,
+    /// and per month a 本月合计 and a 本年累计 row. yhck_mxz is the same ledger for the bank account chosen
+    /// in cmbzh.
     /// </summary>
-    public class xj_mxz : BaseForm
+    public class xj_mxz : GridPrintForm
     {
         public event SupplierChangedHandler deletePage;
-        private delegate void toExcel();
         SqlConnection con = new SqlConnection(Coon.getcoon());
         Getxx getxx = new Getxx();
-        DataTable tab;
         int? gsid = null;
         int yhs = prant_hs.yhs;
         Gridchangepage page = new Gridchangepage();
-        Printstu stu;
-        bb_print print;
-        DataTable printtable;
-        ArrayList lastbt;
-        ArrayList clumwithlist;
-        ExcelExporter dbtexcel;
         // false: cash; true: a bank account
         private bool yh;
         private System.ComponentModel.IContainer components = null;
@@ -74,6 +65,9 @@ namespace 投资担保
                 this.Text = toolStripLabel12.Text = "银行存款明细账";
             }
         }
+
+        protected override DataGridView Grid { get { return grid1; } }
+        protected override string Title { get { return cmbld.Text + (yh ? " 年 银 行 存 款 明 细 账 " + cmbzh.Text : " 年 现 金 明 细 账"); } }
 
         private void xj_mxz_Load(object sender, EventArgs e)
         {
@@ -179,88 +173,6 @@ namespace 投资担保
             ShowGrid(int.Parse(labzym.Text));
         }
 
-        private void toolStripButton5_Click(object sender, EventArgs e)  //预览
-        {
-            try
-            {
-                getprint();
-                print.Tjprintshow();
-            }
-            catch { MessageBox.Show("请检查打印机是否联机"); }
-        }
-        private void toolStripButton4_Click(object sender, EventArgs e)  //打印
-        {
-            try
-            {
-                getprint();
-                print.Tjprint();
-            }
-            catch { MessageBox.Show("请检查打印机是否联机"); }
-        }
-        private void toolStripButton6_Click(object sender, EventArgs e)  //Excel
-        {
-            Thread myThread = new Thread(new ThreadStart(getExcelTable));
-            myThread.Start();
-        }
-
-        /// <summary>
-        /// All rows of tab without the hidden columns (grid column i is table column i).
-        /// </summary>
-        private void gettable()
-        {
-            printtable = tab.Copy();
-            for (int o = grid1.ColumnCount - 1; o >= 0; o--)
-            {
-                if (!grid1.Columns[o].Visible)
-                    printtable.Columns.RemoveAt(o);
-            }
-        }
-        private void getprint()
-        {
-            if (tab.Rows.Count > 0)
-            {
-                gettable();
-                float height = grid1.Rows[0].Height + 3;
-                Getstu();
-                print = new bb_print(printtable, clumwithlist, lastbt, height, stu);
-            }
-        }
-        private void Getstu()
-        {
-            stu.bt = cmbld.Text + (yh ? " 年 银 行 存 款 明 细 账 " + cmbzh.Text : " 年 现 金 明 细 账");
-            clumwithlist = new ArrayList();
-            lastbt = new ArrayList();
-            for (int i = 0; i < grid1.Columns.Count; i++)
-            {
-                if (grid1.Columns[i].Visible)
-                {
-                    clumwithlist.Add(grid1.Columns[i].Width + 20f);
-                    lastbt.Add(grid1.Columns[i].HeaderText);
-                }
-            }
-        }
-        private void getExcelTable()
-        {
-            if (this.InvokeRequired)
-            {
-                toExcel myDelegate = new toExcel(getExce);
-                BeginInvoke(myDelegate);
-            }
-        }
-        private void getExce()
-        {
-            try
-            {
-                if (tab.Rows.Count > 0)
-                {
-                    gettable();
-                    Getstu();
-                    dbtexcel = new ExcelExporter(printtable, stu.bt, lastbt, clumwithlist, stu);
-                    dbtexcel.GetExcel();
-                }
-            }
-            catch { MessageBox.Show("导出Excel错误"); }
-        }
         private void toolStripButton11_Click(object sender, EventArgs e)  //退出
         {
             if (deletePage != null) deletePage();
@@ -344,7 +256,7 @@ namespace 投资担保
             this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Text = "打印";
-            this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.toolStripButton4.Click += new System.EventHandler(this.print_Click);
             // 
             // toolStripButton5
             // 
@@ -353,7 +265,7 @@ namespace 投资担保
             this.toolStripButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Text = "预览";
-            this.toolStripButton5.Click += new System.EventHandler(this.toolStripButton5_Click);
+            this.toolStripButton5.Click += new System.EventHandler(this.preview_Click);
             // 
             // toolStripButton6
             // 
@@ -363,7 +275,7 @@ namespace 投资担保
             this.toolStripButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton6.Name = "toolStripButton6";
             this.toolStripButton6.Text = "Excel";
-            this.toolStripButton6.Click += new System.EventHandler(this.toolStripButton6_Click);
+            this.toolStripButton6.Click += new System.EventHandler(this.excel_Click);
             // 
             // page labels and buttons
             // 
