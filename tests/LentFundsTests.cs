@@ -272,6 +272,8 @@ namespace 投资担保.Tests
             DataTable mx = Mx(ph);
             Assert.Equal(2520m, mx.Rows[0]["应付利息"]);
             Assert.StartsWith("原借款至" + DateTime.Today.AddMonths(11).ToString("yyyy年M月d日") + "展期至" + DateTime.Today.AddMonths(13).ToString("yyyy年M月d日"), mx.Select("方式='展期'").Single()["摘要"].ToString());
+            Click(q, "toolStripButton3_Click");
+            Assert.Equal(DateTime.Today.AddMonths(13), DateTime.Parse(Get<DataGridView>(q, "grid1").Rows[0].Cells["还贷日期"].Value.ToString()));
             q.Dispose();
         }
 
