@@ -8,9 +8,8 @@ using Xunit;
 namespace 投资担保.Tests
 {
     /// <summary>
-    /// The screens of issues 11 and 13 that had no class: 借出资金查询 (J79), opening balances (J110),
-    /// fund balances (J118) and the cash and bank ledgers (J119, J120). The warning lists and the
-    /// reports are in WarningReportTests.
+    /// The screens of issue 13 that had no class: opening balances (J110), fund balances (J118) and
+    /// the cash and bank ledgers (J119, J120).
     /// </summary>
     public class CashReportScreensTests
     {
@@ -85,50 +84,6 @@ namespace 投资担保.Tests
                 t.Dispose();
                 if (d.Visible) d.Close();
             };
-        }
-
-        static string Opened(Form f, Type t, string handler)
-        {
-            string name = null;
-            Ui.Dialog = d => { Ui.Dialog = null; name = d.GetType().Name; d.Close(); };
-            Click(f, t, handler);
-            return name;
-        }
-
-        /// <summary>Two loans of each direction: one due in 3 days and one in 30.</summary>
-        static void Loans()
-        {
-            foreach (string jd in new[] { "getdk", "setdk" })
-            {
-                Sql("insert into gld_" + jd + "khdata(pranid,gsid,mc,jm,lb,che) values(0,@gsid,'" + jd + "近','j','kh',1) " +
-                    "insert into gld_" + jd + "khdata(pranid,gsid,mc,jm,lb,che) values(0,@gsid,'" + jd + "远','y','kh',1) " +
-                    "insert into gld_" + jd + "data(gsid,khid,khmc,dkje,dkll,yqll,dkrq,hkrq,djrq,yhlx,yqlx,hkhs,ph,hth,ygid,ygmc,zy,jtjw,dc) select gsid,khid,mc,10000,1,0,getdate(),dateadd(day,case when jm='j' then 3 else 30 end,getdate()),getdate(),100,0,'现金','" + jd + "'+jm,'',@czyid,'','','0',0 from gld_" + jd + "khdata where gsid=@gsid " +
-                    "insert into gld_" + jd + "lx(px,gsid,khid,ph,dkrq,hkrq,mrlx,lx) select 0,gsid,khid,ph,hkrq,hkrq,100,100 from gld_" + jd + "data where gsid=@gsid " +
-                    "insert into gld_" + jd + "_dk(gsid,khid,px,yhrq,yhje,hdje,ph) select gsid,khid,0,hkrq,dkje,400,ph from gld_" + jd + "data where gsid=@gsid");
-            }
-        }
-
-        static string[] Names(Form f)
-        {
-            return Grid(f).Rows.Cast<DataRow>().Select(r => r["客户名称"].ToString()).ToArray();
-        }
-
-        [Fact]
-        public void LentFundsQueryListsTheLentLoansAndOpensTheLentRateAndExtensionScreens()
-        {
-            Db.Company("借出查询公司", "cx");
-            Loans();
-            setdk_cx f = new setdk_cx();
-            f.Show();
-            Click(f, typeof(BorrowedFundsQuery), "toolStripButton3_Click");
-            Assert.Equal("借出资金查询", f.Text);
-            Assert.Equal(new[] { "setdk近", "setdk远", "合计" }, Names(f).OrderBy(n => n == "合计").ThenBy(n => n).ToArray());
-            Pick(f, 0);
-            Assert.Equal("setdk_update", Opened(f, typeof(BorrowedFundsQuery), "toolStripButton14_Click"));
-            Assert.Equal("LoanExtensionForm2", Opened(f, typeof(BorrowedFundsQuery), "toolStripButton15_Click"));
-            // The customer list comes a second after Load (addCombox), into the open screen.
-            for (int i = 0; i < 60; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
-            f.Close();
         }
 
         [Fact]

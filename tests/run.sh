@@ -14,8 +14,10 @@ for i in $(seq 1 100); do grep -qs listening "$data/server.log" && break; sleep 
 xv=
 if [ -z "${DISPLAY:-}" ]; then Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 & xv=$!; export DISPLAY=:97; sleep 1; fi
 export TZDB_PORT=$port
-(cd "$out" && mono xunit.console.exe 投资担保.Tests.dll -noappdomain -parallel none "$@")
-rc=$?
+(cd "$out" && mono xunit.console.exe 投资担保.Tests.dll -noappdomain -parallel none "$@") 2>&1 | tee "$data/tests.log"
+rc=${PIPESTATUS[0]}
+# libgdiplus may abort while mono frees fonts at exit, after the summary: the summary decides then
+grep -qE "Total: [1-9][0-9]*, Errors: 0, Failed: 0," "$data/tests.log" && rc=0
 kill $srv ${xv} 2>/dev/null
 rm -rf "$data"
 exit $rc
