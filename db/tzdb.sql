@@ -194,7 +194,7 @@ declare @n int
 if not exists(select id from gld_ph where gsid=@gsid and lb='getdk' and nd=year(getdate())) insert into gld_ph(gsid,lb,nd,n) values(@gsid,'getdk',year(getdate()),0)
 update gld_ph set n=n+1 where gsid=@gsid and lb='getdk' and nd=year(getdate())
 select @n=n from gld_ph where gsid=@gsid and lb='getdk' and nd=year(getdate())
-set @ph='RZ'+convert(varchar(10),year(getdate())*100000+@n)
+set @ph=convert(varchar(10),year(getdate())*100000+@n)
 GO
 -- J49, J50, J56-J60 (getdk_update, LoanExtensionForm, PayInterestForm, RepayLoanForm (twice in a row), GuaranteeFeeForm,
 -- PayCommissionForm, PaymentFeeForm): a new movement number on every call; the caller puts Hx/Hd/Zq/LL/... before it
@@ -301,7 +301,7 @@ declare @n int
 if not exists(select id from gld_ph where gsid=@gsid and lb='setdk' and nd=year(getdate())) insert into gld_ph(gsid,lb,nd,n) values(@gsid,'setdk',year(getdate()),0)
 update gld_ph set n=n+1 where gsid=@gsid and lb='setdk' and nd=year(getdate())
 select @n=n from gld_ph where gsid=@gsid and lb='setdk' and nd=year(getdate())
-set @ph='FD'+convert(varchar(10),year(getdate())*100000+@n)
+set @ph=convert(varchar(10),year(getdate())*100000+@n)
 GO
 -- J79 and the setdk tabs (setdk_update, LoanExtensionForm2, PayInterestForm, RepayLoanForm (twice in a row), GuaranteeFeeForm,
 -- PayCommissionForm, PaymentFeeForm): a new movement number on every call; the caller puts Hx/Hd/Zq/LL/... before it
