@@ -41,7 +41,11 @@ namespace 投资担保.Tests
             }
             Ui.Shown.Clear();
             mdi = new mdiForm();
-            panel = new hy_mdiForm(mdi, Ui.Get<myTableControl>(mdi, "mytabcontrol"), Ui.Get<ImageList>(mdi, "myImageList"));
+            mdi.Show();
+            // its warning box reads its counts a second after it opens
+            for (int i = 0; i < 12; i++) { Thread.Sleep(100); Application.DoEvents(); }
+            Ui.Click(mdi, "mynothingButton3_Click");
+            panel = Ui.Get<hy_mdiForm>(mdi, "frm");
         }
 
         string[] Subjects()
@@ -76,12 +80,13 @@ namespace 投资担保.Tests
         }
 
         /// <summary>
-        /// Works the next dialog after the timer tick that found it, so the message boxes it
-        /// shows are answered by later ticks.
+        /// Works the next dialog after the timer tick that found it (so the message boxes it shows
+        /// are answered by later ticks), then posts a message: the dialog's loop sees that it ended
+        /// only on its next message.
         /// </summary>
-        static void Later(Action<Form> a)
+        void Later(Action<Form> a)
         {
-            Ui.Dialog = f => { Ui.Dialog = null; f.BeginInvoke(a, f); };
+            Ui.Dialog = f => { Ui.Dialog = null; f.BeginInvoke((MethodInvoker)delegate { a(f); mdi.BeginInvoke((MethodInvoker)delegate { }); }); };
         }
 
         /// <summary>退出, as its click runs it (no message pumping after: the dialog ends with it).</summary>
@@ -173,6 +178,106 @@ namespace 投资担保.Tests
             Assert.Equal(new[] { prefix + (DateTime.Now.Year * 100000 + 1), prefix + (DateTime.Now.Year * 100000 + 2) }, ph);
             Assert.Equal(new[] { Subjects()[0], Y + "-03-05", "100.50", "现金" }, new[] { "科目名称", "日期", "金额", "付款方式" }.Select(c => rows[0][c].ToString()));
             Assert.Equal(Subjects()[1], rows[1]["科目名称"]);
+        }
+
+        [Theory]
+        [InlineData("费用")]
+        [InlineData("其他收入")]
+        public void J88_J89_J97_J98_QueryListsTheRangeAndSubjectAndDeletesTheChosenEntry(string kind)
+        {
+            Company(kind);
+            Four();
+            Form q = Query();
+            Assert.Equal(new[] { Y + "-03-05", Y + "-03-20", Y + "-04-02", Y + "-04-10", "" }, Col(Grid(q), "日期"));
+            Assert.Equal(new[] { 100m, 30m, 20m, 50m, 200m }, Amounts(Grid(q)));
+            TreeView tree = Ui.Get<TreeView>(q, "tree1");
+            tree.SelectedNode = tree.Nodes[0].Nodes[1];
+            Assert.Equal(new[] { Subjects()[1], Subjects()[1], "合计" }, Col(Grid(q), "科目名称"));
+            DataGridView g = Ui.Get<DataGridView>(q, "grid1");
+            g.CurrentCell = g.Rows[0].Cells[1];
+            Ui.Shown.Clear();
+            Ui.Click(q, "toolStripButton1_Click");
+            Assert.Equal("成功", Ui.Shown.Last());
+            Assert.Equal(new[] { 20m, 20m }, Amounts(Grid(q)));
+            tree.SelectedNode = tree.Nodes[0];
+            Assert.Equal(new[] { 100m, 20m, 50m, 170m }, Amounts(Grid(q)));
+        }
+
+        [Theory]
+        [InlineData("费用", "SummaryForm", "费用汇总")]
+        [InlineData("其他收入", "OtherIncomeSummaryForm", "其他收入汇总")]
+        public void J90_J99_SummaryTotalsEachSubjectAndExports(string kind, string form, string title)
+        {
+            Company(kind);
+            Four();
+            Form q = Query();
+            Ui.Click(q, "myButton2_Click");
+            Form h = Ui.Get<Form>(q, "mxfrm");
+            Assert.Equal(form, h.GetType().Name);
+            Assert.Equal(new[] { Subjects()[0], Subjects()[1], "合计" }, Col(Grid(h), "科目名称"));
+            Assert.Equal(new[] { 150m, 50m, 200m }, Amounts(Grid(h)));
+            string[] x = Excel(h, "toolStripButton3_Click");
+            Assert.Equal(Y + "年3月1日至" + Y + "年4月30日" + title, x[0].TrimEnd('\t'));
+            Assert.Equal("合计\t200.00", x[6]);
+        }
+
+        [Theory]
+        [InlineData("费用")]
+        [InlineData("其他收入")]
+        public void J91_J92_J100_J101_QueryPrintsPreviewsAndExportsWhatItShows(string kind)
+        {
+            Company(kind);
+            Four();
+            Form q = Query();
+            string title, dialog;
+            DataTable p = Print(q, "toolStripButton5_Click", out title, out dialog);
+            Assert.Equal("PrintPreviewDialog", dialog);
+            Assert.Equal(Y + "年3月1日至" + Y + "年4月30日" + kind + "明细表", title);
+            Assert.Equal(new[] { "日期", "票号", "科目名称", "金额" }, p.Columns.Cast<DataColumn>().Take(4).Select(c => c.ColumnName));
+            Assert.Equal(new[] { Subjects()[0], Subjects()[1], Subjects()[1], Subjects()[0], "合计" }, Col(p, "科目名称").Take(5));
+            Print(q, "toolStripButton4_Click", out title, out dialog);
+            string[] x = Excel(q, "toolStripButton6_Click");
+            Assert.Equal(title, x[0].TrimEnd('\t'));
+            Assert.StartsWith("日期\t票号\t科目名称\t金额", x[3]);
+            Assert.StartsWith("\t\t合计\t200.00", x[8]);
+        }
+
+        [Theory]
+        [InlineData("费用")]
+        [InlineData("其他收入")]
+        public void J93_J102_LedgerGivesEachMonthItsTotalAndTheYearToDate(string kind)
+        {
+            Company(kind);
+            Four();
+            Form l = Ledger();
+            DataTable t = Grid(l);
+            Assert.Equal(new[] { "3", "3", "", "", "4", "4", "", "" }, Col(t, "月"));
+            Assert.Equal(new[] { "5", "20", "", "", "2", "10", "", "" }, Col(t, "日"));
+            Assert.Equal(new[] { "", "", "本月合计", "本年累计", "", "", "本月合计", "本年累计" }, Col(t, "摘要"));
+            Assert.Equal(new[] { 100m, 30m, 130m, 130m, 20m, 50m, 70m, 200m }, Amounts(t));
+            TreeView tree = Ui.Get<TreeView>(l, "tree1");
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            Assert.Equal(new[] { 100m, 100m, 100m, 50m, 50m, 150m }, Amounts(Grid(l)));
+        }
+
+        [Theory]
+        [InlineData("费用", " 年 费 用 明 细 账")]
+        [InlineData("其他收入", " 年 其 他 收 入 明 细 账")]
+        public void J94_J95_J103_J104_LedgerPrintsPreviewsAndExportsWhatItShows(string kind, string title)
+        {
+            Company(kind);
+            Four();
+            Form l = Ledger();
+            string bt, dialog;
+            DataTable p = Print(l, "toolStripButton5_Click", out bt, out dialog);
+            Assert.Equal("PrintPreviewDialog", dialog);
+            Assert.Equal(Y + title, bt);
+            Assert.Equal(new[] { "", "", "本月合计", "本年累计", "", "", "本月合计", "本年累计" }, Col(p, "摘要").Take(8));
+            Print(l, "toolStripButton4_Click", out bt, out dialog);
+            string[] x = Excel(l, "toolStripButton6_Click");
+            Assert.Equal(Y + title, x[0].TrimEnd('\t'));
+            Assert.StartsWith("月\t日\t票号\t科目名称\t摘要\t金额", x[3]);
+            Assert.StartsWith("\t\t\t\t本年累计\t200.00", x[11]);
         }
     }
 }

@@ -357,6 +357,9 @@ namespace 投资担保
             // Clearing hyid forces a new account choice before the next save. The date, handler,
             // payment method and memo carry over.
             hyid = null;
+            // No item stays selected, so picking the same subject again is a change (mono keeps the
+            // selection when only the text is cleared).
+            cmbjm.SelectedIndex = -1;
             cmbjm.Text = "";
             txtmc.Text = "";
             txtje.Text = "";

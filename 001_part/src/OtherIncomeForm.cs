@@ -354,6 +354,9 @@ namespace 投资担保
             // Clearing hyid forces a category to be chosen again before the next save. The date,
             // handler, payment method and note are kept for the next entry.
             hyid = null;
+            // No item stays selected, so picking the same subject again is a change (mono keeps the
+            // selection when only the text is cleared).
+            cmbjm.SelectedIndex = -1;
             cmbjm.Text = "";
             txtmc.Text = "";
             txtje.Text = "";
