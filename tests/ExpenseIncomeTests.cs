@@ -39,7 +39,7 @@ namespace 投资担保.Tests
                 Ui.Click(a, "myButton1_Click");
                 a.Close();
             }
-            Ui.Shown.Clear();
+            Ui.Start();
             mdi = new mdiForm();
             mdi.Show();
             // its warning box reads its counts a second after it opens
@@ -73,26 +73,22 @@ namespace 投资担保.Tests
                     if (shown != null) shown.Add(((DataTable)Ui.Get<DataGridView>(f, "grid1").DataSource).Rows[0]);
                     Ui.Click(f, "toolStripButton1_Click");
                 }
-                Quit(f);
-            });
-            Ui.Click(panel, fy ? "myBackButton1_Click" : "myBackButton4_Click");
+            }, fy ? "myBackButton1_Click" : "myBackButton4_Click");
             return ph;
         }
 
         /// <summary>
         /// Works the next dialog after the timer tick that found it (so the message boxes it shows
-        /// are answered by later ticks), then posts a message: the dialog's loop sees that it ended
-        /// only on its next message.
+        /// are answered by later ticks; meanwhile the ticks leave the dialog open) and closes it,
+        /// then lets it go as 退出 does.
         /// </summary>
-        void Later(Action<Form> a)
+        void Later(Action<Form> a, string opener)
         {
-            Ui.Dialog = f => { Ui.Dialog = null; f.BeginInvoke((MethodInvoker)delegate { a(f); mdi.BeginInvoke((MethodInvoker)delegate { }); }); };
-        }
-
-        /// <summary>退出, as its click runs it (no message pumping after: the dialog ends with it).</summary>
-        static void Quit(Form f)
-        {
-            f.GetType().GetMethod("toolStripButton3_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+            Form d = null;
+            Ui.Dialog = f => { if (d == null) { d = f; f.BeginInvoke((MethodInvoker)delegate { a(f); f.Close(); }); } };
+            Ui.Click(opener.EndsWith("Item_Click") ? mdi : (object)panel, opener);
+            Ui.Dialog = null;
+            d.Dispose();
         }
 
         /// <summary>Subject 0: 100 on 3-05 and 50 on 4-10; subject 1: 30 on 3-20 and 20 on 4-02 (last year).</summary>
@@ -170,8 +166,7 @@ namespace 投资担保.Tests
         public void J87_J96_RecordSavesUnderTheNextNumberAndRefusesNoSubject(string kind, string prefix)
         {
             Company(kind);
-            Later(f => { Ui.Get<TextBox>(f, "txtje").Text = "10"; Ui.Click(f, fy ? "toolStripButton2_Click" : "butsave_Click"); Quit(f); });
-            Ui.Click(mdi, (fy ? "费用支出" : "其他收入") + "ToolStripMenuItem_Click");
+            Later(f => { Ui.Get<TextBox>(f, "txtje").Text = "10"; Ui.Click(f, fy ? "toolStripButton2_Click" : "butsave_Click"); }, (fy ? "费用支出" : "其他收入") + "ToolStripMenuItem_Click");
             Assert.Equal(new[] { "请选择费用科目" }, Ui.Shown);
             List<DataRow> rows = new List<DataRow>();
             List<string> ph = Record(rows, 0, 100.5m, new DateTime(Y, 3, 5), 1, 30, new DateTime(Y, 3, 20));

@@ -21,8 +21,6 @@ namespace 投资担保.Tests
             Shown.Clear();
             Dialog = null;
             if (timer != null) return;
-            // Mono starts a timer only on a thread that already has a message queue; a window handle makes one.
-            IntPtr queue = new Control().Handle;
             timer = new Timer { Interval = 30 };
             timer.Tick += delegate
             {
