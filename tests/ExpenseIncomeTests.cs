@@ -201,7 +201,7 @@ namespace 投资担保.Tests
         [Theory]
         [InlineData("费用", "SummaryForm", "费用汇总")]
         [InlineData("其他收入", "OtherIncomeSummaryForm", "其他收入汇总")]
-        public void J90_J99_SummaryTotalsEachSubjectAndExports(string kind, string form, string title)
+        public void J90_J99_SummaryTotalsEachSubjectPreviewsAndExports(string kind, string form, string title)
         {
             Company(kind);
             Four();
@@ -211,8 +211,12 @@ namespace 投资担保.Tests
             Assert.Equal(form, h.GetType().Name);
             Assert.Equal(new[] { Subjects()[0], Subjects()[1], "合计" }, Col(Grid(h), "科目名称"));
             Assert.Equal(new[] { 150m, 50m, 200m }, Amounts(Grid(h)));
+            string bt, dialog;
+            Assert.Equal("合计", Col(Print(h, "toolStripButton2_Click", out bt, out dialog), "科目名称")[2]);
+            Assert.Equal("PrintPreviewDialog", dialog);
             string[] x = Excel(h, "toolStripButton3_Click");
-            Assert.Equal(Y + "年3月1日至" + Y + "年4月30日" + title, x[0].TrimEnd('\t'));
+            Assert.Equal(bt, x[0].TrimEnd('\t'));
+            Assert.Equal(Y + "年3月1日至" + Y + "年4月30日" + title, bt);
             Assert.Equal("合计\t200.00", x[6]);
         }
 
