@@ -11,6 +11,24 @@ namespace 投资担保
         {
             InitializeComponent();
         }
+        /// <summary>
+        /// The screens set Text to a date's ToString(); it is parsed as any date text, as .NET's
+        /// DateTimePicker does (Mono's takes only the display format).
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { if (string.IsNullOrEmpty(value)) base.Text = value; else Value = System.DateTime.Parse(value); }
+        }
+        /// <summary>
+        /// A date the user picks is new text too: .NET's picker raises TextChanged with ValueChanged (Mono's does not),
+        /// and the payment screens recalculate on TextChanged.
+        /// </summary>
+        protected override void OnValueChanged(System.EventArgs e)
+        {
+            base.OnValueChanged(e);
+            OnTextChanged(e);
+        }
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs pe)
         {
             base.OnPaint(pe);
