@@ -33,13 +33,6 @@ namespace 投资担保
         {
             base.OnPaint(pe);
         }
-        // Takes any date text DateTime.Parse reads, as the .NET picker does (the screens set it
-        // from DateTime.ToString()); mono's picker reads only its own display format.
-        public override string Text
-        {
-            get { return base.Text; }
-            set { if (string.IsNullOrEmpty(value)) base.Text = value; else Value = System.DateTime.Parse(value); }
-        }
         protected override void OnCreateControl()
         {
             // Set at control creation, so it overrides a Format or CustomFormat given in the
