@@ -79,16 +79,15 @@ namespace 投资担保.Tests
 
         /// <summary>
         /// Works the next dialog after the timer tick that found it (so the message boxes it shows
-        /// are answered by later ticks; meanwhile the ticks leave the dialog open) and closes it,
-        /// then lets it go as 退出 does.
+        /// are answered by later ticks; meanwhile the ticks leave the dialog open) and ends it with 退出
+        /// (called as a click calls it: Ui.Click's DoEvents after it would swallow the dialog's end on mono).
         /// </summary>
         void Later(Action<Form> a, string opener)
         {
             Form d = null;
-            Ui.Dialog = f => { if (d == null) { d = f; f.BeginInvoke((MethodInvoker)delegate { a(f); f.Close(); }); } };
+            Ui.Dialog = f => { if (d == null) { d = f; f.BeginInvoke((MethodInvoker)delegate { a(f); f.GetType().GetMethod("toolStripButton3_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty }); }); } };
             Ui.Click(opener.EndsWith("Item_Click") ? mdi : (object)panel, opener);
             Ui.Dialog = null;
-            d.Dispose();
         }
 
         /// <summary>Subject 0: 100 on 3-05 and 50 on 4-10; subject 1: 30 on 3-20 and 20 on 4-02 (last year).</summary>
