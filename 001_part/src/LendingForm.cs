@@ -371,18 +371,18 @@ namespace 投资担保
                 // The calculator is picked from the configured setting get_setdklxxx parsed as an
                 // int. If it does not parse, or a date or number does not parse, the exception is
                 // swallowed and txtlx keeps its previous value.
-                lxjs = InterestCalculatorFactory.createLxjs(int.Parse(get_lxxx.get_setdklxxx).ToString());
-                lxjs.StartDate = DateTime.Parse(datks.Text);
-                lxjs.EndDate = DateTime.Parse(datjs.Text);
-                lxjs.Principal = (this.txtje.Text == "") ? 0 : decimal.Parse(this.txtje.Text);
-                lxjs.Rate = (this.txtll.Text == "") ? 0 : decimal.Parse(this.txtll.Text);
+                lxjs = GetDkLx.createLxjs(int.Parse(get_lxxx.get_setdklxxx));
+                lxjs.Ksrq = DateTime.Parse(datks.Text);
+                lxjs.Jsrq = DateTime.Parse(datjs.Text);
+                lxjs.Je = (this.txtje.Text == "") ? 0 : decimal.Parse(this.txtje.Text);
+                lxjs.Nn = (this.txtll.Text == "") ? 0 : decimal.Parse(this.txtll.Text);
                 // Dc is the selected index of cmbjkhs: 0 按月计息, 1 按天计息, 2 月头息. Reordering the combo
                 // items changes both the calculation and the stored @dc.
-                lxjs.DayCountConvention = cmbjkhs.SelectedIndex;
+                lxjs.Dc = cmbjkhs.SelectedIndex;
                 // Assigning txtlx.Text fires txtlx_TextChanged, which rebuilds the interest
                 // schedule through createLxTable. Any change of amount, rate, dates or interest
                 // method reaches hxtab and grid2 only by this chain.
-                this.txtlx.Text = lxjs.CalculateInterest();
+                this.txtlx.Text = lxjs.getDklx();
             }
             catch
             {

@@ -104,19 +104,19 @@ namespace 投资担保
             {
                 // The interest period starts jtjw days after the original due date. createLxTable
                 // and getDay apply the same shift, so all three must change together.
-                lxjs = userLx.InterestCalculatorFactory.createLxjs(int.Parse(this.jtjw).ToString());
-                lxjs.StartDate = DateTime.Parse(datks.Text);
+                lxjs = userLx.GetDkLx.createLxjs(int.Parse(this.jtjw));
+                lxjs.Ksrq = DateTime.Parse(datks.Text);
                 int offsetDays = int.Parse(this.jtjw);
-                lxjs.StartDate = lxjs.StartDate.AddDays(offsetDays);
-                lxjs.EndDate = DateTime.Parse(datjs.Text);
-                lxjs.Principal = txtje.Text == "" ? 0m : decimal.Parse(txtje.Text);
-                lxjs.Rate = txtll.Text == "" ? 0m : decimal.Parse(txtll.Text);
+                lxjs.Ksrq = lxjs.Ksrq.AddDays(offsetDays);
+                lxjs.Jsrq = DateTime.Parse(datjs.Text);
+                lxjs.Je = txtje.Text == "" ? 0m : decimal.Parse(txtje.Text);
+                lxjs.Nn = txtll.Text == "" ? 0m : decimal.Parse(txtll.Text);
                 // The selected index is passed, not the text. Item order 按月计息, 按天计息, 月头息 maps to
                 // 0, 1, 2 here and in getDay.
-                lxjs.DayCountConvention = cmbjkhs.SelectedIndex;
+                lxjs.Dc = cmbjkhs.SelectedIndex;
                 // Assigning txtlx fires txtlx_TextChanged, which rebuilds the interest table.
                 // setZy runs afterwards so the summary shows the new interest.
-                txtlx.Text = lxjs.CalculateInterest();
+                txtlx.Text = lxjs.getDklx();
                 setZy();
             }
             catch

@@ -252,17 +252,17 @@ namespace 投资担保
         {
             try
             {
-                this.lxjs = InterestCalculatorFactory.createLxjs(int.Parse(this.jtjw).ToString());
-                this.lxjs.StartDate = DateTime.Parse(this.datks.Text);
+                this.lxjs = GetDkLx.createLxjs(int.Parse(this.jtjw));
+                this.lxjs.Ksrq = DateTime.Parse(this.datks.Text);
                 int num = int.Parse(this.jtjw);
-                this.lxjs.StartDate = this.lxjs.StartDate.AddDays((double)num);
-                this.lxjs.EndDate = DateTime.Parse(this.datjs.Text);
-                this.lxjs.Principal = (this.txtje.Text == "") ? 0M : decimal.Parse(this.txtje.Text);
-                this.lxjs.Rate = (this.txtll.Text == "") ? 0M : decimal.Parse(this.txtll.Text);
+                this.lxjs.Ksrq = this.lxjs.Ksrq.AddDays((double)num);
+                this.lxjs.Jsrq = DateTime.Parse(this.datjs.Text);
+                this.lxjs.Je = (this.txtje.Text == "") ? 0M : decimal.Parse(this.txtje.Text);
+                this.lxjs.Nn = (this.txtll.Text == "") ? 0M : decimal.Parse(this.txtll.Text);
                 // Same index rule as in getDay: the calculation is chosen by item position, not by
                 // text.
-                this.lxjs.DayCountConvention = this.cmbjkhs.SelectedIndex;
-                this.txtlx.Text = this.lxjs.CalculateInterest();
+                this.lxjs.Dc = this.cmbjkhs.SelectedIndex;
+                this.txtlx.Text = this.lxjs.getDklx();
                 this.setZy();
             }
             catch

@@ -214,13 +214,13 @@ namespace 投资担保
         {
             try
             {
-                lxjs = InterestCalculatorFactory.createLxjs(int.Parse(get_lxxx.get_getdklxxx).ToString());
-                lxjs.StartDate = DateTime.Parse(datks.Text);
-                lxjs.EndDate = DateTime.Parse(datjs.Text);
-                lxjs.Principal = txtje.Text == "" ? 0 : decimal.Parse(txtje.Text);
-                lxjs.Rate = txtll.Text == "" ? 0 : decimal.Parse(txtll.Text);
-                lxjs.DayCountConvention = cmbjkhs.SelectedIndex;
-                txtlx.Text = lxjs.CalculateInterest();
+                lxjs = GetDkLx.createLxjs(int.Parse(get_lxxx.get_getdklxxx));
+                lxjs.Ksrq = DateTime.Parse(datks.Text);
+                lxjs.Jsrq = DateTime.Parse(datjs.Text);
+                lxjs.Je = txtje.Text == "" ? 0 : decimal.Parse(txtje.Text);
+                lxjs.Nn = txtll.Text == "" ? 0 : decimal.Parse(txtll.Text);
+                lxjs.Dc = cmbjkhs.SelectedIndex;
+                txtlx.Text = lxjs.getDklx();
             }
             catch
             {

@@ -140,15 +140,15 @@ namespace 投资担保 {
             try {
                 // The calculator is picked by jtjw read as an int. Any parse or calculation
                 // failure is swallowed and leaves txtlx as it was.
-                lxjs = InterestCalculatorFactory.createLxjs(int.Parse(jtjw).ToString());
-                lxjs.StartDate = DateTime.Parse(datks.Text);
-                lxjs.EndDate = DateTime.Parse(datjs.Text);
-                lxjs.Principal = txtje.Text == "" ? 0 : decimal.Parse(txtje.Text);
-                lxjs.Rate = txtll.Text == "" ? 0 : decimal.Parse(txtll.Text);
-                lxjs.DayCountConvention = dc;
+                lxjs = GetDkLx.createLxjs(int.Parse(jtjw));
+                lxjs.Ksrq = DateTime.Parse(datks.Text);
+                lxjs.Jsrq = DateTime.Parse(datjs.Text);
+                lxjs.Je = txtje.Text == "" ? 0 : decimal.Parse(txtje.Text);
+                lxjs.Nn = txtll.Text == "" ? 0 : decimal.Parse(txtll.Text);
+                lxjs.Dc = dc;
                 // Writing txtlx fires txtlx_TextChanged, which recomputes the total and the
                 // summary. They are refreshed only through this chain.
-                txtlx.Text = lxjs.CalculateInterest();
+                txtlx.Text = lxjs.getDklx();
             } catch { }
             #endregion
         }

@@ -4,7 +4,7 @@ namespace userLx
 {
     public class ExclusiveInterestCalculator:InterestCalculator
     {
-        public override String CalculateInterest()
+        public override String getDklx()
         {
             string retStr = "";
             // Counts calendar month steps and ignores the day, e.g. Jan 31 to Feb 1 gives 1.
@@ -55,7 +55,7 @@ namespace userLx
                         {
                             //年月小一个月进行处理
                             dklxMonthCount = (endDate.Year - startDate.Year) * 12 + (endDate.Month - startDate.Month) -1;
-                            // This changes the stored StartDate. AddMonths clamps to month end,
+                            // This changes the stored start date. AddMonths clamps to month end,
                             // e.g. Jan 31 plus one month is Feb 28 or 29.
                             startDate = startDate.AddMonths(dklxMonthCount);
                             decimal amount1 = principal * rate * dklxMonthCount / 100;

@@ -4,10 +4,10 @@ namespace userLx
 {
     public class InclusiveInterestCalculator:InterestCalculator
     {
-        public override String CalculateInterest()
+        public override String getDklx()
         {
             string retStr = "";
-            // This changes the stored EndDate, so it stays one day later after the call and a
+            // This changes the stored end date, so it stays one day later after the call and a
             // second call adds another day.
             endDate= endDate.AddDays(1);//按还款当日计算利息
 
@@ -64,7 +64,7 @@ namespace userLx
                         {
                         //年月小一个月进行处理
                         dklxMonthCount = (endDate.Year - startDate.Year) * 12 + (endDate.Month - startDate.Month)-1;
-                        // This changes the stored StartDate. AddMonths clamps to month end, e.g.
+                        // This changes the stored start date. AddMonths clamps to month end, e.g.
                         // Jan 31 plus one month is Feb 28 or 29.
                         startDate = startDate.AddMonths(dklxMonthCount);
 

@@ -20,26 +20,26 @@ namespace userLx
        /// </summary>
        protected int dayCountConvention = 0;  // 1 表示按天计算
 
-     public  abstract String CalculateInterest();
+     public  abstract String getDklx();
 
 
-       public  DateTime StartDate
+       public  DateTime Ksrq
        {
            get { return startDate; }
            set { startDate = value; }
        }
-       public DateTime EndDate
+       public DateTime Jsrq
        {
            get { return endDate; }
            set { endDate = value; }
        }
 
-       public decimal Rate
+       public decimal Nn
        {
            get { return rate; }
            set { rate = value; }
        }
-       public decimal Principal
+       public decimal Je
        {
            get { return principal; }
            set { principal = value; }
@@ -51,7 +51,7 @@ namespace userLx
            set { typeCode = value; }
        }
 
-       public int DayCountConvention
+       public int Dc
        {
            get { return dayCountConvention; }
            set { dayCountConvention = value; }
