@@ -119,6 +119,52 @@ namespace 投资担保.Tests
         }
 
         [Fact]
+        public void J37_AfterClearingTheLoanIsSavedWithNoScheduleRows()
+        {
+            LoanRegistrationForm f = Open(100000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
+            Ui.Click(f, "butclear_Click");                                            // 清  除
+            Ui.Click(f, "toolStripButton2_Click");                                    // 保存(F1)
+            Assert.Equal("成功", Ui.Shown.Last());
+            Assert.Equal(1, Q("select id from gld_getdkdata where gsid=@gsid").Rows.Count);
+            Assert.Empty(Q("select id from gld_getdk_dk where gsid=@gsid").Rows);
+            f.Close();
+        }
+
+        [Fact]
+        public void J37_TheScheduleEnteredWithCreateIsSaved()
+        {
+            LoanRegistrationForm f = Open(100000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
+            Ui.Click(f, "butclear_Click");
+            OnDialog(d =>
+            {
+                Ui.Get<TextBox>(d, "txtje").Text = "40000";
+                Ui.Get<DateTimePicker>(d, "datrq").Value = new DateTime(2026, 2, 10);
+                Ui.Click(d, "button1_Click");                                         // 添  加
+                Ui.Get<TextBox>(d, "txtje").Text = "60000";
+                Ui.Get<DateTimePicker>(d, "datrq").Value = new DateTime(2026, 4, 10);
+                Ui.Click(d, "button1_Click");
+            });
+            Ui.Click(f, "butusercreateTable_Click");                                  // 创  建
+            Ui.Click(f, "toolStripButton2_Click");
+            DataTable dk = Q("select yhrq,yhje from gld_getdk_dk where gsid=@gsid order by px");
+            Assert.Equal(new[] { new DateTime(2026, 2, 10), new DateTime(2026, 4, 10) }, dk.Rows.Cast<DataRow>().Select(r => (DateTime)r["yhrq"]));
+            Assert.Equal(new[] { 40000m, 60000m }, dk.Rows.Cast<DataRow>().Select(r => (decimal)r["yhje"]));
+            f.Close();
+        }
+
+        [Fact]
+        public void J37_CreateAfterTheSystemScheduleOpensWithTheAmountNotYetScheduled()
+        {
+            LoanRegistrationForm f = Open(100000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
+            Ui.Click(f, "butsystemcreatetable_Click");                                // 系统生成: all 100000 scheduled
+            string ye = null;
+            OnDialog(d => ye = Ui.Get<Label>(d, "labdkye").Text);
+            Ui.Click(f, "butusercreateTable_Click");
+            Assert.Equal("0", ye);
+            f.Close();
+        }
+
+        [Fact]
         public void J38_J41_ReceiptContractPlanAndInterestExcelOfANewLoan()
         {
             LoanRegistrationForm f = Open(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));

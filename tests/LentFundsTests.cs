@@ -69,6 +69,15 @@ namespace 投资担保.Tests
             return u.getMx();
         }
 
+        // Rows of this company read back with the program's own mySql.
+        static DataTable Q(string sql)
+        {
+            mySql m = new mySql();
+            m.cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = CurrentOperator.gsid;
+            m.sqlstr = sql;
+            return m.getDatable();
+        }
+
         // A payment tab of the loan screen as its header click builds it.
         static Form Tab(LoanEditForm e, string caption)
         {
@@ -103,8 +112,8 @@ namespace 投资担保.Tests
             Ui.Click(d, "myButton1_Click");
         }
 
-        /// <summary>Lends 12000 to 王五 from a month ago for a year on 借出资金 (LendingForm), as a user saves it.</summary>
-        static LendingForm Lend()
+        /// <summary>借出资金 (LendingForm) filled in to lend 12000 to 王五 from a month ago for a year, not yet saved.</summary>
+        static LendingForm Filled()
         {
             get_lxxx.get_setdklxxx = "0"; // as the main window reads it from setdklxxx.xml
             LendingForm f = LendingForm.createForm();
@@ -120,6 +129,12 @@ namespace 投资担保.Tests
             Ui.Get<TextBox>(f, "txttcll").Text = "1";
             Ui.Get<TextBox>(f, "txtsshll").Text = "0.5";
             Ui.Get<TextBox>(f, "txtje").Text = "12000";
+            return f;
+        }
+        /// <summary>Lends as Filled, as a user saves it (保存).</summary>
+        static LendingForm Lend()
+        {
+            LendingForm f = Filled();
             Ui.Click(f, "toolStripButton2_Click_1");
             return f;
         }
@@ -180,6 +195,56 @@ namespace 投资担保.Tests
             Assert.Equal("", Ui.Get<TextBox>(f, "txtje").Text);
             Assert.Null(Ui.Get<DataGridView>(f, "grid2").DataSource);
             Ui.Click(f, "toolStripButton3_Click_2");
+        }
+
+        [Fact]
+        public void J74_AfterClearingTheLoanIsSavedWithNoScheduleRows()
+        {
+            Company("清除还款");
+            LendingForm f = Filled();
+            Ui.Click(f, "butclear_Click");                                // 清  除
+            Ui.Click(f, "toolStripButton2_Click_1");                      // 保存(F1)
+            Assert.Equal("成功", Ui.Shown.Last());
+            Assert.Equal(1, Q("select id from gld_setdkdata where gsid=@gsid").Rows.Count);
+            Assert.Empty(Q("select id from gld_setdk_dk where gsid=@gsid").Rows);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void J74_TheScheduleEnteredWithCreateIsSaved()
+        {
+            Company("创建还款");
+            LendingForm f = Filled();
+            Ui.Click(f, "butclear_Click");
+            DateTime ks = DateTime.Today.AddMonths(-1);
+            OnDialog(d =>
+            {
+                Ui.Get<TextBox>(d, "txtje").Text = "5000";
+                Ui.Get<DateTimePicker>(d, "datrq").Value = ks.AddMonths(6);
+                Ui.Click(d, "button1_Click");                             // 添  加
+                Ui.Get<TextBox>(d, "txtje").Text = "7000";
+                Ui.Get<DateTimePicker>(d, "datrq").Value = ks.AddMonths(12);
+                Ui.Click(d, "button1_Click");
+            });
+            Ui.Click(f, "butusercreateTable_Click");                      // 创  建
+            Ui.Click(f, "toolStripButton2_Click_1");
+            DataTable dk = Q("select yhrq,yhje from gld_setdk_dk where gsid=@gsid order by px");
+            Assert.Equal(new[] { ks.AddMonths(6), ks.AddMonths(12) }, dk.Rows.Cast<DataRow>().Select(r => (DateTime)r["yhrq"]));
+            Assert.Equal(new[] { 5000m, 7000m }, dk.Rows.Cast<DataRow>().Select(r => (decimal)r["yhje"]));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void J74_CreateAfterTheSystemScheduleOpensWithTheAmountNotYetScheduled()
+        {
+            Company("系统还款");
+            LendingForm f = Filled();
+            Ui.Click(f, "butsystemcreatetable_Click");                    // 系统生成: all 12000 scheduled
+            string ye = null;
+            OnDialog(d => ye = Ui.Get<Label>(d, "labdkye").Text);
+            Ui.Click(f, "butusercreateTable_Click");
+            Assert.Equal("0", ye);
+            f.Dispose();
         }
 
         [Fact]

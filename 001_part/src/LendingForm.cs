@@ -466,11 +466,11 @@ namespace 投资担保
                 if (hdtab != null)
                 {
                     int rowcout = hdtab.Rows.Count;
-                    for (int i = 0; i < rowcout; i++)
+                    for (int i = 0; i < rowcout - 1; i++)
                     {
 
-                        // Sums the 金额 column of the current repayment table; blank cells count as
-                        // 0.
+                        // Sums the 金额 column of the current repayment table but its closing row;
+                        // blank cells count as 0.
                         z += (hdtab.Rows[i]["金额"].ToString() == "") ? 0 : decimal.Parse(hdtab.Rows[i]["金额"].ToString());
 
 
@@ -495,6 +495,9 @@ namespace 投资担保
 
         private void hForm_g()
         {
+            // hdtab, which the save reads, gets 创建's rows and, like CreateHdTable's, a closing row.
+            hdtab = hForm.tab.Copy();
+            hdtab.Rows.Add(this.txtje.Text, "");
             this.grid1.DataSource = hForm.tab;
         }
         private void mybutadd_Click(object sender, EventArgs e)

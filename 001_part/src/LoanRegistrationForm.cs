@@ -363,7 +363,7 @@ namespace 投资担保
                 if (hdtab != null)
                 {
                     int j = hdtab.Rows.Count;
-                    for (int i = 0; i < j; i++)
+                    for (int i = 0; i < j - 1; i++)
                     {
                         d2+=hdtab.Rows[i]["金额"].ToString()==""?0:decimal.Parse(hdtab.Rows[i]["金额"].ToString());
                     }
@@ -380,6 +380,9 @@ namespace 投资担保
 
         private void hForm_g()
         {
+            // hdtab, which the save reads, gets 创建's rows and, like CreateHdTable's, a closing row.
+            hdtab = hForm.tab.Copy();
+            hdtab.Rows.Add(txtje.Text, "");
             grid1.DataSource = hForm.tab;
         }
 

@@ -402,7 +402,7 @@ namespace 投资担保
         /// </summary>
         protected void hdTableStr(List<string> cmdList, DataTable hdtab)
         {
-            if (hdtab.Rows.Count > 0)
+            if (hdtab != null && hdtab.Rows.Count > 0)
             {
                 String str = "";
                 // Stops one row short, so the last row of the repayment table is never written.
@@ -430,8 +430,8 @@ namespace 投资担保
             if (hxtab != null)
             {
                 String str;
-                // Like the repayment table, the final row is skipped. Unlike hdTableStr, a null
-                // table is accepted here and simply adds no statements.
+                // Like the repayment table, the final row is skipped, and a null table simply adds
+                // no statements.
                 int count = hxtab.Rows.Count - 1;
                 for (int i = 0; i < count; i++)
                 {
