@@ -115,6 +115,35 @@ namespace 投资担保.Tests
         }
 
         [Fact]
+        public void InterestMethodChosenIsTheOneReadAtTheNextStart()
+        {
+            Ui.Start();
+            string getFile = System.IO.Path.Combine(Application.StartupPath, "getdklxxx.xml"), setFile = System.IO.Path.Combine(Application.StartupPath, "setdklxxx.xml");
+            string get = System.IO.File.ReadAllText(getFile), set = System.IO.File.ReadAllText(setFile);
+            string getLx = get_lxxx.get_getdklxxx, setLx = get_lxxx.get_setdklxxx;
+            try
+            {
+                BorrowInterestForm b = new BorrowInterestForm();
+                Ui.Get<ComboBox>(b, "cmblx").SelectedIndex = 1;                     // 计头计尾
+                Ui.Click(b, "myButton1_Click");
+                InterestTypeForm t = new InterestTypeForm();
+                Ui.Get<ComboBox>(t, "cmblx").SelectedIndex = 1;
+                Ui.Click(t, "myButton1_Click");
+                get_lxxx.get_getdklxxx = get_lxxx.get_setdklxxx = null;            // a restart: mdiForm reads them again
+                typeof(mdiForm).GetMethod("get_get_lxxx", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(mdiForm)), new object[] { null });
+                Assert.Equal("1", get_lxxx.get_getdklxxx);
+                Assert.Equal("1", get_lxxx.get_setdklxxx);
+            }
+            finally
+            {
+                System.IO.File.WriteAllText(getFile, get);
+                System.IO.File.WriteAllText(setFile, set);
+                get_lxxx.get_getdklxxx = getLx; get_lxxx.get_setdklxxx = setLx;
+            }
+        }
+
+        [Fact]
         public void ContractTemplatesOpenInWord()
         {
             Db.Company("模板公司", "mb");

@@ -22,12 +22,12 @@ namespace 投资担保
                 XmlDocument xml = new XmlDocument();
                 // No external DTDs or entities are fetched while the settings file is parsed.
                 xml.XmlResolver = null;
-                xml.Load(Application.StartupPath + "\\lxxx.xml");
+                xml.Load(Application.StartupPath + "\\getdklxxx.xml");
                 XmlNodeList nodlst = xml.SelectSingleNode("root").ChildNodes;
-                // The first child of the root's first child holds the box index as text: 0 for
-                // 计头不计尾, 1 for 计头计尾. A missing file or bad value leaves the box as designed, with
-                // no message.
-                cmblx.SelectedIndex = int.Parse(nodlst[0].ChildNodes[0].InnerText);
+                // The val of the root's first item (jtjw, which mdiForm reads at start and 参数设置
+                // edits) holds the box index: 0 for 计头不计尾, 1 for 计头计尾. A missing file or bad
+                // value leaves the box as designed, with no message.
+                cmblx.SelectedIndex = int.Parse(nodlst[0].Attributes["val"].Value);
             }
             catch
             { }
@@ -45,12 +45,12 @@ namespace 投资担保
             {
                 XmlDocument xml = new XmlDocument();
                 xml.XmlResolver = null;
-                xml.Load(Application.StartupPath + "\\lxxx.xml");
+                xml.Load(Application.StartupPath + "\\getdklxxx.xml");
                 XmlNodeList nodlst = xml.SelectSingleNode("root").ChildNodes;
                 // With nothing chosen, SelectedIndex is -1 and that is what gets written.
-                nodlst[0].ChildNodes[0].InnerText = cmblx.SelectedIndex.ToString();
+                nodlst[0].Attributes["val"].Value = cmblx.SelectedIndex.ToString();
                 get_lxxx.get_getdklxxx = cmblx.SelectedIndex.ToString();
-                xml.Save(Application.StartupPath + "\\lxxx.xml");
+                xml.Save(Application.StartupPath + "\\getdklxxx.xml");
                 MessageBox.Show("修改成功");
             }
             catch

@@ -16,11 +16,12 @@ namespace 投资担保
             {
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.XmlResolver = null;
-                xdoc.Load(Application.StartupPath + "\\lxxx.xml");
+                xdoc.Load(Application.StartupPath + "\\setdklxxx.xml");
                 XmlNodeList nodeList = xdoc.SelectSingleNode("root").ChildNodes;
-                // Reads the text of the first child of root's second child as the combo index: 0
-                // is 计头不计尾, 1 is 计头计尾. A missing file or bad value leaves nothing selected.
-                cmblx.SelectedIndex = int.Parse(nodeList[1].ChildNodes[0].InnerText);
+                // Reads the val of root's first item (jtjw, which mdiForm reads at start and 参数设置
+                // edits) as the combo index: 0 is 计头不计尾, 1 is 计头计尾. A missing file or bad value
+                // leaves nothing selected.
+                cmblx.SelectedIndex = int.Parse(nodeList[0].Attributes["val"].Value);
             }
             catch { }
             finally { ;}
@@ -32,13 +33,13 @@ namespace 投资担保
             {
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.XmlResolver = null;
-                xdoc.Load(Application.StartupPath + "\\lxxx.xml");
+                xdoc.Load(Application.StartupPath + "\\setdklxxx.xml");
                 XmlNodeList nodeList = xdoc.SelectSingleNode("root").ChildNodes;
-                nodeList[1].ChildNodes[0].InnerText = this.cmblx.SelectedIndex.ToString();
+                nodeList[0].Attributes["val"].Value = this.cmblx.SelectedIndex.ToString();
                 // The shared value is changed before Save, so it stays changed even if writing the
                 // file fails.
                 get_lxxx.get_setdklxxx = cmblx.SelectedIndex.ToString();
-                xdoc.Save(Application.StartupPath + "\\lxxx.xml");
+                xdoc.Save(Application.StartupPath + "\\setdklxxx.xml");
                 MessageBox.Show("修改成功");
              }
             catch
