@@ -213,12 +213,12 @@ GO
 create procedure gld_selectgetkhxx as
 select khid as id,rtrim(jm) as jm,rtrim(mc) as mc from gld_getdkkhdata where lb='kh' and che=1
 GO
--- J69 (getdk_hxhd_cx 搜索, tree and customer box): payments against borrowed loans between two dates for @khid and the
--- customers under it (0 = all); columns 0-1 hidden, 客户名称 gets 合计, 金额 summed, 借款票号/票号/付款方式/方式 go to the delete
+-- J69 (getdk_hxhd_cx 搜索, tree and customer box): payments between two dates against borrowed loans whose customer
+-- (not a fee's payee, kept in khid) is @khid or one of the customers under it (0 = all); columns 0-1 hidden, 客户名称 gets 合计, 金额 summed, 借款票号/票号/付款方式/方式 go to the delete
 create procedure gld_select_getdk_hxhd @gsid int, @khid int, @ksrq datetime, @jsrq datetime as
 select id,khid,convert(varchar(10),hxrq,120) as 日期,rtrim(khmc) as 客户名称,dklx as 金额,rtrim(ph) as 借款票号,rtrim(hxph) as 票号,rtrim(hkhs) as 付款方式,rtrim(dm) as 方式,rtrim(khh) as 开户行,rtrim(zh) as 账号,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
 from gld_getdkhxhd a where gsid=@gsid and hxrq>=@ksrq and hxrq<dateadd(day,1,@jsrq) and dm not in ('展期','利率调整')
-and (@khid=0 or exists(select id from gld_select_getdkkhxx_id(@khid,@gsid) where id=a.khid)) order by hxrq,id
+and (@khid=0 or exists(select id from gld_select_getdkkhxx_id(@khid,@gsid) where id=(select khid from gld_getdkdata where gsid=@gsid and ph=a.ph))) order by hxrq,id
 GO
 -- J70 (getdk_hxhd_cx 删除, rows>0): one payment taken back as LoanEditForm does it (Dkhy.cs deleteHxHd): the overdue and
 -- early-repayment interest it logged comes off the schedule period and the loan, its rows go, and paid interest and
@@ -320,12 +320,12 @@ GO
 create procedure gld_selectsetkhxx as
 select khid as id,rtrim(jm) as jm,rtrim(mc) as mc from gld_setdkkhdata where lb='kh' and che=1
 GO
--- J83 (setdk_hxhd_cx 搜索, tree and customer box): receipts on lent loans between two dates for @khid and the
--- customers under it (0 = all); columns 0-1 hidden, 客户名称 gets 合计, 金额 summed, 借款票号/票号/付款方式/方式 go to the delete
+-- J83 (setdk_hxhd_cx 搜索, tree and customer box): receipts between two dates on lent loans whose customer (not a
+-- fee's payee, kept in khid) is @khid or one of the customers under it (0 = all); columns 0-1 hidden, 客户名称 gets 合计, 金额 summed, 借款票号/票号/付款方式/方式 go to the delete
 create procedure gld_select_setdk_hxhd @gsid int, @khid int, @ksrq datetime, @jsrq datetime as
 select id,khid,convert(varchar(10),hxrq,120) as 日期,rtrim(khmc) as 客户名称,dklx as 金额,rtrim(ph) as 借款票号,rtrim(hxph) as 票号,rtrim(hkhs) as 付款方式,rtrim(dm) as 方式,rtrim(khh) as 开户行,rtrim(zh) as 账号,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
 from gld_setdkhxhd a where gsid=@gsid and hxrq>=@ksrq and hxrq<dateadd(day,1,@jsrq) and dm not in ('展期','利率调整')
-and (@khid=0 or exists(select id from gld_select_setdkkhxx_id(@khid,@gsid) where id=a.khid)) order by hxrq,id
+and (@khid=0 or exists(select id from gld_select_setdkkhxx_id(@khid,@gsid) where id=(select khid from gld_setdkdata where gsid=@gsid and ph=a.ph))) order by hxrq,id
 GO
 -- J84 (setdk_hxhd_cx 删除, rows>0): one payment taken back as LoanEditForm does it (Dkhy.cs deleteHxHd): the overdue and
 -- early-repayment interest it logged comes off the schedule period and the loan, its rows go, and paid interest and

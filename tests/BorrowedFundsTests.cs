@@ -492,5 +492,22 @@ namespace 投资担保.Tests
             Assert.Equal("融  资  还  息  还  贷  明  细  表", Out("shown", "Book1.xlt")[0].TrimEnd('\t'));
             q.Close();
         }
+
+        [Fact]
+        public void J69_TheCustomerFilterGoesByTheLoansCustomerNotThePayee()
+        {
+            string ph = Register(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
+            LoanEditForm e = Edit(ph);
+            Press(Tab(e, "付提成费"), "myButton2_Click");                                 // paid to the operator, whose id is kept as khid
+            e.Close();
+            getdk_hxhd_cx q = new getdk_hxhd_cx();
+            q.Show();
+            ComboBox jm = Ui.Get<ComboBox>(q, "cmbjm");
+            Pump(() => jm.Items.Count > 0);
+            int khid = (int)Q("select khid from gld_getdkdata where gsid=@gsid").Rows[0]["khid"];
+            jm.SelectedItem = jm.Items.Cast<khxx_class>().Single(k => k.Khid == khid);   // 客户: the loan's, 张三
+            Assert.Equal(new[] { "付提成费", "" }, Ui.Get<DataGridView>(q, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["方式"].Value.ToString()));
+            q.Close();
+        }
     }
 }

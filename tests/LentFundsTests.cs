@@ -386,6 +386,27 @@ namespace 投资担保.Tests
         }
 
         [Fact]
+        public void J83_TheCustomerFilterGoesByTheLoansCustomerNotThePayee()
+        {
+            Company("收息客户");
+            LendingForm l = Lend();
+            khxx_class kh = (khxx_class)Ui.Get<ComboBox>(l, "cmbjm").SelectedItem;   // 王五
+            string ph = Ui.Get<TextBox>(l, "txtph").Text;
+            l.Dispose();
+            LoanEditForm e = new LoanEditForm("setdk", ph);
+            e.Show();
+            Ui.Click(Tab(e, "付提成费"), "myButton2_Click");                               // paid to the operator, whose id is kept as khid
+            e.Dispose();
+            setdk_hxhd_cx f = new setdk_hxhd_cx();
+            f.Show();
+            ComboBox jm = Ui.Get<ComboBox>(f, "cmbjm");
+            Until(() => jm.Items.Count > 0);
+            jm.SelectedItem = jm.Items.Cast<khxx_class>().Single(k => k.Khid == kh.Khid);   // 客户: the loan's
+            Assert.Equal(new[] { "付提成费", "" }, Ui.Get<DataGridView>(f, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["方式"].Value.ToString()));
+            f.Dispose();
+        }
+
+        [Fact]
         public void LoanScreenMakesTheLentLoansDocumentsSavesAndDeletesIt()
         {
             Company("借出修改");
