@@ -138,6 +138,26 @@ namespace 投资担保.Tests
         }
 
         [Fact]
+        public void BankStaysSelectedAfterAddBankIsClosed()
+        {
+            Db.Company("开户行选中公司", "khhxz");
+            khhxx f = khhxx.createForm();
+            f.Show();
+            Add(f, "toolStripButton1_Click", "建设银行长春支行", "myButton1_Click");
+            TreeView tree = Ui.Get<TreeView>(f, "tree1");
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            Answer(d => { });                                                       // 添加开户行 opened and closed
+            Ui.Click(f, "toolStripButton1_Click");
+            string mc = null;
+            Answer(d => mc = Ui.Get<TextBox>(d, "txtmc").Text);
+            Ui.Click(f, "toolStripButton2_Click");                                  // 修改
+            Assert.Equal("建设银行长春支行", mc);
+            Add(f, "toolStripButton5_Click", "6227001", "myButton1_Click");         // 添加账号
+            Assert.NotNull(Row(f, "6227001"));
+            f.Close();
+        }
+
+        [Fact]
         public void GuarantorIsAddedVoidedEnabledAgainAndPickedInTheLoan()
         {
             Db.Company("担保管理公司", "dbgl");

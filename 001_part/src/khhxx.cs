@@ -583,7 +583,7 @@ namespace 投资担保
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             // New branches are always created under the root, id 0, whichever node is selected.
-            lbclass = new Lbxx_class(0, "开户行信息");
+            Lbxx_class lbclass = new Lbxx_class(0, "开户行信息");
             AddBankForm add = new AddBankForm(lbclass);
             add.SupplierModified += new SupplierChangedHandler(change_tree);
             add.ShowDialog();
