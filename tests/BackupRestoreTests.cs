@@ -32,5 +32,18 @@ namespace 投资担保.Tests
             SqlConnection.ClearAllPools();
             Assert.True(Db.Login("bk", "123456").Che);
         }
+
+        [Fact]
+        public void RestoreFromTheMenuEndsTheProgram()
+        {
+            Db.Company("还原退出公司", "rq");
+            string file = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".bak");
+            System.Tuple<int, string> end = Child.Run("restore", "rq", "123456", file);
+            SqlConnection.ClearAllPools();
+            Assert.NotNull(end);
+            Assert.Equal(0, end.Item1);
+            Assert.DoesNotContain("Exception", end.Item2);
+            Assert.True(File.Exists(file));
+        }
     }
 }

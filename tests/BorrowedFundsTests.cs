@@ -241,6 +241,7 @@ namespace 投资担保.Tests
             Ui.Get<ToolStripComboBox>(q, "cmbpx").SelectedIndex = 4;                     // 排序: 贷款金额
             Assert.Equal(ph2, g.Rows[0].Cells["票号"].Value.ToString().Trim());
             ToolStripComboBox yg = Ui.Get<ToolStripComboBox>(q, "cmbyg");
+            Assert.Equal("--请选择经办人或默认--", yg.Text);                              // the operators by name
             yg.SelectedIndex = 1;                                                        // 经办人: the operator who registered both
             Assert.Equal(3, g.Rows.Count);
             ToolStripComboBox mode = Ui.Get<ToolStripComboBox>(q, "cmbcxhs");

@@ -62,6 +62,62 @@ namespace 投资担保.Tests
             Assert.Contains("InterestMethodForm", opened);
         }
 
+        /// <summary>
+        /// As on a desktop (tests/run.sh starts openbox): the screens are activated, a dialog closed
+        /// with its own 退出 gives the main window back, and a tab closed with its 退出 after a window
+        /// opened from it leaves the program running.
+        /// </summary>
+        [Fact]
+        public void ScreensAreActivatedAndGiveTheMainWindowBackWhenTheyClose()
+        {
+            Db.Company("桌面公司", "desk");
+            List<System.Exception> thrown = new List<System.Exception>();
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown.Add(e.Exception);
+            Application.ThreadException += caught;
+            mdiForm m = new mdiForm();
+            m.Show();
+            try
+            {
+                // 融资业务 › 借入资金, closed with its 退出 once the window manager has activated it
+                // (and its loading thread has reported back, after 1 s)
+                System.DateTime opened = System.DateTime.Now;
+                Ui.Dialog = f =>
+                {
+                    double t = (System.DateTime.Now - opened).TotalSeconds;
+                    if (t > 1.5 && (Form.ActiveForm == f || t > 5)) Ui.Get<ToolStripButton>(f, "toolStripButton3").PerformClick();
+                };
+                Ui.Get<ToolStripMenuItem>(m, "借入资金ToolStripMenuItem").PerformClick();
+                Ui.Dialog = null;
+                Assert.True(m.Enabled);
+
+                // 费用收支 › 费用查询: 汇总 opens the summary window, then the tab's 退出
+                TabControl tabs = Ui.Get<TabControl>(m, "mytabcontrol");
+                Ui.Get<ToolStripMenuItem>(m, "费用查询ToolStripMenuItem").PerformClick();
+                Form q = tabs.SelectedTab.Controls.OfType<Form>().Single();
+                Pump(1.5);
+                Button sum = Ui.Get<Button>(q, "myButton2");
+                sum.Focus();
+                sum.PerformClick();
+                Pump(1);
+                m.Activate();                                    // back to the main window, to its 退出
+                Pump(1);
+                Ui.Get<ToolStripButton>(q, "toolStripButton11").PerformClick();
+                Pump(1);
+                Assert.Single(tabs.TabPages);
+                Assert.Empty(thrown);
+            }
+            finally
+            {
+                Application.ThreadException -= caught;
+                m.Close();
+            }
+        }
+
+        static void Pump(double seconds)
+        {
+            for (System.DateTime t = System.DateTime.Now; (System.DateTime.Now - t).TotalSeconds < seconds; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+        }
+
         static IEnumerable<Control> Descendants(Control c)
         {
             foreach (Control x in c.Controls)

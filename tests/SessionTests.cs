@@ -32,6 +32,16 @@ namespace 投资担保.Tests
         }
 
         [Fact]
+        public void FirstRunEndsTheProgramQuietlyOnceTheCompanyIsSet()
+        {
+            Tuple<int, string> end = Child.Run("first-run", "退出公司", "quit");
+            Assert.NotNull(end);
+            Assert.Equal(0, end.Item1);
+            Assert.DoesNotContain("Exception", end.Item2);
+            Assert.True(Db.Login("quit", "123456").Che);
+        }
+
+        [Fact]
         public void PasswordChangeTakesTheNewPassword()
         {
             Db.Company("改密公司", "pw");

@@ -146,19 +146,26 @@ namespace 投资担保
         protected override void OnActivated(EventArgs e)
         {
             base.OnActivated(e);
-            IntPtr imc = ImmGetContext(this.Handle);
-            if (ImmGetOpenStatus(imc))
+            try
             {
-                int iMode = 0;
-                int iSentenceMode = 0;
-                bool bSuccess = ImmGetConversionStatus(imc, ref iMode, ref iSentenceMode);
-                if (bSuccess)
+                IntPtr imc = ImmGetContext(this.Handle);
+                if (ImmGetOpenStatus(imc))
                 {
-                    // Because the hotkey toggles, it is sent only while the full-width bit is set.
-                    // Sending it otherwise would switch the input method into full-width.
-                    if ((iMode & IME_CMODE_FULLSHAPE) > 0)
-                        ImmSimulateHotKey(this.Handle, IME_CHOTKEY_SHAPE_TOGGLE);
+                    int iMode = 0;
+                    int iSentenceMode = 0;
+                    bool bSuccess = ImmGetConversionStatus(imc, ref iMode, ref iSentenceMode);
+                    if (bSuccess)
+                    {
+                        // Because the hotkey toggles, it is sent only while the full-width bit is set.
+                        // Sending it otherwise would switch the input method into full-width.
+                        if ((iMode & IME_CMODE_FULLSHAPE) > 0)
+                            ImmSimulateHotKey(this.Handle, IME_CHOTKEY_SHAPE_TOGGLE);
+                    }
                 }
+            }
+            catch (DllNotFoundException)
+            {
+                // Without imm32.dll (Mono outside Windows) there is no input method to switch.
             }
         }
 

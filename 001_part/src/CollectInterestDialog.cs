@@ -592,7 +592,6 @@ namespace 投资担保
     {
       if (!IsDisposed)
       {
-        Dispose();
         Close();
       }
     }

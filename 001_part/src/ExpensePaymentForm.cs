@@ -374,7 +374,6 @@ namespace 投资担保
             // The IsDisposed check keeps a second click from disposing the form again.
             if (!this.IsDisposed)
             {
-                this.Dispose();
                 this.Close();
             }
         }

@@ -1457,8 +1457,6 @@ namespace 投资担保
         {
             if (!this.IsDisposed)
             {
-                this.Dispose();
-
                 this.Close();
             }
         }
@@ -1467,8 +1465,6 @@ namespace 投资担保
         {
             if (!this.IsDisposed)
             {
-                this.Dispose();
-
                 this.Close();
             }
         }

@@ -759,9 +759,8 @@ namespace 投资担保
         {
             if (!this.IsDisposed)
             {
-                // The form is disposed before Close, and the IsDisposed check stops FormClosing
-                // from repeating this work.
-                this.Dispose();
+                // FormClosing disposes the form. Disposing it before Close would leave the main
+                // window disabled under Mono.
                 Close();
             }
         }

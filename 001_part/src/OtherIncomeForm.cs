@@ -223,9 +223,8 @@ namespace 投资担保
         {
             if (!this.IsDisposed)
             {
-                // Once disposed, the next createForm call builds a new window instead of reusing
-                // this one.
-                this.Dispose();
+                // Closing disposes the form (FormClosing), so the next createForm call builds a
+                // new window instead of reusing this one.
                 this.Close();
             }
         }

@@ -256,7 +256,6 @@ namespace 投资担保
         {
             if (!this.IsDisposed)
             {
-                this.Dispose();
                 this.Close();
             }
         }

@@ -737,7 +737,6 @@ namespace 投资担保
         {
             if (!IsDisposed)
             {
-                this.Dispose();
                 Close();
             }
         }

@@ -55,6 +55,9 @@ namespace 投资担保
             {
                 add_gs g = new add_gs();
                 g.ShowDialog();
+                // add_gs ends the program: its Application.Exit has closed this window, which
+                // Mono's Application.Run would still try to show, so the process ends here.
+                if (IsDisposed) Environment.Exit(0);
             }
             else
             {                
@@ -85,8 +88,11 @@ namespace 投资担保
                 // nothing. After a removal, the home tab is selected again.
                 if (mytabcontrol.SelectedIndex != 0)
                 {
-                    mytabcontrol.TabPages.Remove(mytabcontrol.SelectedTab);
+                    // The home tab is selected before the page goes: under Mono, removing the
+                    // selected page while focus is inside it throws, and the next paint too.
+                    TabPage page = mytabcontrol.SelectedTab;
                     mytabcontrol.SelectedIndex = 0;
+                    mytabcontrol.TabPages.Remove(page);
                 }
             }
             catch
@@ -454,6 +460,9 @@ namespace 投资担保
                 // Created with new rather than createForm, so each click builds a fresh dialog.
                 BackupRestoreForm g = new BackupRestoreForm();
                 g.ShowDialog();
+                // A restore ends the program: its Application.Exit has closed this window too, and
+                // under Mono the message loop of a closed main window never ends by itself.
+                if (IsDisposed) Environment.Exit(0);
             }
         }
         #endregion

@@ -179,8 +179,9 @@ namespace 投资担保
             ydr["id"] = 0;
             ydr["mc"] = "--请选择经办人或默认--";
             ds.Tables[1].Rows.InsertAt(ydr, 0);
-            // Index 0 is the placeholder row just inserted at the top.
-            cmbyg.SelectedIndex = 0;
+            // Index 0 is the placeholder row just inserted at the top. It is selected on the
+            // ComboBox itself: Mono's ToolStripComboBox.SelectedIndex shows the row's ToString().
+            cmbyg.ComboBox.SelectedIndex = 0;
 
             // Must follow the load above, since the tree is read from ds.Tables[0] of the same
             // result.

@@ -400,7 +400,6 @@ namespace 投资担保
         {
             if (!this.IsDisposed)
             {
-                this.Dispose();
                 this.Close();
             }
         }
