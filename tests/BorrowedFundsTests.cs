@@ -40,10 +40,6 @@ namespace 投资担保.Tests
         {
             Call(f, handler, f, EventArgs.Empty);
         }
-        static void Pump(Func<bool> done)
-        {
-            for (DateTime t = DateTime.Now; !done() && DateTime.Now - t < TimeSpan.FromSeconds(10); Thread.Sleep(20)) Application.DoEvents();
-        }
         // Rows of this company read back with the program's own mySql.
         static DataTable Q(string sql)
         {
@@ -63,7 +59,7 @@ namespace 投资担保.Tests
             LoanRegistrationForm f = LoanRegistrationForm.createForm();
             f.Show();
             ComboBox jm = Ui.Get<ComboBox>(f, "cmbjm");
-            Pump(() => jm.Items.Count > 0);
+            Ui.Pump(() => jm.Items.Count > 0);
             jm.SelectedIndex = 0;
             Ui.Get<DateTimePicker>(f, "datks").Value = ks;
             Ui.Get<DateTimePicker>(f, "datjs").Value = js;
@@ -192,7 +188,7 @@ namespace 投资担保.Tests
             BorrowedFundsQuery q = (BorrowedFundsQuery)Activator.CreateInstance(Type.GetType("投资担保.BorrowedFundsQuery, 投资担保"));
             q.Show();
             ComboBox jm = Ui.Get<ComboBox>(q, "cmbjm");
-            Pump(() => jm.Items.Count > 0);
+            Ui.Pump(() => jm.Items.Count > 0);
             Ui.Click(q, "toolStripButton3_Click");
             return q;
         }
@@ -276,7 +272,7 @@ namespace 投资担保.Tests
             Assert.Equal(new[] { "历年所有未还贷流水号明细表", "PrintPreviewDialog" }, Print(q, "toolStripButton5_Click"));   // 预览
             Assert.Equal("历年所有未还贷流水号明细表", Print(q, "toolStripButton4_Click")[0]);                        // 打印
             Ui.Click(q, "toolStripButton6_Click");                                       // Excel
-            Pump(() => Directory.Exists(outDir) && Directory.GetFiles(outDir, "*Book1.xlt*").Length > 0);
+            Ui.Pump(() => Directory.Exists(outDir) && Directory.GetFiles(outDir, "*Book1.xlt*").Length > 0);
             Assert.Equal("历年所有未还贷流水号明细表", Out("shown", "Book1.xlt")[0].Split('\t')[0]);
             DataTable mx = null;
             OnDialog(d => mx = (DataTable)Ui.Get<DataGridView>(d, "grid1").DataSource);
@@ -489,7 +485,7 @@ namespace 投资担保.Tests
             MonthlyLoanInterestQuery q = (MonthlyLoanInterestQuery)Activator.CreateInstance(Type.GetType("投资担保.MonthlyLoanInterestQuery, 投资担保"));
             q.Show();
             ComboBox jm = Ui.Get<ComboBox>(q, "cmbjm");
-            Pump(() => jm.Items.Count > 0);
+            Ui.Pump(() => jm.Items.Count > 0);
             Ui.Click(q, "myButton1_Click");                                               // 搜索
             DataGridView g = Ui.Get<DataGridView>(q, "grid1");
             DataGridViewRow row = g.Rows[0];
@@ -508,7 +504,7 @@ namespace 投资担保.Tests
             Assert.Equal(DateTime.Today.Year + " 年 " + DateTime.Today.Month + " 月 还 息 还 贷 明 细 表", Print(q, "toolStripButton5_Click")[0]);
             Print(q, "toolStripButton4_Click");
             Ui.Click(q, "toolStripButton6_Click");                                        // Excel
-            Pump(() => Directory.Exists(outDir));
+            Ui.Pump(() => Directory.Exists(outDir));
             Assert.Contains(ph, string.Join("\n", Out("shown", "Book1.xlt")));
             q.Close();
         }
@@ -520,7 +516,7 @@ namespace 投资担保.Tests
             getdk_hxhd_cx q = new getdk_hxhd_cx();
             q.Show();
             ComboBox jm = Ui.Get<ComboBox>(q, "cmbjm");
-            Pump(() => jm.Items.Count > 0);
+            Ui.Pump(() => jm.Items.Count > 0);
             Ui.Click(q, "myButton1_Click");                                               // 搜索
             DataGridView g = Ui.Get<DataGridView>(q, "grid1");
             Assert.Equal(new[] { "付利息", "还贷", "" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["方式"].Value.ToString()));
@@ -535,7 +531,7 @@ namespace 投资担保.Tests
             Assert.Equal("融  资  还  息  还  贷  明  细  表", Print(q, "toolStripButton5_Click")[0]);
             Print(q, "toolStripButton4_Click");
             Ui.Click(q, "toolStripButton6_Click");                                        // Excel
-            Pump(() => Directory.Exists(outDir));
+            Ui.Pump(() => Directory.Exists(outDir));
             Assert.Equal("融  资  还  息  还  贷  明  细  表", Out("shown", "Book1.xlt")[0].TrimEnd('\t'));
             q.Close();
         }
@@ -550,7 +546,7 @@ namespace 投资担保.Tests
             getdk_hxhd_cx q = new getdk_hxhd_cx();
             q.Show();
             ComboBox jm = Ui.Get<ComboBox>(q, "cmbjm");
-            Pump(() => jm.Items.Count > 0);
+            Ui.Pump(() => jm.Items.Count > 0);
             int khid = (int)Q("select khid from gld_getdkdata where gsid=@gsid").Rows[0]["khid"];
             jm.SelectedItem = jm.Items.Cast<khxx_class>().Single(k => k.Khid == khid);   // 客户: the loan's, 张三
             Assert.Equal(new[] { "付提成费", "" }, Ui.Get<DataGridView>(q, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["方式"].Value.ToString()));

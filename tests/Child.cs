@@ -49,16 +49,16 @@ namespace 投资担保.Tests
             HashSet<Form> done = new HashSet<Form>();
             // posted, so that the message boxes a click raises are answered by Ui's timer
             Ui.Dialog = f => { if (done.Add(f)) f.BeginInvoke((Action)(() => Answer(f, args))); };
-            // the main window's menu, once it is shown and its loading threads have reported back (after 1 s)
+            // restore: the main window's menu, once it is shown and its loading threads have reported back (after 1 s)
             Timer menu = new Timer { Interval = 2000 };
             menu.Tick += delegate
             {
                 mdiForm m = Application.OpenForms.OfType<mdiForm>().FirstOrDefault(x => x.Visible);
-                if (m == null || args[0] != "restore") return;
+                if (m == null) return;
                 menu.Stop();
                 m.BeginInvoke((Action)(() => Ui.Get<ToolStripMenuItem>(m, "备份还原ToolStripMenuItem").PerformClick()));
             };
-            menu.Start();
+            if (args[0] == "restore") menu.Start();
             typeof(login).Assembly.GetType("投资担保.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             Console.WriteLine("Program.Main returned");
             return 2;

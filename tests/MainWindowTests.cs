@@ -94,15 +94,15 @@ namespace 投资担保.Tests
                 TabControl tabs = Ui.Get<TabControl>(m, "mytabcontrol");
                 Ui.Get<ToolStripMenuItem>(m, "费用查询ToolStripMenuItem").PerformClick();
                 Form q = tabs.SelectedTab.Controls.OfType<Form>().Single();
-                Pump(1.5);
+                Ui.Pump(() => false, 1.5);
                 Button sum = Ui.Get<Button>(q, "myButton2");
                 sum.Focus();
                 sum.PerformClick();
-                Pump(1);
+                Ui.Pump(() => false, 1);
                 m.Activate();                                    // back to the main window, to its 退出
-                Pump(1);
+                Ui.Pump(() => false, 1);
                 Ui.Get<ToolStripButton>(q, "toolStripButton11").PerformClick();
-                Pump(1);
+                Ui.Pump(() => false, 1);
                 Assert.Single(tabs.TabPages);
                 Assert.Empty(thrown);
             }
@@ -111,11 +111,6 @@ namespace 投资担保.Tests
                 Application.ThreadException -= caught;
                 m.Close();
             }
-        }
-
-        static void Pump(double seconds)
-        {
-            for (System.DateTime t = System.DateTime.Now; (System.DateTime.Now - t).TotalSeconds < seconds; System.Threading.Thread.Sleep(20)) Application.DoEvents();
         }
 
         static IEnumerable<Control> Descendants(Control c)

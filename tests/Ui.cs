@@ -70,6 +70,12 @@ namespace 投资担保.Tests
             return null;
         }
 
+        /// <summary>Runs the message loop (the screens' worker threads post back to it) until done, at most the seconds given.</summary>
+        public static void Pump(Func<bool> done, double seconds = 10)
+        {
+            for (DateTime t = DateTime.Now; !done() && (DateTime.Now - t).TotalSeconds < seconds; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+        }
+
         /// <summary>A control or field of a screen by its name.</summary>
         public static T Get<T>(object form, string name)
         {
