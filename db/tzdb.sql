@@ -285,7 +285,7 @@ union all select rq,rtrim(hyxx),rtrim(ph),'','',null,null,null,null,null,null,je
 union all select rq,rtrim(hyxx),rtrim(ph),'','',null,null,null,null,null,null,je,null,4,rtrim(hymc) from gld_getdk_ssh where gsid=@gsid and isnull(je,0)!=0 and ph in (select ph from gld_getdkdata where gsid=@gsid and khid=@khid)
 union all select hxrq,rtrim(zy),rtrim(hxph),rtrim(khh),rtrim(zh),null,null,null,case when dm in ('展期','利率调整') then null when yqlx>=0 then yqlx end,
 case when dm='付利息' then dklx end,case when dm='还贷' then dklx end,null,case when dm in ('付担保费','付提成费','付手续费') then dklx end,
-case when dm='付利息' then 5 when dm='还贷' then 8 when dm in ('展期','利率调整') then 7 else 6 end,rtrim(dm) from gld_getdkhxhd where gsid=@gsid and khid=@khid) a order by rq,px) b
+case when dm='付利息' then 5 when dm='还贷' then 8 when dm in ('展期','利率调整') then 7 else 6 end,rtrim(dm) from gld_getdkhxhd where gsid=@gsid and ph in (select ph from gld_getdkdata where gsid=@gsid and khid=@khid)) a order by rq,px) b
 select year(rq) as 年,month(rq) as 月,day(rq) as 日,zy as 摘要,ph as 票号,hkhs as 付款方式,zh as 账号,dkje as 贷款金额,dkll as 利率,yhlx as 应付利息,yqlx as 逾期利息,hx as 还息,hd as 还贷,qthy as 贷款费用,hqthy as 付贷款费用,
 (select sum(isnull(dkje,0))-isnull(sum(hd),0) from #t b where b.pxid<=#t.pxid) as 应还贷款,dm as 方式 from #t
 union all select null,null,null,null,'合计',null,null,sum(dkje),null,sum(yhlx),sum(yqlx),sum(hx),sum(hd),sum(qthy),sum(hqthy),null,null from #t
@@ -362,7 +362,7 @@ union all select rq,rtrim(hyxx),rtrim(ph),'','',null,null,null,null,null,null,je
 union all select rq,rtrim(hyxx),rtrim(ph),'','',null,null,null,null,null,null,je,null,4,rtrim(hymc) from gld_setdk_ssh where gsid=@gsid and isnull(je,0)!=0 and ph in (select ph from gld_setdkdata where gsid=@gsid and khid=@khid)
 union all select hxrq,rtrim(zy),rtrim(hxph),rtrim(khh),rtrim(zh),null,null,null,case when dm in ('展期','利率调整') then null when yqlx>=0 then yqlx end,
 case when dm='付利息' then dklx end,case when dm='还贷' then dklx end,null,case when dm in ('付担保费','付提成费','付手续费') then dklx end,
-case when dm='付利息' then 5 when dm='还贷' then 8 when dm in ('展期','利率调整') then 7 else 6 end,rtrim(dm) from gld_setdkhxhd where gsid=@gsid and khid=@khid) a order by rq,px) b
+case when dm='付利息' then 5 when dm='还贷' then 8 when dm in ('展期','利率调整') then 7 else 6 end,rtrim(dm) from gld_setdkhxhd where gsid=@gsid and ph in (select ph from gld_setdkdata where gsid=@gsid and khid=@khid)) a order by rq,px) b
 select year(rq) as 年,month(rq) as 月,day(rq) as 日,zy as 摘要,ph as 票号,hkhs as 付款方式,zh as 账号,dkje as 贷款金额,dkll as 利率,yhlx as 应付利息,yqlx as 逾期利息,hx as 还息,hd as 还贷,qthy as 贷款费用,hqthy as 付贷款费用,
 (select sum(isnull(dkje,0))-isnull(sum(hd),0) from #t b where b.pxid<=#t.pxid) as 应还贷款,dm as 方式 from #t
 union all select null,null,null,null,'合计',null,null,sum(dkje),null,sum(yhlx),sum(yqlx),sum(hx),sum(hd),sum(qthy),sum(hqthy),null,null from #t

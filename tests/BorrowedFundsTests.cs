@@ -136,11 +136,18 @@ namespace 投资担保.Tests
                 Ui.Get<TextBox>(d, "txtje").Text = "40000";
                 Ui.Get<DateTimePicker>(d, "datrq").Value = new DateTime(2026, 2, 10);
                 Ui.Click(d, "button1_Click");                                         // 添  加
+            });
+            Ui.Click(f, "butusercreateTable_Click");                                  // 创  建
+            string ye = null;
+            OnDialog(d =>                                                             // a second 创建 adds to the first
+            {
+                ye = Ui.Get<Label>(d, "labdkye").Text;
                 Ui.Get<TextBox>(d, "txtje").Text = "60000";
                 Ui.Get<DateTimePicker>(d, "datrq").Value = new DateTime(2026, 4, 10);
                 Ui.Click(d, "button1_Click");
             });
-            Ui.Click(f, "butusercreateTable_Click");                                  // 创  建
+            Ui.Click(f, "butusercreateTable_Click");
+            Assert.Equal("60000", ye);
             Ui.Click(f, "toolStripButton2_Click");
             DataTable dk = Q("select yhrq,yhje from gld_getdk_dk where gsid=@gsid order by px");
             Assert.Equal(new[] { new DateTime(2026, 2, 10), new DateTime(2026, 4, 10) }, dk.Rows.Cast<DataRow>().Select(r => (DateTime)r["yhrq"]));
@@ -537,12 +544,19 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J69_TheCustomerFilterGoesByTheLoansCustomerNotThePayee()
+        public void J46_J69_TheCustomerFiltersGoByTheLoansCustomerNotThePayee()
         {
             string ph = Register(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
             LoanEditForm e = Edit(ph);
             Press(Tab(e, "付提成费"), "myButton2_Click");                                 // paid to the operator, whose id is kept as khid
             e.Close();
+            BorrowedFundsQuery bq = Query();
+            Row(bq, 0);
+            DataTable mx = null;
+            OnDialog(d => mx = (DataTable)Ui.Get<DataGridView>(d, "grid1").DataSource);
+            Ui.Click(bq, "toolStripButton16_Click");                                     // 同客户合并查询
+            Assert.Contains("付提成费", mx.Rows.Cast<DataRow>().Select(r => r["方式"].ToString()));
+            bq.Close();
             getdk_hxhd_cx q = new getdk_hxhd_cx();
             q.Show();
             ComboBox jm = Ui.Get<ComboBox>(q, "cmbjm");

@@ -222,11 +222,18 @@ namespace 投资担保.Tests
                 Ui.Get<TextBox>(d, "txtje").Text = "5000";
                 Ui.Get<DateTimePicker>(d, "datrq").Value = ks.AddMonths(6);
                 Ui.Click(d, "button1_Click");                             // 添  加
+            });
+            Ui.Click(f, "butusercreateTable_Click");                      // 创  建
+            string ye = null;
+            OnDialog(d =>                                                 // a second 创建 adds to the first
+            {
+                ye = Ui.Get<Label>(d, "labdkye").Text;
                 Ui.Get<TextBox>(d, "txtje").Text = "7000";
                 Ui.Get<DateTimePicker>(d, "datrq").Value = ks.AddMonths(12);
                 Ui.Click(d, "button1_Click");
             });
-            Ui.Click(f, "butusercreateTable_Click");                      // 创  建
+            Ui.Click(f, "butusercreateTable_Click");
+            Assert.Equal("7000", ye);
             Ui.Click(f, "toolStripButton2_Click_1");
             DataTable dk = Q("select yhrq,yhje from gld_setdk_dk where gsid=@gsid order by px");
             Assert.Equal(new[] { ks.AddMonths(6), ks.AddMonths(12) }, dk.Rows.Cast<DataRow>().Select(r => (DateTime)r["yhrq"]));
@@ -451,7 +458,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J83_TheCustomerFilterGoesByTheLoansCustomerNotThePayee()
+        public void J79_J83_TheCustomerFiltersGoByTheLoansCustomerNotThePayee()
         {
             Company("收息客户");
             LendingForm l = Lend();
@@ -462,6 +469,12 @@ namespace 投资担保.Tests
             e.Show();
             Ui.Click(Tab(e, "付提成费"), "myButton2_Click");                               // paid to the operator, whose id is kept as khid
             e.Dispose();
+            setdk_cx q = Query();
+            DataTable mx = null;
+            OnDialog(d => mx = (DataTable)Ui.Get<DataGridView>(d, "grid1").DataSource);
+            Click(q, "toolStripButton16_Click");                                  // 同客户合并查询
+            Assert.Contains("付提成费", mx.Rows.Cast<DataRow>().Select(r => r["方式"].ToString()));
+            q.Dispose();
             setdk_hxhd_cx f = new setdk_hxhd_cx();
             f.Show();
             ComboBox jm = Ui.Get<ComboBox>(f, "cmbjm");

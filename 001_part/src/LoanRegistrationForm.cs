@@ -380,10 +380,17 @@ namespace 投资担保
 
         private void hForm_g()
         {
-            // hdtab, which the save reads, gets 创建's rows and, like CreateHdTable's, a closing row.
-            hdtab = hForm.tab.Copy();
-            hdtab.Rows.Add(txtje.Text, "");
-            grid1.DataSource = hForm.tab;
+            // 创建's new row goes into hdtab, which the save reads, after the rows already there and
+            // before the closing row that, like CreateHdTable's, ends it.
+            if (hdtab == null)
+            {
+                hdtab = hForm.tab.Clone();
+                hdtab.Rows.Add(txtje.Text, "");
+            }
+            DataRow dr = hdtab.NewRow();
+            dr.ItemArray = hForm.tab.Rows[hForm.tab.Rows.Count - 1].ItemArray;
+            hdtab.Rows.InsertAt(dr, hdtab.Rows.Count - 1);
+            grid1.DataSource = hdtab;
         }
 
         private void mybutadd_Click(object sender, EventArgs e)
