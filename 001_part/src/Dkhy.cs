@@ -131,6 +131,7 @@ namespace 投资担保
             }
             catch
             {
+                System.Windows.Forms.MessageBox.Show("运行错误或条件有误");
             }
         }
 
@@ -213,9 +214,9 @@ namespace 投资担保
         }
 
         /// <summary>
-        /// The reverse link: index 1 picks the first real bank and index 0 the blank one. The two
-        /// handlers call each other but stop once the index is unchanged, since setting the same
-        /// SelectedIndex raises no event.
+        /// The reverse link: index 1 picks the first real bank when no bank is chosen yet, and index
+        /// 0 the blank one. The two handlers call each other but stop once the index is unchanged,
+        /// since setting the same SelectedIndex raises no event.
         /// </summary>
         void cmbhkhs_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -223,7 +224,10 @@ namespace 投资担保
             {
                 if (cmbhkhs.SelectedIndex == 1)
                 {
-                    cmbkhh.SelectedIndex = 1;
+                    if (cmbkhh.SelectedIndex == 0)
+                    {
+                        cmbkhh.SelectedIndex = 1;
+                    }
                 }
                 else
                 {
