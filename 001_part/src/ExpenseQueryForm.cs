@@ -769,6 +769,10 @@ namespace 投资担保
       // summary window reads them when notified.
       if (mxfrm == null || mxfrm.IsDisposed == true)
       {
+        if (mxfrm != null)
+        {
+          this.SummaryRequested -= new EventHantlerGetxx(mxfrm.getmxxx);
+        }
         mxfrm = new SummaryForm();
         hy_stau.Hyid = tree1.SelectedNode == null ? 0 : int.Parse(tree1.SelectedNode.Tag.ToString());
         hy_stau.Ygid = int.Parse(cmbyg.SelectedValue.ToString());
