@@ -93,7 +93,7 @@ namespace 投资担保
         {
             if (e.RowIndex > -1)
             {
-                // Stores the id that changeChe acts on. Edit, void and restore stay disabled until
+                // Stores the id of the clicked row. Edit, void and restore stay disabled until
                 // a row has been clicked.
                 this.guarantorId = grid1.CurrentRow.Cells[0].Value.ToString() == "" ? 0 : int.Parse(grid1.CurrentRow.Cells[0].Value.ToString());
                 butupdate.Enabled = true;
@@ -146,6 +146,7 @@ namespace 投资担保
             {
                 // Cell 1 is the name column, since id is selected first.
                 string msg = "确定作废 " + grid1.CurrentRow.Cells[1].Value.ToString() + " 真的确认？";
+                this.guarantorId = grid1.CurrentRow.Cells[0].Value.ToString() == "" ? 0 : int.Parse(grid1.CurrentRow.Cells[0].Value.ToString());
                 DialogResult Result;
                 Result = MessageBox.Show(msg, "确定作废 ", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                 if (Result == DialogResult.OK)
@@ -161,6 +162,7 @@ namespace 投资担保
             if (grid1.CurrentCell != null)
             {
                 string msg = "确定启用 " + grid1.CurrentRow.Cells[1].Value.ToString() + " 真的确认？";
+                this.guarantorId = grid1.CurrentRow.Cells[0].Value.ToString() == "" ? 0 : int.Parse(grid1.CurrentRow.Cells[0].Value.ToString());
                 DialogResult Result;
                 Result = MessageBox.Show(msg, "确定启用 ", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                 if (Result == DialogResult.OK)
@@ -170,7 +172,7 @@ namespace 投资担保
             }
         }
         /// <summary>
-        /// Updates the row whose id the last cell click stored, limited to the operator's gsid. The
+        /// Updates the row whose id the void or restore button stored from the current row, limited to the operator's gsid. The
         /// grid reloads only when at least one row changed.
         /// </summary>
         private void changeChe(int che)
