@@ -602,11 +602,11 @@ namespace 投资担保
                     updateDkSql a = new updateGetDkSql(jd,txtph.Text,gsid);
                     a.sq.cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = gsid;
                     a.sq.cmd.Parameters.Add("@khmc", SqlDbType.Char, 50).Value = txtmc.Text;
-                    // An empty id is stored as NULL. Otherwise the combo's selected value is sent,
-                    // not the id captured from the picker.
-                    a.sq.cmd.Parameters.Add("@dywid", SqlDbType.Int).Value =dywid==""?DBNull.Value:cmbdyw.SelectedValue;
+                    // An empty id is stored as NULL. Otherwise the id captured from the record,
+                    // the combo or the picker is sent.
+                    a.sq.cmd.Parameters.Add("@dywid", SqlDbType.Int).Value =dywid==""?DBNull.Value:(object)int.Parse(dywid);
                     a.sq.cmd.Parameters.Add("@dywxx", SqlDbType.Char, 100).Value = cmbdyw.Text;
-                    a.sq.cmd.Parameters.Add("@dbrid", SqlDbType.Int).Value =dbrid==""?DBNull.Value:cmbdbr.SelectedValue;
+                    a.sq.cmd.Parameters.Add("@dbrid", SqlDbType.Int).Value =dbrid==""?DBNull.Value:(object)int.Parse(dbrid);
                     a.sq.cmd.Parameters.Add("@dbrxx", SqlDbType.Char, 100).Value = cmbdbr.Text;
                     a.sq.cmd.Parameters.Add("@khkhh", SqlDbType.Char, 50).Value =txtkhh.Text;
                     a.sq.cmd.Parameters.Add("@khzhm", SqlDbType.Char, 50).Value = txtzhm.Text;
