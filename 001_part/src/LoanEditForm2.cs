@@ -151,16 +151,30 @@ namespace 投资担保
         {
             // Total interest is overdue interest plus period interest, with an empty box counted
             // as 0. Example: 30 + 120.50 gives 150.50.
-            txthjlx.Text = ((txtyqlx2.Text == "" ? 0 : decimal.Parse(txtyqlx2.Text))
-                + (txtlx2.Text == "" ? 0 : decimal.Parse(txtlx2.Text))).ToString();
+            try
+            {
+                txthjlx.Text = ((txtyqlx2.Text == "" ? 0 : decimal.Parse(txtyqlx2.Text))
+                    + (txtlx2.Text == "" ? 0 : decimal.Parse(txtlx2.Text))).ToString();
+            }
+            catch
+            {
+
+            }
         }
 
         private void txtyqlx2_TextChanged(object sender, EventArgs e)
         {
             // This must produce the same total as txtlx2_TextChanged, since a change in either box
             // refreshes it.
-            txthjlx.Text = ((txtyqlx2.Text == "" ? 0 : decimal.Parse(txtyqlx2.Text))
-                + (txtlx2.Text == "" ? 0 : decimal.Parse(txtlx2.Text))).ToString();
+            try
+            {
+                txthjlx.Text = ((txtyqlx2.Text == "" ? 0 : decimal.Parse(txtyqlx2.Text))
+                    + (txtlx2.Text == "" ? 0 : decimal.Parse(txtlx2.Text))).ToString();
+            }
+            catch
+            {
+
+            }
         }
 
         private void txtyqll2_TextChanged(object sender, EventArgs e)
@@ -234,9 +248,9 @@ namespace 投资担保
                 prams[1].Value = ph;
        
                 ds = getxx.getxxcs("gld_select_setdk_xg", prams, con);
-                // Header fields are filled only when table 0 has rows. Otherwise khid stays null
+                // Header fields are filled only when table 1 has rows. Otherwise khid stays null
                 // and every save is refused.
-                if (ds.Tables[0].Rows.Count > 0)
+                if (ds.Tables[1].Rows.Count > 0)
                 {
                     DataTable tab0 = new DataTable();
                     tab0 = ds.Tables[1];
@@ -319,9 +333,9 @@ namespace 投资担保
                 cmbkhh4.ValueMember = "id";
 
 
-                // A single DataView serves all three account lists. getzh2, getzh3 and getzh4 each
-                // rewrite its RowFilter, so the filter set last decides the rows every account
-                // list shows.
+                // This DataView holds the accounts table. getzh2, getzh3 and getzh4 each build
+                // their own view of it and set that view's RowFilter, so each account list shows
+                // only its own bank's accounts.
                 dv = new DataView();
                 dv.Table = ds.Tables[4];
 
@@ -409,12 +423,19 @@ namespace 投资担保
             // toolStripButton12_Click.
             if (cheyqhd.Checked)
             {
-                OverdueInterest y = new OverdueInterest();
-                y.StartDate = DateTime.Parse(datjs.Text);
-                y.EndDate = DateTime.Parse(datrq3.Text);
-                y.OverdueRate = txtyqll3.Text == "" ? 0 : decimal.Parse(txtyqll3.Text);
-                y.LoanAmount = txtje3.Text == "" ? 0 : decimal.Parse(txtje3.Text);
-                txtyqlx3.Text = y.getYqlx().ToString();
+                try
+                {
+                    OverdueInterest y = new OverdueInterest();
+                    y.StartDate = DateTime.Parse(datjs.Text);
+                    y.EndDate = DateTime.Parse(datrq3.Text);
+                    y.OverdueRate = txtyqll3.Text == "" ? 0 : decimal.Parse(txtyqll3.Text);
+                    y.LoanAmount = txtje3.Text == "" ? 0 : decimal.Parse(txtje3.Text);
+                    txtyqlx3.Text = y.getYqlx().ToString();
+                }
+                catch
+                {
+
+                }
             }
             else
             {
@@ -658,6 +679,7 @@ namespace 投资担保
 
         private void getzh4()
         {
+            DataView dv = new DataView(this.dv.Table);
             cmbzh4.DataSource = null;
             dv.AllowNew = true;
             int? pranid = cmbkhh3.Text == "" ? 0 : int.Parse(this.cmbkhh4.SelectedValue.ToString());
@@ -674,6 +696,7 @@ namespace 投资担保
         {
             // The list is cleared first so that a bank with no accounts leaves it empty instead of
             // showing the previous bank's accounts.
+            DataView dv = new DataView(this.dv.Table);
             cmbzh3.DataSource = null;
             dv.AllowNew = true;
             int? pranid = cmbkhh3.Text == "" ? 0 : int.Parse(cmbkhh3.SelectedValue.ToString());
@@ -689,6 +712,7 @@ namespace 投资担保
 
         private void getzh2()
         {
+            DataView dv = new DataView(this.dv.Table);
             cmbzh2.DataSource = null;
             dv.AllowNew = true;
             int? pranid = cmbkhh2.Text == "" ? 0 : int.Parse(cmbkhh2.SelectedValue.ToString());
