@@ -121,6 +121,8 @@ namespace 投资担保
             }
             catch
             {
+                txtlx.Text = "";
+                setZy();
             }
         }
 
