@@ -171,6 +171,8 @@ namespace 投资担保
                 this.txtlx.TextChanged += new EventHandler(this.txtlx_TextChanged);
                 this.cmbjkhs.SelectedIndexChanged += new EventHandler(this.cmbjkhs_SelectedIndexChanged);
                 this.cmbhdhs.SelectedIndexChanged += new EventHandler(this.cmbhdhs_SelectedIndexChanged);
+                this.txtje.TextChanged += new EventHandler(this.txtje_TextChanged);
+                this.txtll.TextChanged += new EventHandler(this.txtll_TextChanged);
             }
             catch
             {
