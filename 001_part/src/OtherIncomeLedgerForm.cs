@@ -174,7 +174,11 @@ namespace 投资担保
                 deleterq();
                 tabhy();
             }
-            catch { return; }
+            catch
+            {
+                grid1.DataSource = null;
+                MessageBox.Show("运行错误或条件有误");
+            }
             finally { con.Close(); }
         }
         /// <summary>
@@ -221,6 +225,7 @@ namespace 投资担保
         private void getcolumn()
         {
             int hs = grid1.ColumnCount;
+            if (grid1.Columns["px"] != null) grid1.Columns["px"].Visible = false;
             for (int i = 0; i < hs; i++)
             {
                 grid1.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
