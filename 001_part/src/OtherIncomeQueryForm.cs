@@ -792,6 +792,10 @@ namespace 投资担保
             // open. Later clicks just refresh hy_stau and notify it.
             if (mxfrm == null || mxfrm.IsDisposed)
             {
+                if (mxfrm != null)
+                {
+                    DetailRequested -= new EventHantlerGetxx(mxfrm.LoadData);
+                }
                 mxfrm = new OtherIncomeSummaryForm();
 
                 // hy_stau must be filled before Notify raises DetailRequested.
