@@ -78,7 +78,11 @@ namespace 投资担保
                 MessageBox.Show("名称不能空"); return;
             }
             // An empty amount counts as 0 and is rejected; negative amounts still pass.
-            decimal je = this.txtje.Text == "" ? 0 : decimal.Parse(this.txtje.Text);
+            decimal je = 0;
+            if (this.txtje.Text != "" && !decimal.TryParse(this.txtje.Text, out je))
+            {
+                MessageBox.Show("输入信息有误"); return;
+            }
            
             if (je == 0)
             {
