@@ -65,7 +65,11 @@ namespace 投资担保
             {
                 MessageBox.Show("名称不能空");return;
             }
-            decimal je = txtje.Text == "" ? 0 : decimal.Parse(txtje.Text);
+            decimal je = 0;
+            if (txtje.Text != "" && !decimal.TryParse(txtje.Text, out je))
+            {
+                MessageBox.Show("输入信息有误");return;
+            }
             if (je == 0)
             {
                 MessageBox.Show("请填金额");return;
