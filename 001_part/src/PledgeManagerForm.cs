@@ -240,9 +240,8 @@ namespace 投资担保
                 a1.cmd.Parameters.Add("@id", SqlDbType.Int);
                 a1.cmd.Parameters.Add("@gsid", SqlDbType.Int);
                 a1.cmd.Parameters.Add("@che", SqlDbType.Int);
-                // This uses the id field last set by a single or double click on a data row, not
-                // the row that is current when the button is pressed.
-                a1.cmd.Parameters[0].Value = this.id;
+                // This uses the id of the row that is current when the button is pressed.
+                a1.cmd.Parameters[0].Value = grid1.CurrentRow.Cells[0].Value.ToString() == "" ? 0 : int.Parse(grid1.CurrentRow.Cells[0].Value.ToString());
                 // The update also matches the company, so only rows of the operator's company can
                 // change.
                 a1.cmd.Parameters[1].Value = CurrentOperator.gsid;
