@@ -564,8 +564,8 @@ namespace 投资担保
         //得到Grid
         private void getgrid()
         {
-            // Any failure here, including a bad year or a missing px column, is swallowed. The
-            // grid keeps whatever it showed before.
+            // Any failure here, including a bad year or a missing px column, is reported to the
+            // user. The grid keeps whatever it showed before.
             try
             {
                 // The year text becomes the first and last day of that year. For example, "2023"
@@ -584,6 +584,7 @@ namespace 投资担保
             }
             catch
             {
+                MessageBox.Show("运行错误或条件有误");
             }
             finally
             {
@@ -689,7 +690,7 @@ namespace 投资担保
             try
             {
                 getprint();
-                print.Tjprintshow();
+                if (print != null) print.Tjprintshow();
             }
             catch
             {
@@ -702,7 +703,7 @@ namespace 投资担保
             try
             {
                 getprint();
-                print.Tjprint();
+                if (print != null) print.Tjprint();
             }
             catch
             {
@@ -798,6 +799,7 @@ namespace 投资担保
         ArrayList clumwithlist;
         private void getprint()
         {
+            print = null;
             if (tab.Rows.Count > 0)
             {
                 printtable = tab.Copy();
@@ -851,6 +853,10 @@ namespace 投资担保
             // closed.
             if (mxfrm == null || mxfrm.IsDisposed)
             {
+                if (mxfrm != null)
+                {
+                    DetailRequested -= new EventHantlerGetxx(mxfrm.LoadMonthlyData);
+                }
                 mxfrm = new MonthlyIncomeForm();
                 // hy_stau is filled before Notify, so the values are in place when the subscribed
                 // handlers run.
@@ -871,7 +877,6 @@ namespace 投资担保
                 hy_stau.Mc = str;
                 hy_stau.Ld = cmbld.Text;
                 hy_stau.Yh = grid1.CurrentRow.Cells["月份"].Value.ToString();
-                this.DetailRequested += new EventHantlerGetxx(mxfrm.LoadMonthlyData);
                 this.Notify();
             }
         }
