@@ -94,8 +94,14 @@ namespace 投资担保
         /// </summary>
         private void cheyq_CheckedChanged(object sender, EventArgs e)
         {
+            if (!cheyq.Checked)
+            {
+                txtyqlx.Text = "";
+                txtyqday.Text = "";
+            }
             getYqlx();
             getTqlx();
+            getZy();
 
         }
 
@@ -149,8 +155,8 @@ namespace 投资担保
         {
             // Overdue interest applies only when the payment date is on or after the due date and
             // the checkbox is ticked. getTqlx takes the opposite date range, so exactly one of the
-            // two writes txtyqlx. With the box unticked, neither runs and txtyqlx keeps its last
-            // value.
+            // two writes txtyqlx. With the box unticked, neither runs and the checkbox handler
+            // clears txtyqlx.
             if (DateTime.Parse(datrq.Text) >= DateTime.Parse(datjs.Text) && cheyq.Checked)
             {
                 try
