@@ -51,7 +51,7 @@ namespace 投资担保
                     nodelist[0].ChildNodes[0].InnerText = endes.Encrypt(txtmc.Text.ToLower());
                     nodelist[0].ChildNodes[1].InnerText = endes.Encrypt(txtdk.Text.ToLower());
                     nodelist[0].ChildNodes[2].InnerText = endes.Encrypt(txtdl.Text.ToLower());
-                    nodelist[0].ChildNodes[3].InnerText = endes.Encrypt(txtmm.Text.ToLower());
+                    nodelist[0].ChildNodes[3].InnerText = endes.Encrypt(txtmm.Text);
 
 
 
