@@ -108,6 +108,8 @@ namespace 投资担保
                 str += A + "," + B + "," + C + "," + D + ",;";
             }
             // @str is Char(2000), so the packed text has to fit in 2000 characters.
+            if (str.Length > 2000)
+                throw new InvalidOperationException("Packed grid text exceeds the 2000-character size of @str.");
             myparams[5].Value = str;
             return getxx.getxxcs("gld_update_getdk_lx", myparams, con);
         }
