@@ -260,11 +260,15 @@ namespace 投资担保
         {
             try
             {
-                // Index 1 of cmbkhh is the first real bank, because of the blank row at 0. Any
-                // other choice of account type goes back to the blank bank.
+                // Index 1 of cmbkhh is the first real bank, because of the blank row at 0; it is
+                // chosen only when no bank is. Any other choice of account type goes back to the
+                // blank bank.
                 if (cmbhkhs.SelectedIndex == 1)
                 {
-                    cmbkhh.SelectedIndex = 1;
+                    if (cmbkhh.SelectedIndex == 0)
+                    {
+                        cmbkhh.SelectedIndex = 1;
+                    }
                 }
                 else
                 {
@@ -286,7 +290,7 @@ namespace 投资担保
         {
             try
             {
-                // This sets cmbhkhs, whose handler sets cmbkhh back to 0 or 1. Setting the index
+                // This sets cmbhkhs, whose handler may set cmbkhh back to 0 or 1. Setting the index
                 // it already has raises no new change, so the two handlers do not keep triggering
                 // each other.
                 if (cmbkhh.SelectedIndex == 0)//选择“请选择”
