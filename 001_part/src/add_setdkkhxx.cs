@@ -756,7 +756,14 @@ namespace 投资担保
                     {
                         // The photo must be saved before txtmc is cleared, because addImage builds
                         // the file name from txtmc.
-                        addImage();
+                        try
+                        {
+                            addImage();
+                        }
+                        catch
+                        {
+                            MessageBox.Show("图片保存失败");
+                        }
                         MessageBox.Show("成功");
                         // Clearing txtmc also fires TextChanged, which empties txtjm, txtlxr and
                         // txtzhmc. The bank box and the photo are left as they are.
@@ -783,8 +790,8 @@ namespace 投资担保
                 }
                 catch
                 {
-                    // Any exception ends up here, including one from addImage after the row has
-                    // already been inserted.
+                    // Any exception before the row is saved ends up here. A failure in addImage is
+                    // reported above and does not reach this handler.
                     MessageBox.Show("输入信息有误");
                     return;
                 }
