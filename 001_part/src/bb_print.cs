@@ -103,6 +103,9 @@ public class bb_print   //合同打印
 
     private void pdoc_BeginPrint(object sender, PrintEventArgs e)
     {
+        currentrow = 0;
+        page = 1;
+        prinths = 0;
         Application.DoEvents();
     }
 
@@ -201,11 +204,10 @@ public class bb_print   //合同打印
                 e.Graphics.DrawString(ms, f2, Brushes.Black, x - zjx - s.Width / 2, tby - s.Height);
                 csrow = csrow.Substring(k2, csrow.Length - k2);
 
-                // Every extra line is drawn at by + one text height, so wrapped lines after the
-                // second overlap the second.
+                // Every extra line is drawn one text height below the previous line.
                 for (int sk = 0; sk < k0; sk++)
                 {
-                    tby = by + s.Height;
+                    tby = tby + s.Height;
                     k2 = (csrow.Length - k1) > 0 ? k1 : csrow.Length;
                     ms = csrow.Substring(0, k2);
 
@@ -213,6 +215,7 @@ public class bb_print   //合同打印
                     // for the centring offset.
                     s = e.Graphics.MeasureString(csrow, f2);
                     e.Graphics.DrawString(ms, f2, Brushes.Black, x - zjx - s.Width / 1.3333f / 2, tby - s.Height);
+                    csrow = csrow.Substring(k2);
                     uy = tby;
                 }
             }
@@ -300,7 +303,7 @@ public class bb_print   //合同打印
                 e.HasMorePages = true;
 
                 // Next PrintPage call resumes from this row; currentrow, page and prinths are
-                // never reset, so the document prints correctly only once.
+                // reset in BeginPrint for each print run.
                 currentrow = j + 1;
                 return;
             }
