@@ -156,7 +156,8 @@ namespace 投资担保
             {
                 if (wdoc != null)
                 {
-                    wdoc.Close(ref miss, ref miss, ref miss);
+                    object saveChanges = MSWord.WdSaveOptions.wdDoNotSaveChanges;
+                    wdoc.Close(ref saveChanges, ref miss, ref miss);
                 }
                 if (wapp != null)
                 {

@@ -18,6 +18,7 @@ namespace Microsoft.Office.Interop.Word
     public enum WdLineStyle { wdLineStyleSingle = 1 }
     public enum WdRowHeightRule { wdRowHeightAtLeast = 1 }
     public enum WdReplace { wdReplaceNone = 0, wdReplaceOne = 1, wdReplaceAll = 2 }
+    public enum WdSaveOptions { wdDoNotSaveChanges = 0 }
 
     public class _Application
     {
