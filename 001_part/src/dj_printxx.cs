@@ -69,7 +69,7 @@ namespace 投资担保
                 getPrintxx.TopHeight = txtsbj.Text == "" ? 10.0f : float.Parse(txtsbj.Text);
                 getPrintxx.LeftWidth = txtzbj.Text == "" ? 60.0f : float.Parse(txtzbj.Text);
                 // Paper sizes parse as int, so "830.5" fails here. Any failed parse skips
-                // setWidth, so nothing is saved, no message shows, and the form stays open.
+                // setWidth, so nothing is saved, the error is shown, and the form stays open.
                 getPrintxx.BoundWidth = txtwidth.Text == "" ? 830 : int.Parse(txtwidth.Text);
                 getPrintxx.BoundHeight = txtheight.Text == "" ? 350 : int.Parse(txtheight.Text);
 
@@ -77,7 +77,10 @@ namespace 投资担保
                 System.Windows.Forms.MessageBox.Show("成功");
                 this.Close();
             }
-            catch { }
+            catch
+            {
+                System.Windows.Forms.MessageBox.Show("输入信息有误");
+            }
         }
 
         protected override void Dispose(bool disposing)
