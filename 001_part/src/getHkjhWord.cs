@@ -102,7 +102,10 @@ namespace 投资担保
             finally
             {
                 // Word is closed and quit whether filling succeeded or failed.
-                wdoc.Close(ref miss, ref miss, ref miss);
+                if (wdoc != null)
+                {
+                    wdoc.Close(ref miss, ref miss, ref miss);
+                }
                 wapp.Quit(ref miss, ref miss, ref miss);
             }
         }
