@@ -149,9 +149,9 @@ namespace 投资担保
             // parameter unset and fail at execution.
             sq.cmd.Parameters.Add("@khid", SqlDbType.Int).Value = (object)khid ?? DBNull.Value;
             sq.cmd.Parameters.Add("@ygid", SqlDbType.Int).Value = ygid;
-            // ld is declared as char(10), so the year string is right-padded with spaces when SQL
+            // ld is declared as varchar(10), so the year string is not padded with spaces when SQL
             // Server builds dates from it in the by-year query.
-            sq.cmd.Parameters.Add("@ld", SqlDbType.Char, 10).Value = ld;
+            sq.cmd.Parameters.Add("@ld", SqlDbType.VarChar, 10).Value = ld;
             // ksrq and jsrq keep DateTime.MinValue unless set before the query runs; SQL datetime
             // cannot hold that value, so the date-range view needs both properties assigned first.
             sq.cmd.Parameters.Add("@ksrq", SqlDbType.DateTime).Value = ksrq;
