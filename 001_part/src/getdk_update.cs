@@ -82,7 +82,7 @@ namespace 投资担保
         void getTqlx()
         {
             // This only recalculates when the old and new rate texts differ. When they match,
-            // txtlx keeps its last value.
+            // txtlx is set to zero.
             if (txtll.Text != txtxll.Text)
             {
                 try
@@ -104,6 +104,11 @@ namespace 投资担保
                 {
                     return;
                 }
+            }
+            else
+            {
+                txtlx.Text = "0";
+                getzy();
             }
         }
 
@@ -134,6 +139,7 @@ namespace 投资担保
                 }
                 else
                 {
+                    tqhdtab = null;
                     gridtqlx.DataSource = null;
                 }
 
