@@ -163,7 +163,7 @@ namespace 投资担保
                 this.cmbkhh2.DisplayMember = "mc";
                 this.cmbkhh2.ValueMember = "id";
 
-                this.cmbkhh3.DataSource = ds.Tables[3];
+                this.cmbkhh3.DataSource = new DataView(ds.Tables[3]);
                 this.cmbkhh3.DisplayMember = "mc";
                 this.cmbkhh3.ValueMember = "id";
                 this.dv = new DataView();
@@ -315,12 +315,13 @@ namespace 投资担保
             // so a bank without accounts leaves the account box empty. An empty bank box filters
             // on id 0.
             this.cmbzh3.DataSource = null;
-            this.dv.AllowNew = true;
+            DataView dv3 = new DataView(this.dv.Table);
+            dv3.AllowNew = true;
             int i = (this.cmbkhh3.Text == "") ? 0 : int.Parse(this.cmbkhh3.SelectedValue.ToString());
-            this.dv.RowFilter = "pranid = '" + i + "'";
-            if (this.dv.Count > 0)
+            dv3.RowFilter = "pranid = '" + i + "'";
+            if (dv3.Count > 0)
             {
-                this.cmbzh3.DataSource = this.dv;
+                this.cmbzh3.DataSource = dv3;
                 this.cmbzh3.DisplayMember = "mc";
                 this.cmbzh3.ValueMember = "id";
             }
