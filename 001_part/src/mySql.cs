@@ -77,26 +77,24 @@ namespace 投资担保
             cmd.CommandText = sqlstr;
             cmd.Connection = con;
             con.Open();
-            SqlDataReader sdr = cmd.ExecuteReader();
-            sdr.Close();
-            con.Close();
+            SqlDataReader sdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             return sdr;
         }
         public string getPh() //调用过程，返回单据编号一个
         {
             cmd.Connection = con;
             cmd.CommandText = sqlstr;
-            // CommandType stays StoredProcedure on the shared cmd, so later calls on this instance
-            // also run sqlstr as a procedure name.
+            // CommandType is set to StoredProcedure on the shared cmd and set back to Text after the call.
             cmd.CommandType = System.Data.CommandType.StoredProcedure;
-            // Parameters are added to the shared cmd and are not cleared, so a second call on the
-            // same instance adds @gsid and @ph again.
+            // Parameters on the shared cmd are cleared before @gsid and @ph are added.
+            cmd.Parameters.Clear();
             cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = czy.gsid;
             SqlParameter par = new SqlParameter("@ph", System.Data.SqlDbType.Char, 20);
             par.Direction = System.Data.ParameterDirection.Output;
             cmd.Parameters.Add(par);
             con.Open();
             cmd.ExecuteNonQuery();
+            cmd.CommandType = System.Data.CommandType.Text;
             string str = par.Value.ToString();
             con.Close();
             return str;
@@ -110,18 +108,29 @@ namespace 投资担保
             SqlTransaction sqlTran = con.BeginTransaction();
             cmd.Connection = con;
             cmd.Transaction = sqlTran;
-            // An empty list still opens the connection and commits an empty transaction.
-            if (cmdList.Count > 0)
+            try
             {
-                int len = cmdList.Count;
-                for (int i = 0; i < len; i++)
+                // An empty list still opens the connection and commits an empty transaction.
+                if (cmdList.Count > 0)
                 {
-                    cmd.CommandText = cmdList[i];
-                    cmd.ExecuteNonQuery();
+                    int len = cmdList.Count;
+                    for (int i = 0; i < len; i++)
+                    {
+                        cmd.CommandText = cmdList[i];
+                        cmd.ExecuteNonQuery();
+                    }
                 }
+                sqlTran.Commit();
             }
-            sqlTran.Commit();
-            con.Close();
+            catch
+            {
+                sqlTran.Rollback();
+                throw;
+            }
+            finally
+            {
+                con.Close();
+            }
         }
     
     }
