@@ -55,7 +55,7 @@ namespace 投资担保
                 // overdue interest.
                 sq.sqlstr = "select a.id,a.khid,a.khmc as 客户名称,a.ph as 票号,convert(varchar(10),a.dkrq,120) as 贷款日期,convert(varchar(10),a.hkrq,120) as 还贷日期,a.dkll as 利率,a.dkje as 贷款金额,b.hd as 累计还贷,a.yhlx as 应付利息,b.hx as 累计还息,a.ygmc as 经办人 from ( " +
                     "select id,khid,rtrim(khmc) as khmc,rtrim(ph) as ph,dkrq ,hkrq,dkje ,dkll ,isnull(yhlx,0)+isnull(yqlx,0) as yhlx ,rtrim(ygmc) as ygmc from " + selectTabName[0] + " where gsid=@gsid and exists (select distinct id " +
-                    " from " + selectTabName[11] + "(@khid,@gsid ) where id=" + selectTabName[0] + ".khid) )a left join (select khid,rtrim(ph)as ph ,sum(case when dm='还贷' then dklx  else null end) as  hd,sum(case when dm='付息' then dklx  else null end) as  hx from " + selectTabName[1] + " where gsid=@gsid " +
+                    " from " + selectTabName[11] + "(@khid,@gsid ) where id=" + selectTabName[0] + ".khid) )a left join (select khid,rtrim(ph)as ph ,sum(case when dm='还贷' then dklx  else null end) as  hd,sum(case when dm='付利息' then dklx  else null end) as  hx from " + selectTabName[1] + " where gsid=@gsid " +
                     "and khid=@khid group by khid,ph)b on a.khid=b.khid and a.ph=b.ph  where isnull(a.dkje,0)-isnull(b.hd,0) !=0";
 
                 return sq.getDatable().DefaultView;
@@ -128,10 +128,9 @@ namespace 投资担保
             sq.cmd.Parameters.Add("@jsrq", SqlDbType.DateTime).Value = jsrq;
             // A null khid is sent as SQL NULL, so every khid=@khid test fails and no rows come
             // back.
-            sq.cmd.Parameters.Add("@khid", SqlDbType.Int).Value = khid;
+            sq.cmd.Parameters.Add("@khid", SqlDbType.Int).Value = (object)khid ?? DBNull.Value;
 
-            // Same layout as getdk_hxhd_yh, limited to one customer instead of a handler; the
-            // interest join here filters on hkrq rather than dkrq.
+            // Same layout as getdk_hxhd_yh, limited to one customer instead of a handler.
             sq.sqlstr = "select a.khmc as 客户名称,a.ph as 票号,CONVERT(VARCHAR(10),a.dkrq,120) as 贷款日期,CONVERT(VARCHAR(10),a.hkrq,120) as 还贷日期," +
                   "a.dkll as 利率,a.dkje as 贷款金额,b.hd as 累计还贷,case when datediff(month,hkrq,@jsrq)=0 then isnull(a.dkje,0)-isnull(b.hd,0) else null end as 本月应付贷款,c.hd as 本月还贷," +
                  "case when  isnull(b.hd,0)-isnull(a.dkje,0)>=0 then '√' else null end as 结清,a.yhlx as 应付利息,b.hx as 累计还息,d.lx 本月应付利息,d.hx 本月还息," +
@@ -149,7 +148,7 @@ namespace 投资担保
                 "select rtrim(ph) as ph ,sum(dklx) as hd from " + selectTabName[1] + " where gsid=@gsid and hxrq between @ksrq and @jsrq " +
                  "and  khid=@khid and dm='还贷' group by ph " +
                 ")c on a.ph=c.ph  " +
-                "left join (select rtrim(ph) as ph,sum(isnull(lx,0)+isnull(yqlx,0)) as lx,sum(hx) as hx from " + selectTabName[8] + " where gsid=@gsid and  hkrq between @ksrq and @jsrq and khid=@khid group by ph) d on a.ph=d.ph left join " +
+                "left join (select rtrim(ph) as ph,sum(isnull(lx,0)+isnull(yqlx,0)) as lx,sum(hx) as hx from " + selectTabName[8] + " where gsid=@gsid and  dkrq between @ksrq and @jsrq and khid=@khid group by ph) d on a.ph=d.ph left join " +
                  "(select khid,rtrim(zhm) as zhm,rtrim(khh) as khh,rtrim(zh) as zh from " + selectTabName[2] + " where gsid=@gsid and khid=@khid ) e on a.khid=e.khid ";
 
 
