@@ -103,8 +103,7 @@ namespace 投资担保
         }
         private void getTqlx()
         {
-            // When both rate texts are equal, txtlx keeps its previous value and nothing is
-            // recalculated.
+            // When both rate texts are equal, txtlx is cleared and nothing is recalculated.
             if (txtll.Text != txtxll.Text)
             {
                 try
@@ -125,6 +124,10 @@ namespace 投资担保
                     txtlx.Text = hdupdatelx.getlx();
                 }
                 catch { }
+            }
+            else
+            {
+                txtlx.Text = "";
             }
         }
         private void getTqLxTable()
@@ -151,6 +154,7 @@ namespace 投资担保
                 }
                 else
                 {
+                    tqhdtab = null;
                     gridtqlx.DataSource = null; 
                 }
             }
@@ -258,7 +262,7 @@ namespace 投资担保
             {
                 MessageBox.Show("请选择客户"); return;
             }
-            if (txtll.Text == "")
+            if (txtll.Text == "" || txtxll.Text == "")
             {
                 MessageBox.Show("请填利率"); return;
             }
