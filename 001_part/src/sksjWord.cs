@@ -36,6 +36,11 @@ namespace 投资担保
                     ref miss, ref miss, ref miss, ref miss, ref miss, ref miss,
                     ref miss, ref miss, ref miss, ref miss, ref miss, ref miss, ref miss);
             }
+            else
+            {
+                wapp.Quit(ref miss, ref miss, ref miss);
+                return;
+            }
             replase();
             save();
         }
