@@ -80,7 +80,12 @@ namespace 投资担保
                 return;
             }
             // Only zero is rejected; a negative remainder still passes.
-            decimal je = (txtje.Text == "") ? 0 : decimal.Parse(txtje.Text);
+            decimal je = 0;
+            if (txtje.Text != "" && !decimal.TryParse(txtje.Text, out je))
+            {
+                MessageBox.Show("输入信息有误");
+                return;
+            }
             if (je == 0)
             {
                 MessageBox.Show("请填金额");
