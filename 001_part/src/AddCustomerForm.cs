@@ -230,7 +230,14 @@ namespace 投资担保
                     {
                         // Must run before the boxes are cleared, since the photo file is named
                         // after txtmc.
-                        addImage();
+                        try
+                        {
+                            addImage();
+                        }
+                        catch
+                        {
+                            MessageBox.Show("图片保存失败");
+                        }
                         MessageBox.Show("成功");
                         #region 清空内容
                         // Clearing txtmc fires txtmc_TextChanged, which also blanks the short
