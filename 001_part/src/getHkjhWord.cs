@@ -104,7 +104,8 @@ namespace 投资担保
                 // Word is closed and quit whether filling succeeded or failed.
                 if (wdoc != null)
                 {
-                    wdoc.Close(ref miss, ref miss, ref miss);
+                    object saveChanges = WdSaveOptions.wdDoNotSaveChanges;
+                    wdoc.Close(ref saveChanges, ref miss, ref miss);
                 }
                 wapp.Quit(ref miss, ref miss, ref miss);
             }
