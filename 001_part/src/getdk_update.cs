@@ -184,7 +184,7 @@ namespace 投资担保
                 MessageBox.Show("请选择客户");
                 return;
             }
-            if (txtll.Text == "")
+            if (txtll.Text == "" || txtxll.Text == "")
             {
                 MessageBox.Show("请填利率");
                 return;
