@@ -165,6 +165,8 @@ namespace 投资担保
                 // "x","2","3","4" gives "1,x,2,3,4,;".
                 str += A + "," + B + "," + C + "," + D + "," + E + ",;";
             }
+            if (str.Length > 2000)
+                throw new InvalidOperationException("Packed grid text exceeds the 2000-character size of @str.");
             myparams[5].Value = str;
             return getxx.getxxcs("gld_update_setdk_lx_2", myparams, con);
         }
