@@ -586,6 +586,7 @@ namespace 投资担保
 
         private void getprint()
         {
+            print = null;
             if (this.tab.Rows.Count>0)
             {
                 // The copy is the whole of tab, including all pages and the totals row, not only

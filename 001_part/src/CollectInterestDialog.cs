@@ -549,6 +549,7 @@ namespace 投资担保
 
     void getprint()
     {
+      print = null;
       if (tab.Rows.Count > 0)
       {
         printtable = tab.Copy();

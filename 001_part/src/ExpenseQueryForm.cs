@@ -588,6 +588,7 @@ namespace 投资担保
     /// </summary>
     private void getprint()
     {
+      print = null;
       if (tab.Rows.Count > 0)
       {
         printtable = tab.Copy();

@@ -103,6 +103,7 @@ namespace 投资担保
 
         private void getprint()
         {
+            print = null;
             if (tab.Rows.Count > 0)
             {
                 gettable();

@@ -379,11 +379,12 @@ namespace 投资担保
         }
         /// <summary>
         /// Prints all rows of tab, not just the current page. Grid columns are matched to table
-        /// columns by index, which assumes both share the same order. With no rows, print keeps
-        /// whatever was built last time.
+        /// columns by index, which assumes both share the same order. With no rows, print is left
+        /// null.
         /// </summary>
         private void getprint()
         {
+            print = null;
             if (tab.Rows.Count > 0)
             {
                 printtable = tab.Copy();

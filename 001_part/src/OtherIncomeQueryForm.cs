@@ -595,6 +595,7 @@ namespace 投资担保
         /// </summary>
         private void getprint()
         {
+            print = null;
             if (tab.Rows.Count > 0)
             {
                 // Printing uses every row of tab, all pages plus the total row. Excel export takes

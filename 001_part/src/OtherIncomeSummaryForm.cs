@@ -147,6 +147,7 @@ namespace 投资担保
 
         private void getprint()
         {
+            this.print = null;
             if (this.tab.Rows.Count > 0)
             {
                 this.printtable = this.tab.Copy();

@@ -151,7 +151,7 @@ namespace 投资担保
 
         void getprint()
         {
-            // With no rows, print is not rebuilt and keeps its previous value.
+            print = null;
             if (tab.Rows.Count > 0)
             {
                 printtable = tab.Copy(); //内容列

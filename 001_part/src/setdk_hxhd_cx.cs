@@ -610,6 +610,7 @@ namespace 投资担保
         }
         private void getprint()
         {
+            print = null;
             if (tab.Rows.Count > 0)
             {
                 printtable = tab.Copy();

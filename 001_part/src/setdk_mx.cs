@@ -374,9 +374,9 @@ namespace 投资担保
         }
         private void getprint()
         {
+            print = null;
             #region 打印
-                // With no rows print is not rebuilt, so the caller uses whatever print already
-                // holds, and a null there ends in the printer message.
+                // With no rows print is left null, and the caller ends in the printer message.
                 if (tab.Rows.Count > 0)
                 {
                     printtable = tab.Copy();
