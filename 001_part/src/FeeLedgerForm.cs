@@ -167,7 +167,8 @@ namespace 投资担保
             }
             catch
             {
-                return;
+                grid1.DataSource = null;
+                MessageBox.Show("运行错误或条件有误");
             }
             finally
             {
@@ -239,7 +240,8 @@ namespace 投资担保
         private void getcolumn()
         {
             int clmnCount = grid1.ColumnCount;
-
+            if (grid1.Columns["px"] != null)
+                grid1.Columns["px"].Visible = false;
             for (int i = 0; i < clmnCount; i++)
             {
                 grid1.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;

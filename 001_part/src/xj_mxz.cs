@@ -129,7 +129,11 @@ namespace 投资担保
                 labzym.Text = (h % yhs == 0 ? h / yhs : h / yhs + 1).ToString();
                 ShowGrid(1);
             }
-            catch { return; }
+            catch
+            {
+                grid1.DataSource = null;
+                MessageBox.Show("运行错误或条件有误");
+            }
             finally { con.Close(); }
         }
 
