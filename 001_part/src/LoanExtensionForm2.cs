@@ -269,6 +269,8 @@ namespace 投资担保
             }
             catch
             {
+                this.txtlx.Text = "";
+                this.setZy();
             }
         }
 
