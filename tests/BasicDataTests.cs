@@ -38,6 +38,17 @@ namespace 投资担保.Tests
             Assert.NotNull(Row(f, name));
         }
 
+        /// <summary>clicked is clicked, then the current row moves to moved as the arrow keys move it: void takes moved.</summary>
+        static void VoidTheCurrentRow(Form f, string clicked, string moved, string voidButton)
+        {
+            Row(f, clicked);
+            DataGridView g = Ui.Get<DataGridView>(f, "grid1");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(x => (string)x.Cells[1].Value == moved).Cells[1];
+            Ui.Click(f, voidButton);
+            Assert.Null(Row(f, moved));
+            Assert.NotNull(Row(f, clicked));
+        }
+
         /// <summary>
         /// The loan registration opened and given the second in which it fills its lists (a blank
         /// guarantor and collateral first), then the first row of the picker behind button taken.
@@ -134,6 +145,8 @@ namespace 投资担保.Tests
             Ui.Click(f, "toolStripButton6_Click");
             Assert.Equal("城北路2号", Row(f, "6228001").Cells["地址"].Value);
             VoidAndEnable(f, "6228001", "toolStripButton7_Click", "toolStripButton8_Click");
+            Add(f, "toolStripButton5_Click", "6228002", "myButton1_Click");
+            VoidTheCurrentRow(f, "6228001", "6228002", "toolStripButton7_Click");
             f.Close();
         }
 
@@ -172,6 +185,8 @@ namespace 投资担保.Tests
             Ui.Click(f, "toolStripButton5_Click");
             Assert.Equal("91320000", Row(f, "乙担保").Cells["执照号码"].Value);
             VoidAndEnable(f, "乙担保", "butdt_Click", "butok_Click");
+            Add(f, "toolStripButton5_Click", "丙担保", "myButton1_Click");
+            VoidTheCurrentRow(f, "乙担保", "丙担保", "butdt_Click");
             f.Close();
             LoanRegistrationForm loan = PickInLoan("butdbr_Click");
             Assert.Equal("乙担保", Ui.Get<ComboBox>(loan, "cmbdbr").Text);
@@ -200,6 +215,8 @@ namespace 投资担保.Tests
             Ui.Click(f, "butupdate_Click");
             Assert.Equal("450000", Row(f, "厂房").Cells["价值"].Value);
             VoidAndEnable(f, "厂房", "butdt_Click", "butok_Click");
+            Add(f, "toolStripButton5_Click", "仓库", "myButton1_Click");
+            VoidTheCurrentRow(f, "厂房", "仓库", "butdt_Click");
             f.Close();
             LoanRegistrationForm loan = PickInLoan("butdyw_Click");
             Assert.Equal("厂房", Ui.Get<ComboBox>(loan, "cmbdyw").Text);
