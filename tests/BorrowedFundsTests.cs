@@ -385,10 +385,17 @@ namespace 投资担保.Tests
         [Fact]
         public void J55_J56_InterestWithOverduePaidReducesWhatIsDueAndDeletingItUndoesIt()
         {
+            mySql b = new mySql();
+            b.cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = czy.gsid;
+            b.sqlstr = "insert into gld_khhxx(pranid,gsid,khhmc,lb,che) values(0,@gsid,'工商银行','hl',1) insert into gld_khhxx(pranid,gsid,khhmc,lb,che) values(0,@gsid,'建设银行','hl',1)";
+            b.insertSql();
             string ph = Register(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
             LoanEditForm e = Edit(ph);
             Form p = Tab(e, "付利息");
             Assert.Equal("PayInterestForm", p.GetType().Name);
+            ComboBox bank = Ui.Get<ComboBox>(p, "cmbkhh");
+            bank.SelectedIndex = 2;
+            Assert.Equal("建设银行", bank.Text);                                        // the second bank stays chosen
             Ui.Get<DateTimePicker>(p, "datjs").Value = new DateTime(2026, 2, 10);
             Assert.Equal(180m, Num(p, "txtlx"));                                       // one month at 1.5%
             Ui.Get<CheckBox>(p, "cheyq").Checked = true;
@@ -397,6 +404,7 @@ namespace 投资担保.Tests
             Assert.Equal(260m, Num(p, "txtlxhj"));
             Press(p, "myButton2_Click");                                             // 添加
             Assert.Equal(260m, Q("select dklx from gld_getdkhxhd where gsid=@gsid and dm='付利息'").Rows[0]["dklx"]);
+            Assert.Equal("建设银行", Q("select rtrim(khh) as khh from gld_getdkhxhd where gsid=@gsid").Rows[0]["khh"]);
             Assert.Equal(80m, Q("select yqlx from gld_getdkdata where gsid=@gsid").Rows[0]["yqlx"]);
             Assert.Equal(new[] { 260m, 0m, 0m }, Q("select hx from gld_getdklx where gsid=@gsid order by id").Rows.Cast<DataRow>().Select(r => (decimal)r["hx"]));
             Press(e, "toolStripButton8_Click");                                      // 刷新
@@ -501,8 +509,10 @@ namespace 投资担保.Tests
             Assert.Equal(2000m, row.Cells["本月还贷"].Value);
             Assert.Equal(180m, row.Cells["累计还息"].Value);
             Assert.Equal("合计", g.Rows[1].Cells["客户名称"].Value);
+            object[] month = { row.Cells["本月应付利息"].Value, row.Cells["本月还息"].Value };
             jm.SelectedIndex = 0;                                                         // 客户
             Assert.Equal(2, g.Rows.Count);
+            Assert.Equal(month, new[] { g.Rows[0].Cells["本月应付利息"].Value, g.Rows[0].Cells["本月还息"].Value });   // the same periods
             string opened = null;
             OnDialog(d => opened = d.Text);
             g.CurrentCell = g.Rows[0].Cells["客户名称"];
@@ -513,6 +523,17 @@ namespace 投资担保.Tests
             Ui.Click(q, "toolStripButton6_Click");                                        // Excel
             Ui.Pump(() => Directory.Exists(outDir));
             Assert.Contains(ph, string.Join("\n", Out("shown", "Book1.xlt")));
+            q.Close();
+        }
+
+        [Fact]
+        public void J42_TheCustomersLoansShowTheInterestPaid()
+        {
+            PaidLoan();
+            BorrowedFundsQuery q = Query();
+            ComboBox jm = Ui.Get<ComboBox>(q, "cmbjm");
+            jm.SelectedIndex = jm.Items.Count - 1;                                       // 客户
+            Assert.Equal(180m, Ui.Get<DataGridView>(q, "grid1").Rows[0].Cells["累计还息"].Value);
             q.Close();
         }
 

@@ -63,13 +63,24 @@ namespace 投资担保.Tests
             ServerSettingsForm f = new ServerSettingsForm();
             Ui.Click(f, "hwqxx_Load");
             Assert.Equal(Environment.GetEnvironmentVariable("TZDB_PORT"), Ui.Get<TextBox>(f, "txtdk").Text);
-            Ui.Get<TextBox>(f, "txtmc").Text = "LOCALHOST";
-            Ui.Click(f, "butdl_Click");
-            Assert.Contains("成功", Ui.Shown);
-            Assert.Contains("localhost,", userCo.Coon.getcoon());
-            using (SqlConnection con = new SqlConnection(userCo.Coon.getcoon())) con.Open();
-            Ui.Get<TextBox>(f, "txtmc").Text = "127.0.0.1";
-            Ui.Click(f, "butdl_Click");
+            string mm = Ui.Get<TextBox>(f, "txtmm").Text;
+            try
+            {
+                Ui.Get<TextBox>(f, "txtmc").Text = "LOCALHOST";
+                Ui.Click(f, "butdl_Click");
+                Assert.Contains("成功", Ui.Shown);
+                Assert.Contains("localhost,", userCo.Coon.getcoon());
+                using (SqlConnection con = new SqlConnection(userCo.Coon.getcoon())) con.Open();
+                Ui.Get<TextBox>(f, "txtmm").Text = "Tzdb" + mm;
+                Ui.Click(f, "butdl_Click");
+                Assert.EndsWith(";password=Tzdb" + mm, userCo.Coon.getcoon());           // a password keeps its case
+            }
+            finally
+            {
+                Ui.Get<TextBox>(f, "txtmm").Text = mm;                                   // the settings the other tests connect with
+                Ui.Get<TextBox>(f, "txtmc").Text = "127.0.0.1";
+                Ui.Click(f, "butdl_Click");
+            }
         }
 
         [Fact]
