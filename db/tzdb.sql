@@ -245,7 +245,7 @@ when @hj-isnull((select sum(isnull(yhje,0)) from gld_getdk_dk a where a.gsid=@gs
 else 0 end where gsid=@gsid and ph=@ph
 end
 GO
--- J49 (getdk_update 修改利息, through getdk_update_lx in _______.cs): @str holds "row,至,应付利息,延期利息,;" for each interest
+-- J49 (getdk_update 修改利息, through getdk_update_lx in update_lx.cs): @str holds "row,至,应付利息,延期利息,;" for each interest
 -- schedule row (row = its place in id order). The rows take those values, the loan's interest totals move by the change,
 -- paid interest is spread again, and the schedule comes back in the screen's layout with its 合计 row last.
 create procedure gld_update_getdk_lx @gsid int, @khid int, @ph char(30), @czyid int, @czymc char(50), @str char(2000) as
