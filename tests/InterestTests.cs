@@ -4,7 +4,7 @@ using Xunit;
 
 namespace 投资担保.Tests
 {
-    /// <summary>The interest rules every loan job rests on (002_userLx).</summary>
+    /// <summary>The interest rules every loan job rests on (userLx).</summary>
     public class InterestTests
     {
         static string Lx(int kind, int dc, DateTime ks, DateTime js)
