@@ -109,13 +109,13 @@ GO
 
 -- ==== end tables and functions ====
 
--- ==== login, company, operators (J1-J3, J12-J15, J124) ====
+-- ==== login, company, operators ====
 
--- J1: the operator by name and password, columns read by index: usid, gsid, gsmc, usmc, qx
+-- the operator by name and password, columns read by index: usid, gsid, gsmc, usmc, qx
 create procedure gld_showczy @mc char(30), @mm char(20) as
 select usid,gsid,rtrim(gsmc) as gsmc,rtrim(usmc) as usmc,rtrim(qx) as qx from gld_userdata where usmc=@mc and mm=@mm and che=1 and dl=1
 GO
--- J3: a new company and its first operator with every permission of add_czy's tree; nothing when the name exists
+-- a new company and its first operator with every permission of add_czy's tree; nothing when the name exists
 create procedure gld_insertusxx_ht @gsmc char(100), @mc char(50), @mm char(30) as
 declare @gsid int
 if not exists(select usid from gld_userdata where usmc=@mc) and not exists(select gsid from gld_gsxx where gsmc=@gsmc)
@@ -127,20 +127,20 @@ insert into gld_userdata(gsid,gsmc,usmc,mm,shz,usdz,usphone,khh,zhm,zh,qx,che,dl
 1,1,'czy',getdate())
 end
 GO
--- J124
+-- PasswordChangeForm: the operator's new password
 create procedure gld_update_czymm @gsid int, @mm char(30), @czyid int as
 update gld_userdata set mm=@mm where usid=@czyid and gsid=@gsid
 GO
--- J15: enable an operator again
+-- enable an operator again
 create procedure gld_ok_czyxx @id int, @gsid int as
 update gld_userdata set che=1 where usid=@id and gsid=@gsid
 GO
 
 -- ==== end login ====
 
--- ==== basic data (J11-J35) ====
+-- ==== basic data ====
 
--- J35 alert settings (LoanAlertSettingsForm): four kinds, one row each; column 0 hidden, 报警日期 read by name
+-- alert settings (LoanAlertSettingsForm): four kinds, one row each; column 0 hidden, 报警日期 read by name
 create procedure gld_select_bjxx @gsid int as
 select id,rq as 报警日期,rtrim(czymc) as 操作员 from gld_bjxx where gsid=@gsid and lb='getdk'
 select id,rq as 报警日期,rtrim(czymc) as 操作员 from gld_bjxx where gsid=@gsid and lb='getlx'
@@ -186,9 +186,9 @@ GO
 
 -- ==== end basic data ====
 
--- ==== borrowed funds, getdk (J36-J72) ====
+-- ==== borrowed funds, getdk ====
 
--- J36 (LoanRegistrationForm 保存; LendingForm's unwired copy): a new loan number on every call, from the counter gld_ph
+-- LoanRegistrationForm 保存; LendingForm's unwired copy: a new loan number on every call, from the counter gld_ph
 create procedure gld_insert_getdkph @gsid int, @ph char(20) output as
 declare @n int
 if not exists(select id from gld_ph where gsid=@gsid and lb='getdk' and nd=year(getdate())) insert into gld_ph(gsid,lb,nd,n) values(@gsid,'getdk',year(getdate()),0)
@@ -196,8 +196,8 @@ update gld_ph set n=n+1 where gsid=@gsid and lb='getdk' and nd=year(getdate())
 select @n=n from gld_ph where gsid=@gsid and lb='getdk' and nd=year(getdate())
 set @ph=convert(varchar(10),year(getdate())*100000+@n)
 GO
--- J49, J50, J56-J60 (getdk_update, LoanExtensionForm, PayInterestForm, RepayLoanForm (twice in a row), GuaranteeFeeForm,
--- PayCommissionForm, PaymentFeeForm): a new movement number on every call; the caller puts Hx/Hd/Zq/LL/... before it
+-- getdk_update, LoanExtensionForm, PayInterestForm, RepayLoanForm (twice in a row), GuaranteeFeeForm,
+-- PayCommissionForm, PaymentFeeForm: a new movement number on every call; the caller puts Hx/Hd/Zq/LL/... before it
 create procedure gld_insert_getdkhxph @gsid int, @ph char(20) output as
 declare @n int
 if not exists(select id from gld_ph where gsid=@gsid and lb='getdkhx' and nd=year(getdate())) insert into gld_ph(gsid,lb,nd,n) values(@gsid,'getdkhx',year(getdate()),0)
@@ -205,22 +205,22 @@ update gld_ph set n=n+1 where gsid=@gsid and lb='getdkhx' and nd=year(getdate())
 select @n=n from gld_ph where gsid=@gsid and lb='getdkhx' and nd=year(getdate())
 set @ph=convert(varchar(10),year(getdate())*100000+@n)
 GO
--- J69 (getdk_hxhd_cx): the customer category tree (pranid, khid, mc), as the other query screens build it
+-- getdk_hxhd_cx: the customer category tree (pranid, khid, mc), as the other query screens build it
 create procedure gld_select_getdkhxczy @gsid int as
 select pranid,khid,rtrim(mc) as mc from gld_getdkkhdata where gsid=@gsid and che=1 and lb='hl'
 GO
--- J69 (getdk_hxhd_cx through addCombox, sent as a batch holding only the name, so no @gsid): customers as id, jm, mc
+-- getdk_hxhd_cx through addCombox, sent as a batch holding only the name, so no @gsid: customers as id, jm, mc
 create procedure gld_selectgetkhxx as
 select khid as id,rtrim(jm) as jm,rtrim(mc) as mc from gld_getdkkhdata where lb='kh' and che=1
 GO
--- J69 (getdk_hxhd_cx 搜索, tree and customer box): payments between two dates against borrowed loans whose customer
+-- getdk_hxhd_cx 搜索, tree and customer box: payments between two dates against borrowed loans whose customer
 -- (not a fee's payee, kept in khid) is @khid or one of the customers under it (0 = all); columns 0-1 hidden, 客户名称 gets 合计, 金额 summed, 借款票号/票号/付款方式/方式 go to the delete
 create procedure gld_select_getdk_hxhd @gsid int, @khid int, @ksrq datetime, @jsrq datetime as
 select id,khid,convert(varchar(10),hxrq,120) as 日期,rtrim(khmc) as 客户名称,dklx as 金额,rtrim(ph) as 借款票号,rtrim(hxph) as 票号,rtrim(hkhs) as 付款方式,rtrim(dm) as 方式,rtrim(khh) as 开户行,rtrim(zh) as 账号,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
 from gld_getdkhxhd a where gsid=@gsid and hxrq>=@ksrq and hxrq<dateadd(day,1,@jsrq) and dm not in ('展期','利率调整')
 and (@khid=0 or exists(select id from gld_select_getdkkhxx_id(@khid,@gsid) where id=(select khid from gld_getdkdata where gsid=@gsid and ph=a.ph))) order by hxrq,id
 GO
--- J70 (getdk_hxhd_cx 删除, rows>0): one payment taken back as LoanEditForm does it (Dkhy.cs deleteHxHd): the overdue and
+-- getdk_hxhd_cx 删除, rows>0: one payment taken back as LoanEditForm does it (Dkhy.cs deleteHxHd): the overdue and
 -- early-repayment interest it logged comes off the schedule period and the loan, its rows go, and paid interest and
 -- principal are spread over the schedule again
 create procedure gld_delete_getdkhx_tq @gsid int, @ph char(30), @hxph char(30), @hkhs char(30), @dm char(20) as
@@ -245,7 +245,7 @@ when @hj-isnull((select sum(isnull(yhje,0)) from gld_getdk_dk a where a.gsid=@gs
 else 0 end where gsid=@gsid and ph=@ph
 end
 GO
--- J49 (getdk_update 修改利息, through getdk_update_lx in update_lx.cs): @str holds "row,至,应付利息,延期利息,;" for each interest
+-- getdk_update 修改利息, through getdk_update_lx in update_lx.cs: @str holds "row,至,应付利息,延期利息,;" for each interest
 -- schedule row (row = its place in id order). The rows take those values, the loan's interest totals move by the change,
 -- paid interest is spread again, and the schedule comes back in the screen's layout with its 合计 row last.
 create procedure gld_update_getdk_lx @gsid int, @khid int, @ph char(30), @czyid int, @czymc char(50), @str char(2000) as
@@ -276,7 +276,7 @@ select 利息日期,至,应付利息,延期利息,还息 from (
 select id,convert(varchar(10),dkrq,120) as 利息日期,convert(varchar(10),hkrq,120) as 至,lx as 应付利息,yqlx as 延期利息,hx as 还息 from gld_getdklx where gsid=@gsid and ph=@ph
 union all select 2147483647,'','合计',sum(lx),sum(yqlx),sum(hx) from gld_getdklx where gsid=@gsid and ph=@ph) t order by id
 GO
--- J46 (BorrowedFundsQuery 同客户合并查询 → setdk_mx): the document history of updateDkSql.getMx over every loan of customer @khid
+-- BorrowedFundsQuery 同客户合并查询 → setdk_mx: the document history of updateDkSql.getMx over every loan of customer @khid
 create procedure gld_select_getdk_phmx_hb @gsid int, @khid int as
 select pxid=identity(int,1,1),* into #t from (select top 100 percent * from (
 select dkrq as rq,rtrim(zy) as zy,rtrim(ph) as ph,rtrim(khh) as hkhs,rtrim(zh) as zh,dkje,dkll,yhlx,null as yqlx,null as hx,null as hd,null as qthy,null as hqthy,1 as px,rtrim(dm) as dm from gld_getdkdata where gsid=@gsid and khid=@khid
@@ -293,9 +293,9 @@ GO
 
 -- ==== end borrowed funds ====
 
--- ==== lent funds, setdk (J73-J86) ====
+-- ==== lent funds, setdk ====
 
--- J73 (LendingForm 保存): a new lent-loan number on every call, from the counter gld_ph
+-- LendingForm 保存: a new lent-loan number on every call, from the counter gld_ph
 create procedure gld_insert_setdkph @gsid int, @ph char(20) output as
 declare @n int
 if not exists(select id from gld_ph where gsid=@gsid and lb='setdk' and nd=year(getdate())) insert into gld_ph(gsid,lb,nd,n) values(@gsid,'setdk',year(getdate()),0)
@@ -303,7 +303,7 @@ update gld_ph set n=n+1 where gsid=@gsid and lb='setdk' and nd=year(getdate())
 select @n=n from gld_ph where gsid=@gsid and lb='setdk' and nd=year(getdate())
 set @ph=convert(varchar(10),year(getdate())*100000+@n)
 GO
--- J79 and the setdk tabs (setdk_update, LoanExtensionForm2, PayInterestForm, RepayLoanForm (twice in a row), GuaranteeFeeForm,
+-- the setdk tabs (setdk_update, LoanExtensionForm2, PayInterestForm, RepayLoanForm (twice in a row), GuaranteeFeeForm,
 -- PayCommissionForm, PaymentFeeForm): a new movement number on every call; the caller puts Hx/Hd/Zq/LL/... before it
 create procedure gld_insert_setdkhxph @gsid int, @ph char(20) output as
 declare @n int
@@ -312,22 +312,22 @@ update gld_ph set n=n+1 where gsid=@gsid and lb='setdkhx' and nd=year(getdate())
 select @n=n from gld_ph where gsid=@gsid and lb='setdkhx' and nd=year(getdate())
 set @ph=convert(varchar(10),year(getdate())*100000+@n)
 GO
--- J83 (setdk_hxhd_cx): the customer category tree (pranid, khid, mc), as the other query screens build it
+-- setdk_hxhd_cx: the customer category tree (pranid, khid, mc), as the other query screens build it
 create procedure gld_select_setdkhxczy @gsid int as
 select pranid,khid,rtrim(mc) as mc from gld_setdkkhdata where gsid=@gsid and che=1 and lb='hl'
 GO
--- J83 (setdk_hxhd_cx through addCombox, sent as a batch holding only the name, so no @gsid): customers as id, jm, mc
+-- setdk_hxhd_cx through addCombox, sent as a batch holding only the name, so no @gsid: customers as id, jm, mc
 create procedure gld_selectsetkhxx as
 select khid as id,rtrim(jm) as jm,rtrim(mc) as mc from gld_setdkkhdata where lb='kh' and che=1
 GO
--- J83 (setdk_hxhd_cx 搜索, tree and customer box): receipts between two dates on lent loans whose customer (not a
+-- setdk_hxhd_cx 搜索, tree and customer box: receipts between two dates on lent loans whose customer (not a
 -- fee's payee, kept in khid) is @khid or one of the customers under it (0 = all); columns 0-1 hidden, 客户名称 gets 合计, 金额 summed, 借款票号/票号/付款方式/方式 go to the delete
 create procedure gld_select_setdk_hxhd @gsid int, @khid int, @ksrq datetime, @jsrq datetime as
 select id,khid,convert(varchar(10),hxrq,120) as 日期,rtrim(khmc) as 客户名称,dklx as 金额,rtrim(ph) as 借款票号,rtrim(hxph) as 票号,rtrim(hkhs) as 付款方式,rtrim(dm) as 方式,rtrim(khh) as 开户行,rtrim(zh) as 账号,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
 from gld_setdkhxhd a where gsid=@gsid and hxrq>=@ksrq and hxrq<dateadd(day,1,@jsrq) and dm not in ('展期','利率调整')
 and (@khid=0 or exists(select id from gld_select_setdkkhxx_id(@khid,@gsid) where id=(select khid from gld_setdkdata where gsid=@gsid and ph=a.ph))) order by hxrq,id
 GO
--- J84 (setdk_hxhd_cx 删除, rows>0): one payment taken back as LoanEditForm does it (Dkhy.cs deleteHxHd): the overdue and
+-- setdk_hxhd_cx 删除, rows>0: one payment taken back as LoanEditForm does it (Dkhy.cs deleteHxHd): the overdue and
 -- early-repayment interest it logged comes off the schedule period and the loan, its rows go, and paid interest and
 -- principal are spread over the schedule again
 create procedure gld_delete_setdkhx_tq @gsid int, @ph char(30), @hxph char(30), @hkhs char(30), @dm char(20) as
@@ -353,7 +353,7 @@ else 0 end where gsid=@gsid and ph=@ph
 end
 GO
 
--- J79 (setdk_cx 同客户合并查询 → setdk_mx): the document history of updateDkSql.getMx over every loan of customer @khid
+-- setdk_cx 同客户合并查询 → setdk_mx: the document history of updateDkSql.getMx over every loan of customer @khid
 create procedure gld_select_setdk_phmx_hb @gsid int, @khid int as
 select pxid=identity(int,1,1),* into #t from (select top 100 percent * from (
 select dkrq as rq,rtrim(zy) as zy,rtrim(ph) as ph,rtrim(khh) as hkhs,rtrim(zh) as zh,dkje,dkll,yhlx,null as yqlx,null as hx,null as hd,null as qthy,null as hqthy,1 as px,rtrim(dm) as dm from gld_setdkdata where gsid=@gsid and khid=@khid
@@ -370,9 +370,9 @@ GO
 
 -- ==== end lent funds ====
 
--- ==== expenses and other income (J87-J104) ====
+-- ==== expenses and other income ====
 
--- J87-J95 expenses (gld_hydata, subjects gld_hyxx)
+-- expenses (gld_hydata, subjects gld_hyxx)
 -- expense: subjects (id, jm, mc), staff, banks, accounts
 create procedure gld_select_hyzcallxx @gsid int as
 select hyid as id,rtrim(jm) as jm,rtrim(hymc) as mc from gld_hyxx where gsid=@gsid and lb='hy' and che=1 order by hyid
@@ -442,7 +442,7 @@ where a.gsid=@gsid and a.rq>=@ksrq and a.rq<dateadd(day,1,@jsrq) and (@ygid=0 or
 group by a.hyid,b.hymc order by a.hyid
 drop table #h
 GO
--- J96-J104 other income: the same procedures on gld_qtsydata (subjects gld_qtsyxx)
+-- other income: the same procedures on gld_qtsydata (subjects gld_qtsyxx)
 -- other income: subjects (id, jm, mc), staff, banks, accounts
 create procedure gld_select_qtsyallxx @gsid int as
 select qtsyid as id,rtrim(jm) as jm,rtrim(qtsymc) as mc from gld_qtsyxx where gsid=@gsid and lb='qtsy' and che=1 order by qtsyid
@@ -515,7 +515,7 @@ GO
 
 -- ==== end expenses ====
 
--- ==== cash and bank (J110-J120) ====
+-- ==== cash and bank ====
 
 -- every movement of money per fund (zhid 0 = cash, else gld_khhxx.khhid of the account): opening balances (px 0),
 -- cash and bank movements, expenses, other income, money borrowed and paid back (getdk), money lent and received (setdk).
@@ -536,7 +536,7 @@ create procedure gld_select_khhallxx @gsid int as
 select khhid as id,rtrim(khhmc) as mc from gld_khhxx where gsid=@gsid and lb='hl' and che=1
 select khhid as id,pranid,rtrim(khhmc) as mc from gld_khhxx where gsid=@gsid and lb='khh' and che=1
 GO
--- J111-J113: a deposit (缴款), withdrawal (提现) or transfer (转款); s* receives, q* pays, account id 0 = cash
+-- a deposit (缴款), withdrawal (提现) or transfer (转款); s* receives, q* pays, account id 0 = cash
 create procedure gld_insert_xjck @gsid int, @skhh char(50), @szhid int, @szh char(50), @qkhh char(50), @qzhid int, @qzh char(50), @dh char(50), @je decimal(18,2), @rq datetime, @zy char(300), @dm char(20), @czyid int, @czymc char(30), @ph char(20) output as
 declare @n int
 if not exists(select id from gld_ph where gsid=@gsid and lb='xjck' and nd=year(getdate())) insert into gld_ph(gsid,lb,nd,n) values(@gsid,'xjck',year(getdate()),0)
@@ -546,16 +546,16 @@ set @ph='XJ'+convert(varchar(10),year(getdate())*100000+@n)
 insert into gld_xjck(gsid,ph,skhh,szhid,szh,qkhh,qzhid,qzh,dh,je,rq,zy,dm,czyid,czymc) values(@gsid,@ph,@skhh,@szhid,@szh,@qkhh,@qzhid,@qzh,@dh,@je,@rq,@zy,@dm,@czyid,@czymc)
 select rtrim(ph) as 票号,convert(varchar(10),rq,120) as 日期,rtrim(dm) as 方式,rtrim(skhh) as 收款银行,rtrim(szh) as 收款账号,rtrim(qkhh) as 付款银行,rtrim(qzh) as 付款账号,rtrim(dh) as 单号,je as 金额,rtrim(zy) as 摘要 from gld_xjck where gsid=@gsid and ph=@ph
 GO
--- J114: movements between two dates, @dm '' = every kind
+-- movements between two dates, @dm '' = every kind
 create procedure gld_select_xjck @gsid int, @ksrq datetime, @jsrq datetime, @dm char(20) as
 select id,month(rq) as 月,day(rq) as 日,rtrim(ph) as 票号,rtrim(dm) as 方式,rtrim(skhh) as 收款银行,rtrim(szh) as 收款账号,rtrim(qkhh) as 付款银行,rtrim(qzh) as 付款账号,rtrim(dh) as 单号,je as 金额,rtrim(zy) as 摘要,rtrim(czymc) as 操作员
 from gld_xjck where gsid=@gsid and rq>=@ksrq and rq<dateadd(day,1,@jsrq) and (@dm='' or dm=@dm) order by rq,id
 GO
--- J115
+-- CashDepositQuery 删除: one movement taken back
 create procedure gld_delete_xjck @gsid int, @ph char(30), @je char(30) as
 delete from gld_xjck where gsid=@gsid and ph=@ph
 GO
--- J110: one opening balance per fund (cash: 现金 and 0; account: 转账 and its id)
+-- one opening balance per fund (cash: 现金 and 0; account: 转账 and its id)
 create procedure gld_insert_zjqcye @gsid int, @hkhs char(20), @zhid int, @zh char(50), @je decimal(18,2), @rq datetime, @czyid int, @czymc char(30) as
 if not exists(select id from gld_zjqcye where gsid=@gsid and hkhs=@hkhs and zhid=@zhid)
 insert into gld_zjqcye(gsid,hkhs,zhid,zh,je,rq,czyid,czymc) values(@gsid,@hkhs,@zhid,@zh,@je,@rq,@czyid,@czymc)
@@ -563,17 +563,17 @@ GO
 create procedure gld_update_zjqcye @gsid int, @id int, @je decimal(18,2), @rq datetime, @czyid int, @czymc char(30) as
 update gld_zjqcye set je=@je,rq=@rq,czyid=@czyid,czymc=@czymc where gsid=@gsid and id=@id
 GO
--- J110 list for zj_qcye: id, 方式, 账号, 金额, 日期, zhid
+-- list for zj_qcye: id, 方式, 账号, 金额, 日期, zhid
 create procedure gld_select_zjqcye @gsid int as
 select id,rtrim(hkhs) as 方式,case when zhid=0 then '现金' else rtrim(zh) end as 账号,je as 金额,convert(varchar(10),rq,120) as 日期,zhid,rtrim(czymc) as 操作员 from gld_zjqcye where gsid=@gsid order by zhid
 GO
--- J118: what each fund holds now (id = 0 for cash, else the account id)
+-- what each fund holds now (id = 0 for cash, else the account id)
 create procedure gld_select_zjye @gsid int as
 select a.id,a.账号,isnull(sum(b.sr),0)-isnull(sum(b.zc),0) as 金额 from (select 0 as id,'现金' as 账号
 union all select k.khhid,rtrim(h.khhmc)+' '+rtrim(k.khhmc) from gld_khhxx k left join gld_khhxx h on h.khhid=k.pranid where k.gsid=@gsid and k.lb='khh' and k.che=1) a
 left join gld_select_zjmx(@gsid) b on b.zhid=a.id group by a.id,a.账号 order by a.id
 GO
--- J118 资金余额调整: the fund @id is brought to @je by an adjustment movement (方式 调整)
+-- 资金余额调整: the fund @id is brought to @je by an adjustment movement (方式 调整)
 create procedure gld_update_zjye @gsid int, @id int, @je decimal(18,2), @czyid int, @czymc char(30) as
 declare @ye decimal(18,2), @n int, @ph char(20)
 select @ye=isnull(sum(sr),0)-isnull(sum(zc),0) from gld_select_zjmx(@gsid) where zhid=@id
@@ -583,7 +583,7 @@ select @n=n from gld_ph where gsid=@gsid and lb='xjck' and nd=year(getdate())
 set @ph='XJ'+convert(varchar(10),year(getdate())*100000+@n)
 insert into gld_xjck(gsid,ph,skhh,szhid,szh,qkhh,qzhid,qzh,dh,je,rq,zy,dm,czyid,czymc) values(@gsid,@ph,'',@id,'','',-1,'','',@je-@ye,convert(varchar(10),getdate(),120),'资金余额调整','调整',@czyid,@czymc)
 GO
--- J119/J120: a year's ledger of one fund (@zhid 0 = cash): the balance carried in, the movements with a running
+-- a year's ledger of one fund (@zhid 0 = cash): the balance carried in, the movements with a running
 -- balance, then per month a month-total row (日 35) and a year-to-date row (日 36)
 create procedure gld_select_zjmxz @gsid int, @zhid int, @ld char(10) as
 declare @ksrq datetime, @qc decimal(18,2)
@@ -601,9 +601,9 @@ GO
 
 -- ==== end cash and bank ====
 
--- ==== warnings and reports (J4-J10, J105-J109) ====
+-- ==== warnings and reports ====
 
--- J106 MonthlyIncomeForm (ProfitReportForm.gethzxx puts the procedure name in hy_stau.Mc, the year text in Ld and the month
+-- MonthlyIncomeForm (ProfitReportForm.gethzxx puts the procedure name in hy_stau.Mc, the year text in Ld and the month
 -- in Yh): the rows behind one month of a profit-report column (selectGetDksql.lybb), all six with the same columns
 -- 还息: interest paid on borrowed loans
 create procedure gld_select_yh_hx @gsid int, @ld char(10), @yh int as

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace 投资担保.Tests
 {
-    /// <summary>系统维护 › 备份还原 (J128, J129).</summary>
+    /// <summary>系统维护 › 备份还原.</summary>
     public class BackupRestoreTests
     {
         [Fact]

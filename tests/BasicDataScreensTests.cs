@@ -8,8 +8,8 @@ using Xunit;
 namespace 投资担保.Tests
 {
     /// <summary>
-    /// The basic-data screens written for issue 9: parameters (J11), borrowed- and lent-funds
-    /// customers (J23, J24), expense and other-income subjects (J25, J26), guarantor edit (J29).
+    /// The basic-data screens that had no class: parameters, borrowed- and lent-funds customers,
+    /// expense and other-income subjects, guarantor edit.
     /// Each adds through the screen's own dialogs and picks in the screen that calls it.
     /// </summary>
     public class BasicDataScreensTests

@@ -7,8 +7,8 @@ using static 投资担保.Tests.BasicDataScreensTests;
 namespace 投资担保.Tests
 {
     /// <summary>
-    /// The basic-data screens that came with the code: operators (J12-J15), banks and accounts
-    /// (J16-J22), guarantors (J27, J28, J30), collateral (J31-J34) and alert days (J35), each run
+    /// The basic-data screens that came with the code: operators, banks and accounts, guarantors,
+    /// collateral and alert days, each run
     /// through its toolbar buttons and dialogs as a user runs it.
     /// </summary>
     public class BasicDataTests

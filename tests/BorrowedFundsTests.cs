@@ -10,7 +10,7 @@ using Xunit;
 namespace 投资担保.Tests
 {
     /// <summary>
-    /// 融资业务 (borrowed funds, jd "getdk", J36-J72): registering a loan, the query screen, the loan screen and
+    /// 融资业务 (borrowed funds, jd "getdk"): registering a loan, the query screen, the loan screen and
     /// its payments, the month's interest and the movement records, each through its screen's own handlers.
     /// </summary>
     public class BorrowedFundsTests
@@ -77,7 +77,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J36_J37_RegisteringSavesTheLoanWithItsSchedulesInOneGo()
+        public void RegisteringSavesTheLoanWithItsSchedulesInOneGo()
         {
             LoanRegistrationForm f = Open(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
             DataGridView g1 = Ui.Get<DataGridView>(f, "grid1");
@@ -115,7 +115,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J37_AfterClearingTheLoanIsSavedWithNoScheduleRows()
+        public void AfterClearingTheLoanIsSavedWithNoScheduleRows()
         {
             LoanRegistrationForm f = Open(100000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
             Ui.Click(f, "butclear_Click");                                            // 清  除
@@ -127,7 +127,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J37_TheScheduleEnteredWithCreateIsSaved()
+        public void TheScheduleEnteredWithCreateIsSaved()
         {
             LoanRegistrationForm f = Open(100000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
             Ui.Click(f, "butclear_Click");
@@ -156,7 +156,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J37_CreateAfterTheSystemScheduleOpensWithTheAmountNotYetScheduled()
+        public void CreateAfterTheSystemScheduleOpensWithTheAmountNotYetScheduled()
         {
             LoanRegistrationForm f = Open(100000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
             Ui.Click(f, "butsystemcreatetable_Click");                                // 系统生成: all 100000 scheduled
@@ -168,7 +168,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J38_J41_ReceiptContractPlanAndInterestExcelOfANewLoan()
+        public void ReceiptContractPlanAndInterestExcelOfANewLoan()
         {
             LoanRegistrationForm f = Open(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
             Ui.Click(f, "toolStripButton2_Click");
@@ -222,7 +222,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J42_QueryModesFiltersAndPages()
+        public void QueryModesFiltersAndPages()
         {
             string ph1 = Register(10000m, new DateTime(2025, 3, 10), new DateTime(2026, 3, 10));
             string ph2 = Register(5000m, new DateTime(2026, 2, 1), new DateTime(2026, 8, 1));
@@ -266,7 +266,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J43_J48_ListPrintExcelHistoryAndSavedDocuments()
+        public void ListPrintExcelHistoryAndSavedDocuments()
         {
             LoanRegistrationForm f = Open(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
             Ui.Click(f, "toolStripButton2_Click");
@@ -301,7 +301,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J49_J51_RateChangeExtensionOpeningALoanAndTheExtensionTakenBack()
+        public void RateChangeExtensionOpeningALoanAndTheExtensionTakenBack()
         {
             string ph = Register(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
             BorrowedFundsQuery q = Query();
@@ -331,7 +331,7 @@ namespace 投资担保.Tests
             OnDialog(d => opened = d.Text);
             Ui.Click(q, "toolStripButton2_Click");                                       // 还息还贷
             Assert.Equal("借入资金修改", opened);
-            LoanEditForm e = Edit(ph);                                                  // the extension taken back (J55)
+            LoanEditForm e = Edit(ph);                                                  // the extension taken back
             Tab(e, "单据明细");
             DataGridView mx = Ui.Get<DataGridView>(e, "gridmx");
             mx.CurrentCell = mx.Rows.Cast<DataGridViewRow>().First(r => r.Cells["方式"].Value.ToString() == "展期").Cells["票号"];
@@ -362,7 +362,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J52_J54_EditHistoryAndDeleteOfALoan()
+        public void EditHistoryAndDeleteOfALoan()
         {
             string ph = Register(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
             LoanEditForm e = Edit(ph);
@@ -383,7 +383,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J55_J56_InterestWithOverduePaidReducesWhatIsDueAndDeletingItUndoesIt()
+        public void InterestWithOverduePaidReducesWhatIsDueAndDeletingItUndoesIt()
         {
             mySql b = new mySql();
             b.cmd.Parameters.Add("@gsid", SqlDbType.Int).Value = czy.gsid;
@@ -422,7 +422,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J57_J61_PrincipalRepaidFeesPaidAndTheirSlips()
+        public void PrincipalRepaidFeesPaidAndTheirSlips()
         {
             add_dbr g = new add_dbr();                                                  // a guarantor, who is paid the guarantee fee
             Press(g, "add_dbr_Load");
@@ -457,7 +457,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J62_J65_ContractPlanReceiptAndExcelFromTheLoanScreen()
+        public void ContractPlanReceiptAndExcelFromTheLoanScreen()
         {
             string ph = Register(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
             LoanEditForm e = Edit(ph);
@@ -494,7 +494,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J66_J68_LoansWithInterestDueThisMonth()
+        public void LoansWithInterestDueThisMonth()
         {
             string ph = PaidLoan();
             MonthlyLoanInterestQuery q = (MonthlyLoanInterestQuery)Activator.CreateInstance(Type.GetType("投资担保.MonthlyLoanInterestQuery, 投资担保"));
@@ -527,7 +527,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J42_TheCustomersLoansShowTheInterestPaid()
+        public void TheCustomersLoansShowTheInterestPaid()
         {
             PaidLoan();
             BorrowedFundsQuery q = Query();
@@ -538,7 +538,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J69_J72_MovementRecordsAndDeletingOne()
+        public void MovementRecordsAndDeletingOne()
         {
             string ph = PaidLoan();
             getdk_hxhd_cx q = new getdk_hxhd_cx();
@@ -565,7 +565,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J46_J69_TheCustomerFiltersGoByTheLoansCustomerNotThePayee()
+        public void TheCustomerFiltersGoByTheLoansCustomerNotThePayee()
         {
             string ph = Register(12000m, new DateTime(2026, 1, 10), new DateTime(2026, 4, 10));
             LoanEditForm e = Edit(ph);

@@ -10,7 +10,7 @@ using static 投资担保.Tests.BasicDataScreensTests;
 namespace 投资担保.Tests
 {
     /// <summary>
-    /// 现金银行 (J111-J117): cash deposited, withdrawn and moved between accounts from the main menu and
+    /// 现金银行: cash deposited, withdrawn and moved between accounts from the main menu and
     /// the 现金银行 panel's tiles, then read back, deleted, printed and exported in 缴存款查询.
     /// Each test has a new company with two banks of one account each, made in 开户行信息.
     /// </summary>
@@ -87,7 +87,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J111_DepositFromTheTileIsListedUnderItsNumber()
+        public void DepositFromTheTileIsListedUnderItsNumber()
         {
             string ph = Save(panel, "myBackButton2_Click", 1, -1, 1000, DateTime.Today);
             Assert.Equal("XJ" + (DateTime.Now.Year * 100000 + 1), ph);
@@ -97,7 +97,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J112_WithdrawalFromTheMenuIsListedAsPaidFromTheAccount()
+        public void WithdrawalFromTheMenuIsListedAsPaidFromTheAccount()
         {
             string ph = Save(mdi, "提ToolStripMenuItem_Click", 0, -1, 300, DateTime.Today);
             DataTable t = Grid(Query(2));
@@ -105,7 +105,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J113_TransferFromTheTileIsListedWithBothAccounts()
+        public void TransferFromTheTileIsListedWithBothAccounts()
         {
             string ph = Save(panel, "myBackButton4_Click", 0, 1, 250.5m, DateTime.Today);
             DataTable t = Grid(Query(3));
@@ -113,7 +113,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J114_QueryTakesTheDatesAndKindAndTotalsTheAmounts()
+        public void QueryTakesTheDatesAndKindAndTotalsTheAmounts()
         {
             Save(mdi, "现金缴存ToolStripMenuItem_Click", 0, -1, 1000, DateTime.Today);
             Save(mdi, "提ToolStripMenuItem_Click", 0, -1, 300, DateTime.Today.AddMonths(-1));
@@ -129,7 +129,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J115_DeleteRemovesTheChosenMovement()
+        public void DeleteRemovesTheChosenMovement()
         {
             string a = Save(panel, "myBackButton2_Click", 0, -1, 100, DateTime.Today);
             string b = Save(panel, "myBackButton2_Click", 0, -1, 200, DateTime.Today);
@@ -144,7 +144,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J116_J117_PrintAndExcelTakeTheListedMovements()
+        public void PrintAndExcelTakeTheListedMovements()
         {
             string ph = Save(panel, "myBackButton2_Click", 0, -1, 1000, DateTime.Today);
             CashDepositQuery q = Query(0);

@@ -8,8 +8,8 @@ using Xunit;
 namespace 投资担保.Tests
 {
     /// <summary>
-    /// The screens of issue 13 that had no class: opening balances (J110), fund balances (J118) and
-    /// the cash and bank ledgers (J119, J120).
+    /// The cash and bank screens that had no class: opening balances, fund balances and the cash
+    /// and bank ledgers.
     /// </summary>
     public class CashReportScreensTests
     {

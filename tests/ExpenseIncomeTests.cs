@@ -11,7 +11,7 @@ using Xunit;
 namespace 投资担保.Tests
 {
     /// <summary>
-    /// 费用收支 (J87-J104): expenses (费用) and other income (其他收入) recorded, queried, deleted,
+    /// 费用收支: expenses (费用) and other income (其他收入) recorded, queried, deleted,
     /// summed, put in the year's ledger, printed and exported, each screen opened from its tile
     /// of the 费用收支 panel (hy_mdiForm). Every case runs once for expenses and once for income.
     /// </summary>
@@ -162,7 +162,7 @@ namespace 投资担保.Tests
         [Theory]
         [InlineData("费用", "FY")]
         [InlineData("其他收入", "SR")]
-        public void J87_J96_RecordSavesUnderTheNextNumberAndRefusesNoSubject(string kind, string prefix)
+        public void RecordSavesUnderTheNextNumberAndRefusesNoSubject(string kind, string prefix)
         {
             Company(kind);
             Later(f => { Ui.Get<TextBox>(f, "txtje").Text = "10"; Ui.Click(f, fy ? "toolStripButton2_Click" : "butsave_Click"); }, (fy ? "费用支出" : "其他收入") + "ToolStripMenuItem_Click");
@@ -177,7 +177,7 @@ namespace 投资担保.Tests
         [Theory]
         [InlineData("费用")]
         [InlineData("其他收入")]
-        public void J88_J89_J97_J98_QueryListsTheRangeAndSubjectAndDeletesTheChosenEntry(string kind)
+        public void QueryListsTheRangeAndSubjectAndDeletesTheChosenEntry(string kind)
         {
             Company(kind);
             Four();
@@ -200,7 +200,7 @@ namespace 投资担保.Tests
         [Theory]
         [InlineData("费用", "SummaryForm", "费用汇总")]
         [InlineData("其他收入", "OtherIncomeSummaryForm", "其他收入汇总")]
-        public void J90_J99_SummaryTotalsEachSubjectPreviewsAndExports(string kind, string form, string title)
+        public void SummaryTotalsEachSubjectPreviewsAndExports(string kind, string form, string title)
         {
             Company(kind);
             Four();
@@ -222,7 +222,7 @@ namespace 投资担保.Tests
         [Theory]
         [InlineData("费用")]
         [InlineData("其他收入")]
-        public void J91_J92_J100_J101_QueryPrintsPreviewsAndExportsWhatItShows(string kind)
+        public void QueryPrintsPreviewsAndExportsWhatItShows(string kind)
         {
             Company(kind);
             Four();
@@ -243,7 +243,7 @@ namespace 投资担保.Tests
         [Theory]
         [InlineData("费用")]
         [InlineData("其他收入")]
-        public void J93_J102_LedgerGivesEachMonthItsTotalAndTheYearToDate(string kind)
+        public void LedgerGivesEachMonthItsTotalAndTheYearToDate(string kind)
         {
             Company(kind);
             Four();
@@ -261,7 +261,7 @@ namespace 投资担保.Tests
         [Theory]
         [InlineData("费用", " 年 费 用 明 细 账")]
         [InlineData("其他收入", " 年 其 他 收 入 明 细 账")]
-        public void J94_J95_J103_J104_LedgerPrintsPreviewsAndExportsWhatItShows(string kind, string title)
+        public void LedgerPrintsPreviewsAndExportsWhatItShows(string kind, string title)
         {
             Company(kind);
             Four();

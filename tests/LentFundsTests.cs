@@ -10,7 +10,7 @@ namespace 投资担保.Tests
 {
     /// <summary>
     /// 借贷业务 (lent funds, jd "setdk"): lending, 借出资金查询, the loan screen's tabs, the month's
-    /// interest receivable and the collection records (J73-J86).
+    /// interest receivable and the collection records.
     /// </summary>
     public class LentFundsTests
     {
@@ -148,7 +148,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J73_J78_LendingSavesTheLoanAndMakesItsDocuments()
+        public void LendingSavesTheLoanAndMakesItsDocuments()
         {
             Company("放贷登记");
             NewOut();
@@ -162,7 +162,7 @@ namespace 投资担保.Tests
             Assert.Equal(new object[] { 12000m, 1.5m, 2160m, "放贷" }, new[] { "贷款金额", "利率", "应付利息", "方式" }.Select(c => mx.Rows[0][c]));
             Assert.Equal(new[] { "担保费", "提成费", "手续费", null }, mx.Rows.Cast<DataRow>().Skip(1).Select(r => r["方式"] as string));
             Assert.Equal(420m, mx.Rows[4]["贷款费用"]);
-            // J74: the schedule, by the system, cleared, and entered through HdTableForm
+            // the schedule, by the system, cleared, and entered through HdTableForm
             DataGridView g1 = Ui.Get<DataGridView>(f, "grid1");
             Ui.Click(f, "butclear_Click");
             Assert.Null(g1.DataSource);
@@ -174,12 +174,12 @@ namespace 投资担保.Tests
             Assert.Equal("12000", g1.Rows[0].Cells[0].Value);
             Ui.Click(f, "toolStripButton4_Click_1");
             Assert.Equal(13, Ui.Get<DataGridView>(f, "grid2").Rows.Count);
-            // J75: the receipt printed and previewed
+            // the receipt printed and previewed
             Ui.Click(f, "but5_Click");
             Ui.Click(f, "but6_Click");
             Assert.Contains("金额：\t12000.00\t月利率：\t1.5", Out("printed", "skpt.xlt"));
             Assert.Contains("金额大写：\t壹万贰仟元整", Out("shown", "skpt.xlt").Select(r => r.TrimEnd('\t')));
-            // J76, J77: the contract from 借款合同书 and the plan, saved under the numbers and shown
+            // the contract from 借款合同书 and the plan, saved under the numbers and shown
             string ht = Path.Combine(Application.StartupPath, "setdkht", ph + ".doc"), jh = Path.Combine(Application.StartupPath, "setdkjh", ph + ".doc");
             File.Delete(ht); File.Delete(jh);
             Ui.Click(f, "but3_Click");
@@ -187,7 +187,7 @@ namespace 投资担保.Tests
             Ui.Click(f, "but4_Click_1");
             Assert.StartsWith("王五利息计划", File.ReadAllText(jh));
             Assert.Equal(2, Directory.GetFiles(outDir, "*-shown-" + ph + ".doc.txt").Length);
-            // J78: the interest plan in Excel
+            // the interest plan in Excel
             Ui.Click(f, "toolStripButton6_Click_1");
             Assert.Equal("收王五利息计划", Out("shown", "Book1.xlt")[0].Split('\t')[0]);
             Assert.Equal(new[] { "设置成功,将退出程序，请用新用户登陆", "成功", "成功", "确定添加 ", "成功" }, Ui.Shown);
@@ -198,7 +198,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J74_AfterClearingTheLoanIsSavedWithNoScheduleRows()
+        public void AfterClearingTheLoanIsSavedWithNoScheduleRows()
         {
             Company("清除还款");
             LendingForm f = Filled();
@@ -211,7 +211,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J74_TheScheduleEnteredWithCreateIsSaved()
+        public void TheScheduleEnteredWithCreateIsSaved()
         {
             Company("创建还款");
             LendingForm f = Filled();
@@ -242,7 +242,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J74_CreateAfterTheSystemScheduleOpensWithTheAmountNotYetScheduled()
+        public void CreateAfterTheSystemScheduleOpensWithTheAmountNotYetScheduled()
         {
             Company("系统还款");
             LendingForm f = Filled();
@@ -255,7 +255,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J79_QueryFindsTheLentLoanInEveryModeAndOpensItsScreens()
+        public void QueryFindsTheLentLoanInEveryModeAndOpensItsScreens()
         {
             Company("借出查询");
             NewOut();
@@ -298,7 +298,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J79_RateChangeFromTheQueryLowersTheInterestPlan()
+        public void RateChangeFromTheQueryLowersTheInterestPlan()
         {
             Company("借出利率");
             string ph = Lent();
@@ -323,7 +323,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J79_ExtensionFromTheQueryMovesTheDueDate()
+        public void ExtensionFromTheQueryMovesTheDueDate()
         {
             Company("借出展期");
             string ph = Lent();
@@ -350,7 +350,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J80_J82_InterestReceivableThisMonthQueryPrintAndExcel()
+        public void InterestReceivableThisMonthQueryPrintAndExcel()
         {
             Company("月应收息");
             NewOut();
@@ -370,14 +370,12 @@ namespace 投资担保.Tests
             OnDialog(d => opened = d.Text);
             Ui.Click(f, "buthx_Click");
             Assert.Equal("借出资金修改", opened);
-            // J81
             OnDialog(d => opened = d.GetType().Name);
             Ui.Click(f, "toolStripButton5_Click");
             Assert.Equal("PrintPreviewDialog", opened);
             Ui.Click(f, "toolStripButton4_Click");                 // 打印
             string bt = DateTime.Today.Year + " 年 " + DateTime.Today.Month + " 月 收 息 收 贷 平 衡 表";
             Assert.Equal(bt, Ui.Get<Printstu>(Ui.Get<object>(f, "print"), "stu").bt);
-            // J82
             Ui.Click(f, "toolStripButton6_Click");
             Until(() => Directory.Exists(outDir) && Directory.GetFiles(outDir, "*Book1.xlt*").Length > 0);
             Assert.Equal(bt, Out("shown", "Book1.xlt")[0].Split('\t')[0]);
@@ -419,7 +417,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J83_J86_CollectionRecordsQueryPrintExcelAndDelete()
+        public void CollectionRecordsQueryPrintExcelAndDelete()
         {
             Company("收息查询");
             NewOut();
@@ -437,7 +435,6 @@ namespace 投资担保.Tests
             int khid = Convert.ToInt32(g.Rows[0].Cells["khid"].Value);
             jm.SelectedItem = jm.Items.Cast<khxx_class>().Single(k => k.Khid == khid);
             Assert.Equal(2, g.Rows.Count);
-            // J85, J86
             string opened = null;
             OnDialog(d => opened = d.GetType().Name);
             Ui.Click(f, "toolStripButton5_Click");
@@ -448,7 +445,7 @@ namespace 投资担保.Tests
             Until(() => Directory.Exists(outDir) && Directory.GetFiles(outDir, "*Book1.xlt*").Length > 0);
             Assert.Equal("借  资  收  息  收  贷  明  细  表", Out("shown", "Book1.xlt")[0].Split('\t')[0]);
             Assert.DoesNotContain("请检查打印机是否联机", Ui.Shown);
-            // J84: the record deleted, the loan's interest unpaid again
+            // the record deleted, the loan's interest unpaid again
             g.CurrentCell = g.Rows[0].Cells["金额"];
             Ui.Click(f, "toolStripButton1_Click");
             Assert.Equal("成功", Ui.Shown.Last());
@@ -458,7 +455,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J79_J83_TheCustomerFiltersGoByTheLoansCustomerNotThePayee()
+        public void TheCustomerFiltersGoByTheLoansCustomerNotThePayee()
         {
             Company("收息客户");
             LendingForm l = Lend();

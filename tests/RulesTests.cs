@@ -4,7 +4,7 @@ using Xunit;
 
 namespace 投资担保.Tests
 {
-    /// <summary>The rules the slips, codes, paging and permissions rest on (issue 4).</summary>
+    /// <summary>The rules the slips, codes, paging and permissions rest on.</summary>
     public class RulesTests
     {
         [Fact]

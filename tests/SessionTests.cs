@@ -5,7 +5,7 @@ using Xunit;
 
 namespace 投资担保.Tests
 {
-    /// <summary>Log in, first run, server settings, password change and the other settings (J1-J3, J121-J127).</summary>
+    /// <summary>Log in, first run, server settings, password change and the other settings.</summary>
     public class SessionTests
     {
         [Fact]

@@ -13,7 +13,7 @@ using Xunit;
 namespace 投资担保.Tests
 {
     /// <summary>
-    /// The warning box (J4-J10) and the reports (J105-J109). Each company gets, borrowed (getdk) and
+    /// The warning box and the reports. Each company gets, borrowed (getdk) and
     /// lent (setdk), a one-month loan due in 3 days (3 days ago in the year's last days), its repayment
     /// and its one interest period inside the 7 warning days of yjxx.xml, and a three-month loan
     /// starting in 40 days (outside), registered through LoanRegistrationForm and LendingForm; then
@@ -120,7 +120,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J4_CountsLoansDueWithinTheWarningDaysAndRefreshes()
+        public void CountsLoansDueWithinTheWarningDaysAndRefreshes()
         {
             var p = Company("预警公司");
             xxForm f = new xxForm();
@@ -167,7 +167,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J5_RepayWarningListsTheBorrowedLoanDueInside()
+        public void RepayWarningListsTheBorrowedLoanDueInside()
         {
             RepayWarningForm f = List("labhd_Click", RepayWarningForm.createForm);
             Assert.Equal(new[] { ph["getdk in"], "" }, Column(f, "票号"));
@@ -176,7 +176,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J6_InterestWarningListsTheBorrowedInterestDueInsideAndOpensTheLoan()
+        public void InterestWarningListsTheBorrowedInterestDueInsideAndOpensTheLoan()
         {
             InterestWarningForm f = List("labhx_Click", InterestWarningForm.createForm);
             Assert.Equal(new[] { ph["getdk in"], "" }, Column(f, "票号"));
@@ -186,7 +186,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J9_LoanRecoveryWarningListsTheLentLoanDueInsideAndOpensIt()
+        public void LoanRecoveryWarningListsTheLentLoanDueInsideAndOpensIt()
         {
             LoanRecoveryWarningForm f = List("labsd_Click", LoanRecoveryWarningForm.createForm);
             Assert.Equal(new[] { ph["setdk in"], "" }, Column(f, "票号"));
@@ -195,7 +195,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J10_LendInterestWarningListsTheLentInterestDueInside()
+        public void LendInterestWarningListsTheLentInterestDueInside()
         {
             LendInterestWarningForm f = List("labsx_Click", LendInterestWarningForm.createForm);
             Assert.Equal(new[] { ph["setdk in"], "" }, Column(f, "票号"));
@@ -223,7 +223,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J7_InterestWarningListIsPreviewedAndPrinted()
+        public void InterestWarningListIsPreviewedAndPrinted()
         {
             InterestWarningForm f = List("labhx_Click", InterestWarningForm.createForm);
             Assert.Equal("PrintPreviewDialog:True", Preview(f, "toolStripButton5_Click"));
@@ -233,7 +233,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J8_InterestWarningListIsExportedToExcel()
+        public void InterestWarningListIsExportedToExcel()
         {
             InterestWarningForm f = List("labhx_Click", InterestWarningForm.createForm);
             string[] rows = Excel(f, "toolStripButton6_Click");
@@ -270,7 +270,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J105_ProfitReportShowsThisMonthsMovementsForTheChosenYear()
+        public void ProfitReportShowsThisMonthsMovementsForTheChosenYear()
         {
             ProfitReportForm f = Profit();
             Assert.Equal(12 * 2, Grid(f).Rows.Count);
@@ -281,7 +281,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J106_MonthlyDrillDownListsTheMonthsMovements()
+        public void MonthlyDrillDownListsTheMonthsMovements()
         {
             ProfitReportForm f = Profit();
             var shown = new List<string>();
@@ -298,7 +298,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J107_ProfitReportIsPreviewedAndPrinted()
+        public void ProfitReportIsPreviewedAndPrinted()
         {
             ProfitReportForm f = Profit();
             Assert.Equal("PrintPreviewDialog:True", Preview(f, "toolStripButton3_Click"));
@@ -308,7 +308,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J108_ProfitReportIsExportedToExcel()
+        public void ProfitReportIsExportedToExcel()
         {
             ProfitReportForm f = Profit();
             string[] rows = Excel(f, "toolStripButton4_Click");
@@ -320,7 +320,7 @@ namespace 投资担保.Tests
         }
 
         [Fact]
-        public void J109_InterestBalanceSheetShowsDueAndPaidByMonthAndOpensTheMonth()
+        public void InterestBalanceSheetShowsDueAndPaidByMonthAndOpensTheMonth()
         {
             Shared();
             ld_ysyh f = new ld_ysyh();
