@@ -313,7 +313,6 @@ namespace 投资担保
                     spsx.Ksrq = DateTime.Parse(this.datks.Text);
                     spsx.Jsrq = DateTime.Parse(this.datjs.Text);
                 }
-                dv = new DataView();
                 dv = spsx.getallxx().Tables[0].DefaultView;
                 this.tab = dv.ToTable();
                 this.addhj();
@@ -665,7 +664,6 @@ namespace 投资担保
             {
                 if (tab.Rows.Count > 0)
                 {
-                    this.printtable = new DataTable();
                     this.printtable = this.tab.Copy();
                     int hscj = this.grid1.ColumnCount;
                     for (int i = hscj - 1; i >= 0; i--)

@@ -563,7 +563,6 @@ namespace 投资担保
                 if (tab.Rows.Count > 0)
                 {
 
-                    printtable = new DataTable();
                     printtable = tab.Clone();
                     int bhzh = grid1.Rows.Count;
                     for (int i = 0; i < bhzh; i++)

@@ -520,7 +520,6 @@ namespace 投资担保
       {
         if (tab.Rows.Count > 0)
         {
-          printtable = new DataTable();
           printtable = tab.Copy();
           int lg = grid1.ColumnCount-1;
           // Walks from the last column down, so removing one does not shift the indexes still to

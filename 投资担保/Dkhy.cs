@@ -364,8 +364,7 @@ namespace 投资担保
             selectSqlStr = new List<string>();
             addinsertgetDkTableName();
             sq.sqlstr = "select hkrq,yqlx,tqlx from " + selectTabName[10] + " where gsid=@gsid and hxph=@hxph";
-            DataTable dt = new DataTable();
-            dt = sq.getDatable();
+            DataTable dt = sq.getDatable();
             int num = dt.Rows.Count;
             decimal yqlx = 0;
             decimal tqlx = 0;

@@ -649,7 +649,6 @@ namespace 投资担保
       {
         if (tab.Rows.Count > 0)
         {
-          printtable = new DataTable();
           printtable = tab.Clone();              //克隆     
           int j = grid1.Rows.Count;
           int i;

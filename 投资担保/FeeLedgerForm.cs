@@ -490,7 +490,6 @@ namespace 投资担保
             {
                 if (tab.Rows.Count > 0)
                 {
-                    printtable = new System.Data.DataTable();
                     printtable = tab.Clone();
                     int rowcount = grid1.Rows.Count;
                     for (int i = 0; i < rowcount; i++)

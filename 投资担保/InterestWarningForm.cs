@@ -438,7 +438,6 @@ namespace 投资担保
             {
                 if (tab.Rows.Count > 0)
                 {
-                    printtable = new DataTable();
                     printtable = tab.Clone();
                     int rows = grid1.Rows.Count;
                     for (int i = 0; i < rows; i++)

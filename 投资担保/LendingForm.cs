@@ -931,7 +931,6 @@ namespace 投资担保
 
                 if (hxtab.Rows.Count > 0)
                 {
-                    printtable = new DataTable();
                     printtable = hxtab.Clone();
 
                     int rowcout = grid2.Rows.Count;

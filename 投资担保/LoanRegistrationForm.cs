@@ -831,7 +831,6 @@ namespace 投资担保
                 // A null hxtab throws here and is reported as an export error.
                 if (hxtab.Rows.Count > 0)
                 {
-                    printtable = new DataTable();
                     printtable = hxtab.Clone();
                     int j = grid2.Rows.Count;
                     for (int i = 0; i < j; i++)

@@ -619,7 +619,6 @@ namespace 投资担保
                 // The row count includes the totals row.
                 if (tab.Rows.Count > 0)
                 {
-                    printtable = new System.Data.DataTable();
                     printtable = tab.Copy();
                     // Dropped so the exported columns line up with the headers and widths from
                     // Getstu, which also leave out the last column.

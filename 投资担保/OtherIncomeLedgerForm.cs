@@ -445,7 +445,6 @@ namespace 投资担保
             {
                 if (tab.Rows.Count > 0)
                 {
-                    printtable = new DataTable();
                     printtable = tab.Clone();
                     int hs = grid1.Rows.Count;
                     for (int i = 0; i < hs; i++)

@@ -77,7 +77,6 @@ namespace 投资担保
             {
                 if (this.tab.Rows.Count > 0)
                 {
-                    this.printtable = new DataTable();
                     this.printtable = this.tab.Clone();
                     int count = this.grid1.Rows.Count;
                     for (int i = 0; i < count; i++)

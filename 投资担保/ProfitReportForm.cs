@@ -739,7 +739,6 @@ namespace 投资担保
                 // reported as an export error.
                 if (tab.Rows.Count > 0)
                 {
-                    printtable = new DataTable();
                     printtable = tab.Clone();
                     int rowcnt = grid1.Rows.Count;
                     for (int i = 0; i < rowcnt; i++)

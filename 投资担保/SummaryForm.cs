@@ -207,7 +207,6 @@ namespace 投资担保
             {
                 if (tab.Rows.Count > 0)
                 {
-                    printtable = new DataTable();
                     printtable = tab.Clone(); //内容列
                     int rowcount = grid1.Rows.Count;
                     for (int i = 0; i < rowcount; i++)

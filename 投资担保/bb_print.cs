@@ -137,8 +137,7 @@ public class bb_print   //合同打印
         Font f3 = new Font("宋体", 10*n);
         Pen p1 = new Pen(Brushes.Black);
      
-        SizeF s = new SizeF();
-        s = e.Graphics.MeasureString("样", f2);
+        SizeF s = e.Graphics.MeasureString("样", f2);
 
         //打印标题
         SizeF size;

@@ -369,7 +369,6 @@ namespace 投资担保
                 }
                 else
                 {
-                    this.printtable = new DataTable();
                     this.printtable = this.tab.Copy();
                     int columnCount = this.grid1.ColumnCount;
                     // Columns are removed from last to first so the indexes still to be checked do
@@ -426,7 +425,6 @@ namespace 投资担保
                 parameterArray[1].Value = num;
                 parameterArray[2].Value = DateTime.Parse(this.datks.Text);
                 parameterArray[3].Value = DateTime.Parse(this.datjs.Text);
-                this.dv = new DataView();
                 this.dv = this.getxx.getxxcs("gld_select_getdk_hxhd", parameterArray, this.con).Tables[0].DefaultView;
                 this.tab = this.dv.ToTable();
                 this.addhj();
@@ -456,7 +454,6 @@ namespace 投资担保
                     parameterArray[1].Value = khid;
                     parameterArray[2].Value = DateTime.Parse(this.datks.Text);
                     parameterArray[3].Value = DateTime.Parse(this.datjs.Text);
-                    this.dv = new DataView();
                     this.dv = this.getxx.getxxcs("gld_select_getdk_hxhd", parameterArray, this.con).Tables[0].DefaultView;
                     this.tab = this.dv.ToTable();
                     this.addhj();

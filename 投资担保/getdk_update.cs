@@ -296,7 +296,6 @@ namespace 投资担保
             {
                 if (hxtab.Rows.Count > 0)
                 {
-                    printtable = new DataTable();
                     printtable = hxtab.Clone();
                     int rowcount = gridhx.Rows.Count;
                     for (int i = 0; i < rowcount; i++)

@@ -224,8 +224,7 @@ namespace 投资担保
            // Only the first returned row supplies the amounts that get reversed, so a hxph tied to
            // several rows restores only one row's figures.
            sq.sqlstr = "select hxrq,dklx,yqlx,lx from " + selectTabName[1] + " where gsid=@gsid and hxph=@hxph";
-           DataTable dt = new DataTable();
-           dt = sq.getDatable();
+           DataTable dt = sq.getDatable();
 
            int m = dt.Rows.Count;
            decimal lx = 0, dklx = 0, yqlx = 0;

@@ -695,7 +695,6 @@ namespace 投资担保
             {
                 if (tab.Rows.Count > 0)
                 {
-                    printtable = new DataTable();
                     printtable = tab.Copy();
                     int clummax = grid1.ColumnCount - 1;
                     int i = clummax;

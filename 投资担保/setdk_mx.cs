@@ -337,7 +337,6 @@ namespace 投资担保
                 // An empty table exports nothing and shows no message.
                 if (tab.Rows.Count > 0)
                 {
-                    printtable = new System.Data.DataTable();
                     printtable = tab.Copy();
                     //剔除不打印的列
                     for (int j = grid1.ColumnCount - 1; j >= 0; j--)

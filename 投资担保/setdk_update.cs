@@ -196,7 +196,6 @@ namespace 投资担保
             {
                 if (hxtab.Rows.Count > 0)
                 {
-                    printtable = new System.Data.DataTable(); 
                     printtable = hxtab.Clone();
                     int n = gridhx.Rows.Count;
                     for (int i = 0; i < n; i++)

@@ -109,8 +109,7 @@ namespace 投资担保
                     + "select convert(varchar(10),yhrq,120) as 还贷日期,yhje as 应付贷款 ,hdje as 已付贷款 from "+this.selectTabName[7]+" where gsid=@gsid and ph=@ph order by id "
                     + " select convert(varchar(10),dkrq,120) as 利息日期 ,convert(varchar(10),hkrq,120) as 至,lx as 应付利息,yqlx as 延期利息,hx as 还息 from "+this.selectTabName[8]+" where gsid=@gsid and ph=@ph order by id ";
             this.sq.sqlstr =sqlstr;
-            DataSet db = new DataSet();
-            db = this.sq.getDataset();
+            DataSet db = this.sq.getDataset();
             // Total rows are appended after loading, so callers see them as ordinary last rows.
             this.addTableHj(db);
             return db;
