@@ -304,8 +304,8 @@ namespace 投资担保
         prams[0].Value = gsid;
         prams[1].Value = n;
         prams[2].Value = int.Parse(cmbyg.SelectedValue.ToString());
-        prams[3].Value = DateTime.Parse(datks.Text.ToString());
-        prams[4].Value = DateTime.Parse(datjs.Text.ToString());
+        prams[3].Value = DateTime.Parse(datks.Text);
+        prams[4].Value = DateTime.Parse(datjs.Text);
 
         tab = getxx.getxxcs("gld_select_hy", prams, con).Tables[0];
 
@@ -354,7 +354,7 @@ namespace 投资担保
     private void ShowGrid(int i)
     {
       grid1.DataSource = null;
-      grid1.DataSource = page.getchange(tab, int.Parse(labym.Text.ToString()));
+      grid1.DataSource = page.getchange(tab, int.Parse(labym.Text));
       getcolumn();
     }
     private void getcolumn()
@@ -453,7 +453,7 @@ namespace 投资担保
       try
       {
 
-        if (int.Parse(labym.Text.ToString()) == 1)
+        if (int.Parse(labym.Text) == 1)
         {
           MessageBox.Show("已是首页");
           return;
@@ -462,7 +462,7 @@ namespace 投资担保
         addColumWidth();
         page = new Gridchangepage();
         grid1.DataSource = null;
-        grid1.DataSource = page.getchange(tab, int.Parse(labym.Text.ToString()));
+        grid1.DataSource = page.getchange(tab, int.Parse(labym.Text));
         getcolumn1();
         getherd();
       }
@@ -478,12 +478,12 @@ namespace 投资担保
       try
       {
 
-        if (int.Parse(labym.Text.ToString()) == 1)
+        if (int.Parse(labym.Text) == 1)
         {
           MessageBox.Show("已是首页");
           return;
         }
-        int p = int.Parse(labym.Text.ToString()) - 1;
+        int p = int.Parse(labym.Text) - 1;
         labym.Text = p.ToString();
         addColumWidth();
         page = new Gridchangepage();
@@ -504,12 +504,12 @@ namespace 投资担保
       {
         // Compares the label texts for the current page and the page total, so the check depends
         // on both holding plain numbers.
-        if (labym.Text.ToString() == labzym.Text.ToString())
+        if (labym.Text == labzym.Text)
         {
           MessageBox.Show("已是末页");
           return;
         }
-        int p = int.Parse(labym.Text.ToString()) + 1;
+        int p = int.Parse(labym.Text) + 1;
         labym.Text = p.ToString();
         addColumWidth();
         page = new Gridchangepage();
@@ -528,14 +528,14 @@ namespace 投资担保
     {
       try
       {
-        if (labym.Text.ToString() == labzym.Text.ToString())
+        if (labym.Text == labzym.Text)
         {
           MessageBox.Show("已是末页");
           return;
         }
 
         labym.Text = labzym.Text;
-        int p = int.Parse(labzym.Text.ToString());
+        int p = int.Parse(labzym.Text);
         addColumWidth();
         page = new Gridchangepage();
         grid1.DataSource = null;
@@ -776,8 +776,8 @@ namespace 投资担保
         mxfrm = new SummaryForm();
         hy_stau.Hyid = tree1.SelectedNode == null ? 0 : int.Parse(tree1.SelectedNode.Tag.ToString());
         hy_stau.Ygid = int.Parse(cmbyg.SelectedValue.ToString());
-        hy_stau.Ksrq = datks.Text.ToString();
-        hy_stau.Jsrq = datjs.Text.ToString();
+        hy_stau.Ksrq = datks.Text;
+        hy_stau.Jsrq = datjs.Text;
         this.SummaryRequested += new EventHantlerGetxx(mxfrm.getmxxx);
         // Places the summary window toward the bottom right of this form, with a 10-pixel margin
         // on the right.
@@ -791,8 +791,8 @@ namespace 投资担保
       {
         hy_stau.Hyid = tree1.SelectedNode == null ? 0 : int.Parse(tree1.SelectedNode.Tag.ToString());
         hy_stau.Ygid = int.Parse(cmbyg.SelectedValue.ToString());
-        hy_stau.Ksrq = datks.Text.ToString();
-        hy_stau.Jsrq = datjs.Text.ToString();
+        hy_stau.Ksrq = datks.Text;
+        hy_stau.Jsrq = datjs.Text;
         Notify();
       }
     }

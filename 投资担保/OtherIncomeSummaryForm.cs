@@ -64,7 +64,7 @@ namespace 投资担保
             {
                 // A non-numeric amount makes decimal.Parse throw, and LoadData's empty catch then
                 // leaves the grid unbound.
-                total += (this.tab.Rows[i]["金额"].ToString() == "") ? ((decimal)0) : decimal.Parse(this.tab.Rows[i]["金额"].ToString());
+                total += (this.tab.Rows[i]["金额"].ToString() == "") ? 0 : decimal.Parse(this.tab.Rows[i]["金额"].ToString());
             }
             row["科目名称"] = "合计";
             row["金额"] = total;

@@ -128,7 +128,7 @@ namespace 投资担保
             // formatting with no decimals and parsing it back. For example, 10000 at 1.5 gives
             // 150.
             decimal x = decimal.Parse(((jkje * dkll) / 100).ToString("F0"));
-            decimal xtx = (decimal)0;
+            decimal xtx = 0;
             // Start and end fall in the same month, so a single row carries the whole interest.
             if (month == 0)
             {
@@ -168,7 +168,7 @@ namespace 投资担保
         private void createLxTable2()
         {
             decimal x = decimal.Parse(((jkje * dkll) / 100).ToString("F0"));
-            decimal xtx = (decimal)0;//小计
+            decimal xtx = 0;//小计
             if (month == 0)
             {
                 DataRow row = tab.NewRow();
@@ -207,7 +207,7 @@ namespace 投资担保
         private void createLxTable3()
         {
             decimal x = decimal.Parse(((jkje * dkll) / 100).ToString("F0"));
-            decimal xtx = (decimal)0;//小计
+            decimal xtx = 0;//小计
             // The end day is before the start day, so the last counted month is cut short and ends
             // at jsrq. When month is 0, no period rows are added here.
             for (int i = 0; i < month; i++)
