@@ -108,7 +108,7 @@ namespace 投资担保
                 str += A + "," + B + "," + C + "," + D + ",;";
             }
             // @str is Char(2000), so the packed text has to fit in 2000 characters.
-            if (str.Length > 2000)
+            if (str.Length > myparams[5].Size)
                 throw new InvalidOperationException("Packed grid text exceeds the 2000-character size of @str.");
             myparams[5].Value = str;
             return getxx.getxxcs("gld_update_getdk_lx", myparams, con);
@@ -165,7 +165,7 @@ namespace 投资担保
                 // "x","2","3","4" gives "1,x,2,3,4,;".
                 str += A + "," + B + "," + C + "," + D + "," + E + ",;";
             }
-            if (str.Length > 2000)
+            if (str.Length > myparams[5].Size)
                 throw new InvalidOperationException("Packed grid text exceeds the 2000-character size of @str.");
             myparams[5].Value = str;
             return getxx.getxxcs("gld_update_setdk_lx_2", myparams, con);
