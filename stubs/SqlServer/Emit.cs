@@ -24,7 +24,7 @@ partial class Session
             case OpenCursorStatement oc:
                 {
                     var c = Cur(oc.Cursor.Name.Value);
-                    var em = new Em(this, f);
+                    var em = new Emitter(this, f);
                     em.Emit(c.Sel);
                     Exec(em, r => c.Rows = ReadAll(r, out _, out _));
                     c.Pos = 0;
@@ -118,7 +118,7 @@ partial class Session
 }
 
 // one statement's SQLite text, with the variables it reads
-class Em
+class Emitter
 {
     public StringBuilder Sb = new();
     public HashSet<string> Used = new();
@@ -127,7 +127,7 @@ class Em
     Dictionary<string, string> subst;
     readonly HashSet<TSqlFragment> active = new();
 
-    public Em(Session s, Frame f) { S = s; F = f; }
+    public Emitter(Session s, Frame f) { S = s; F = f; }
 
     public void Emit(TSqlFragment f)
     {

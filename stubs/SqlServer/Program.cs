@@ -328,7 +328,7 @@ class Tds
     }
 
     // an RPC parameter: name, flags, the client's TYPE_INFO bytes, value
-    class P { public string Name; public bool Out; public byte Type; public int Max; public byte Prec, Scale; public byte[] Info; public object Value; }
+    class RpcParam { public string Name; public bool Out; public byte Type; public int Max; public byte Prec, Scale; public byte[] Info; public object Value; }
 
     void Rpc(byte[] d)
     {
@@ -340,14 +340,14 @@ class Tds
             if (nl == 0xFFFF) { var id = d[p] | (d[p + 1] << 8); p += 2; name = id == 10 ? "sp_executesql" : "sp_" + id; }
             else { name = Encoding.Unicode.GetString(d, p, nl * 2); p += nl * 2; }
             p += 2;
-            var ps = new List<P>();
+            var ps = new List<RpcParam>();
             while (p < d.Length && d[p] != 0xFF && d[p] != 0x80 && d[p] != 0xFE) ps.Add(Param(d, ref p));
             OneRpc(name, ps);
             if (p < d.Length) p++;
         }
     }
 
-    void OneRpc(string name, List<P> ps)
+    void OneRpc(string name, List<RpcParam> ps)
     {
         List<object> outs;
         object ret = 0L;
@@ -374,7 +374,7 @@ class Tds
         Done(0xFE, 0, 0xE0, 0);
     }
 
-    void OutValue(P p, object v)
+    void OutValue(RpcParam p, object v)
     {
         var inv = System.Globalization.CultureInfo.InvariantCulture;
         switch (p.Type)
@@ -404,9 +404,9 @@ class Tds
         }
     }
 
-    P Param(byte[] d, ref int p)
+    RpcParam Param(byte[] d, ref int p)
     {
-        var x = new P();
+        var x = new RpcParam();
         int nl = d[p++];
         x.Name = nl > 0 ? Encoding.Unicode.GetString(d, p, nl * 2) : null; p += nl * 2;
         x.Out = (d[p++] & 1) != 0;

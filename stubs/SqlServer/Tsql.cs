@@ -228,7 +228,7 @@ partial class Session
             case InsertStatement or DeleteStatement:
                 {
                     if (s is InsertStatement ins && ins.InsertSpecification.InsertSource is ExecuteInsertSource) throw new SqlErr("INSERT ... EXEC is not supported");
-                    var em = new Em(this, f);
+                    var em = new Emitter(this, f);
                     em.Emit(s);
                     var n = Exec(em, null);
                     RowCount = n;
@@ -254,7 +254,7 @@ partial class Session
             case DropViewStatement dv: foreach (var o in dv.Objects) Sql($"DROP VIEW IF EXISTS \"{o.BaseIdentifier.Value}\""); break;
             case CreateViewStatement cv:
                 {
-                    var em = new Em(this, f);
+                    var em = new Emitter(this, f);
                     em.Emit(cv.SelectStatement);
                     Sql($"CREATE VIEW \"{cv.SchemaObjectName.BaseIdentifier.Value}\" AS " + em.Sb);
                     break;
@@ -353,7 +353,7 @@ partial class Session
     }
 
     // ---------- running SQL ----------
-    SqliteCommand Cmd(Em em)
+    SqliteCommand Cmd(Emitter em)
     {
         var c = Db.CreateCommand();
         c.CommandText = em.Sb.ToString();
@@ -365,7 +365,7 @@ partial class Session
         return c;
     }
 
-    long Exec(Em em, Action<SqliteDataReader> read)
+    long Exec(Emitter em, Action<SqliteDataReader> read)
     {
         try
         {
@@ -394,7 +394,7 @@ partial class Session
             foreach (var tr in u.FromClause.TableReferences.SelectMany(Tables))
                 if (tr.Alias?.Value.Equals(name, StringComparison.OrdinalIgnoreCase) == true) table = tr.SchemaObject.BaseIdentifier.Value;
         var sets = u.SetClauses.Cast<AssignmentSetClause>().ToList();
-        var em = new Em(this, f);
+        var em = new Emitter(this, f);
         var q = "\"" + name + "\"";
         em.Sb.Append($"SELECT {q}.rowid");
         foreach (var c in sets)
@@ -437,7 +437,7 @@ partial class Session
         var name = nt.SchemaObject.BaseIdentifier.Value; var table = name;
         foreach (var tr in d.FromClause.TableReferences.SelectMany(Tables))
             if (tr.Alias?.Value.Equals(name, StringComparison.OrdinalIgnoreCase) == true) table = tr.SchemaObject.BaseIdentifier.Value;
-        var em = new Em(this, f);
+        var em = new Emitter(this, f);
         em.Sb.Append($"SELECT DISTINCT \"{name}\".rowid ");
         em.Emit(d.FromClause);
         if (d.WhereClause != null) { em.Sb.Append(' '); em.Emit(d.WhereClause); }
@@ -462,7 +462,7 @@ partial class Session
         if (e is StringLiteral sl) return sl.Value;
         if (e is NullLiteral) return null;
         if (e is VariableReference vr) return GetVar(f, vr.Name).Value;
-        var em = new Em(this, f);
+        var em = new Emitter(this, f);
         em.Sb.Append("SELECT ");
         em.Emit(e);
         object res = null;
@@ -472,7 +472,7 @@ partial class Session
 
     bool Cond(BooleanExpression b, Frame f)
     {
-        var em = new Em(this, f);
+        var em = new Emitter(this, f);
         em.Sb.Append("SELECT CASE WHEN ");
         if (b is ExistsPredicate && b.ScriptTokenStream[b.FirstTokenIndex].TokenType != TSqlTokenType.Exists) em.Sb.Append("EXISTS ");
         em.Emit(b);
@@ -508,7 +508,7 @@ partial class Session
     void Select(SelectStatement sel, Frame f)
     {
         var qs = First(sel.QueryExpression);
-        var em = new Em(this, f);
+        var em = new Emitter(this, f);
         if (qs != null && qs.SelectElements.Any(e => e is SelectSetVariable))
         {
             em.Emit(sel);
@@ -677,7 +677,7 @@ partial class Session
             if (c.Constraints.OfType<NullableConstraintDefinition>().Any(n => !n.Nullable) && c.IdentityOptions == null) sb.Append(" NOT NULL");
             if (c.DefaultConstraint != null)
             {
-                var em = new Em(this, f);
+                var em = new Emitter(this, f);
                 em.Emit(c.DefaultConstraint.Expression);
                 sb.Append(" DEFAULT (").Append(em.Sb).Append(')');
             }
