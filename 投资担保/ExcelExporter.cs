@@ -80,8 +80,8 @@ namespace 投资担保
             rang1.HorizontalAlignment = XlHAlign.xlHAlignCenter;
             rang1.Font.Size = 12;
 
-            // stu is used without a null check, so the four-argument constructor leaves it null
-            // and GetExcel then throws here.
+            // Printstu is a struct, so the four-argument constructor leaves only its fields null,
+            // and these cells stay empty.
             mysheet.Cells[2, 1] = stu.mdmc;            
             mysheet.Cells[3, 1] = stu.spmc;
             // Puts the date in the middle column. cols=6 gives column 3, cols=7 gives column 4.
