@@ -146,7 +146,6 @@ namespace 投资担保
             {
                 // Cell 1 is the name column, since id is selected first.
                 string msg = "确定作废 " + grid1.CurrentRow.Cells[1].Value.ToString() + " 真的确认？";
-                this.guarantorId = grid1.CurrentRow.Cells[0].Value.ToString() == "" ? 0 : int.Parse(grid1.CurrentRow.Cells[0].Value.ToString());
                 DialogResult Result;
                 Result = MessageBox.Show(msg, "确定作废 ", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                 if (Result == DialogResult.OK)
@@ -162,7 +161,6 @@ namespace 投资担保
             if (grid1.CurrentCell != null)
             {
                 string msg = "确定启用 " + grid1.CurrentRow.Cells[1].Value.ToString() + " 真的确认？";
-                this.guarantorId = grid1.CurrentRow.Cells[0].Value.ToString() == "" ? 0 : int.Parse(grid1.CurrentRow.Cells[0].Value.ToString());
                 DialogResult Result;
                 Result = MessageBox.Show(msg, "确定启用 ", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                 if (Result == DialogResult.OK)
@@ -172,7 +170,7 @@ namespace 投资担保
             }
         }
         /// <summary>
-        /// Updates the row whose id the void or restore button stored from the current row, limited to the operator's gsid. The
+        /// Updates the current row, the one the prompt named, limited to the operator's gsid. The
         /// grid reloads only when at least one row changed.
         /// </summary>
         private void changeChe(int che)
@@ -183,7 +181,7 @@ namespace 投资担保
                 mysql.cmd.Parameters.Add("@id", SqlDbType.Int);
                 mysql.cmd.Parameters.Add("@gsid", SqlDbType.Int);
                 mysql.cmd.Parameters.Add("@che", SqlDbType.Int);
-                mysql.cmd.Parameters[0].Value = this.guarantorId;
+                mysql.cmd.Parameters[0].Value = grid1.CurrentRow.Cells[0].Value.ToString() == "" ? 0 : int.Parse(grid1.CurrentRow.Cells[0].Value.ToString());
                 mysql.cmd.Parameters[1].Value = CurrentOperator.gsid;
                 mysql.cmd.Parameters[2].Value = che;
                 mysql.sqlstr = "update gld_dbrdata set che=@che where id=@id and gsid=@gsid";

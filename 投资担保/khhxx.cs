@@ -684,7 +684,6 @@ namespace 投资担保
             {
                 // Cells[1] is the 账号 column, because column 0 is khhid.
                 string t = "确定作废 " + grid1.CurrentRow.Cells[1].Value.ToString() + " 真的确认？";
-                khhid = grid1.CurrentRow.Cells["khhid"].Value.ToString() == "" ? 0 : int.Parse(grid1.CurrentRow.Cells["khhid"].Value.ToString());
                 DialogResult dr = MessageBox.Show(t, "确定作废 ", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                 if (dr == DialogResult.OK)
                 {
@@ -694,9 +693,8 @@ namespace 投资担保
         }
         int khhid;
         /// <summary>
-        /// che=0 voids and che=1 re-enables the account whose khhid the void or restore button
-        /// took from the current row. On success the grid reloads, so the row leaves the current
-        /// view.
+        /// che=0 voids and che=1 re-enables the current row's account, the one the prompt named. On
+        /// success the grid reloads, so the row leaves the current view.
         /// </summary>
         private void changeZt(int che)
         {
@@ -706,7 +704,7 @@ namespace 投资担保
                 sql.cmd.Parameters.Add("@khhid", SqlDbType.Int);
                 sql.cmd.Parameters.Add("@gsid", SqlDbType.Int);
                 sql.cmd.Parameters.Add("@che", SqlDbType.Int);
-                sql.cmd.Parameters[0].Value = khhid;
+                sql.cmd.Parameters[0].Value = grid1.CurrentRow.Cells["khhid"].Value.ToString() == "" ? 0 : int.Parse(grid1.CurrentRow.Cells["khhid"].Value.ToString());
                 // The company id is read from CurrentOperator here, not from the gsid field set at
                 // load.
                 sql.cmd.Parameters[1].Value = CurrentOperator.gsid;
@@ -727,7 +725,6 @@ namespace 投资担保
             if (grid1.CurrentCell != null)
             {
                 string t = "确定启用 " + grid1.CurrentRow.Cells[1].Value.ToString() + " 真的确认？";
-                khhid = grid1.CurrentRow.Cells["khhid"].Value.ToString() == "" ? 0 : int.Parse(grid1.CurrentRow.Cells["khhid"].Value.ToString());
                 DialogResult dr = MessageBox.Show(t, "确定启用 ", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                 if (dr == DialogResult.OK)
                 {
