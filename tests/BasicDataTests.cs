@@ -88,6 +88,22 @@ namespace 投资担保.Tests
             DataGridViewRow r = Row(f, "王五");
             Assert.Equal("南京路1号", r.Cells["地址"].Value);
             Assert.Contains("融资业务,", (string)r.Cells["权限"].Value);
+            Answer(d =>                                                  // renamed to the company's own operator: refused, nothing written
+            {
+                Ui.Get<TextBox>(d, "txtmc").Text = "czygl";
+                Ui.Get<TextBox>(d, "txtdz").Text = "北京路2号";
+                Press(d, "myButton1_Click_1", d, EventArgs.Empty);
+            });
+            Ui.Click(f, "butupdate_Click");
+            Assert.Equal("名称已存在", Ui.Shown.Last());
+            Assert.Equal("南京路1号", Row(f, "王五").Cells["地址"].Value);
+            Answer(d =>                                                  // every right unticked
+            {
+                foreach (TreeNode n in Ui.Get<TreeView>(d, "tree1").Nodes) { n.Checked = true; n.Checked = false; }
+                Press(d, "myButton1_Click_1", d, EventArgs.Empty);
+            });
+            Ui.Click(f, "butupdate_Click");
+            Assert.Equal("", Row(f, "王五").Cells["权限"].Value);
             VoidAndEnable(f, "王五", "butdt_Click", "butok_Click");
             Assert.True(Db.Login("王五", "654321").Che);
             f.Close();
@@ -216,6 +232,16 @@ namespace 投资担保.Tests
             Assert.Equal("450000", Row(f, "厂房").Cells["价值"].Value);
             VoidAndEnable(f, "厂房", "butdt_Click", "butok_Click");
             Add(f, "toolStripButton5_Click", "仓库", "myButton1_Click");
+            Row(f, "厂房");
+            Answer(d =>                                                  // renamed to 仓库: refused, nothing written
+            {
+                Ui.Get<TextBox>(d, "txtmc").Text = "仓库";
+                Ui.Get<TextBox>(d, "txtje").Text = "1";
+                Press(d, "myButton1_Click", d, EventArgs.Empty);
+            });
+            Ui.Click(f, "butupdate_Click");
+            Assert.Equal("名称已存在", Ui.Shown.Last());
+            Assert.Equal("450000", Row(f, "厂房").Cells["价值"].Value);
             VoidTheCurrentRow(f, "厂房", "仓库", "butdt_Click");
             f.Close();
             LoanRegistrationForm loan = PickInLoan("butdyw_Click");

@@ -91,8 +91,9 @@ namespace 投资担保
         }
         private void getqx()
         {
-            // Reset so a second save does not append to the first list.
-            str = null;
+            // Reset so a second save does not append to the first list; with nothing ticked the
+            // rights are saved empty, as add_czy saves them.
+            str = "";
             foreach (TreeNode tn in this.tree1.Nodes)
             {
                 getnod(tn);
@@ -102,7 +103,7 @@ namespace 投资担保
         {
             if (nd.Checked == true)
             {
-                // Each checked text gets a trailing comma, e.g. "权限,报表,"; str stays null when
+                // Each checked text gets a trailing comma, e.g. "权限,报表,"; str stays empty when
                 // nothing is ticked.
                 str = str + nd.Text + ",";
             }
@@ -125,10 +126,11 @@ namespace 投资担保
                 mySql sql = new mySql(); sql.cmd.Parameters.Add("@gsid", SqlDbType.Int); sql.cmd.Parameters.Add("@id", SqlDbType.Int); sql.cmd.Parameters.Add("@mc", SqlDbType.Char, 50); sql.cmd.Parameters.Add("@shz", SqlDbType.Char, 30); sql.cmd.Parameters.Add("@dz", SqlDbType.Char, 100); sql.cmd.Parameters.Add("@phone", SqlDbType.Char, 50); sql.cmd.Parameters.Add("@khh", SqlDbType.Char, 100); sql.cmd.Parameters.Add("@zhm", SqlDbType.Char, 50); sql.cmd.Parameters.Add("@zh", SqlDbType.Char, 50); sql.cmd.Parameters.Add("@dl", SqlDbType.Int); sql.cmd.Parameters.Add("@qx", SqlDbType.Char, 2000);
                 sql.cmd.Parameters[0].Value = gsid; sql.cmd.Parameters[1].Value = id; sql.cmd.Parameters[2].Value = txtmc.Text; sql.cmd.Parameters[3].Value = txtshz.Text; sql.cmd.Parameters[4].Value = txtdz.Text; sql.cmd.Parameters[5].Value = txtphone.Text; sql.cmd.Parameters[6].Value = cmbkhh.Text; sql.cmd.Parameters[7].Value = txtzhm.Text; sql.cmd.Parameters[8].Value = txtzh.Text; sql.cmd.Parameters[9].Value = che.Checked ? 1 : 0; getqx();
                 sql.cmd.Parameters[10].Value = str;
-                string a = "update  gld_userdata set shz=@shz,usdz=@dz,usphone=@phone,khh=@khh,zhm=@zhm,zh=@zh,dl=@dl,qx=@qx where usid=@id and gsid=@gsid ";
-                // The name is changed only if no row anywhere holds it, this one included, so an
-                // unchanged name leaves usmc as it is while the other fields are still written.
-                a += "if not exists(select * from  gld_userdata where usmc=@mc) begin  update  gld_userdata set usmc=@mc where usid=@id and gsid=@gsid end";
+                // Nothing is written when another operator anywhere holds the name, so no row
+                // changes and the name is reported as taken. An unchanged name leaves usmc as it
+                // is while the other fields are still written.
+                string a = "if not exists(select * from  gld_userdata where usmc=@mc and usid<>@id) begin update  gld_userdata set shz=@shz,usdz=@dz,usphone=@phone,khh=@khh,zhm=@zhm,zh=@zh,dl=@dl,qx=@qx where usid=@id and gsid=@gsid ";
+                a += "if not exists(select * from  gld_userdata where usmc=@mc) begin  update  gld_userdata set usmc=@mc where usid=@id and gsid=@gsid end end";
                 sql.sqlstr =a;
                 if (sql.updateSql() > 0)
                 {

@@ -136,11 +136,10 @@ namespace 投资担保
                     mysql.cmd.Parameters[4].Value = cmbgg.Text;
                     mysql.cmd.Parameters[5].Value = txtje.Text;
                     mysql.cmd.Parameters[6].Value = txtzy.Text;
-                    // This runs two statements. Number, unit, value and summary are written
-                    // whether or not the name check passes. The name changes only when no row of
-                    // this company carries it, including this row itself, so an unchanged name
-                    // leaves mc as it is.
-                    mysql.sqlstr = "update  gld_dywdata set hm=@hm,gg=@gg,je=@je,zy=@zy where id=@id and gsid=@gsid if not exists(select * from  gld_dywdata where mc=@mc and gsid=@gsid) begin update  gld_dywdata set mc=@mc where id=@id and gsid=@gsid end";
+                    // Nothing is written when another row of this company carries the name. Else
+                    // number, unit, value and summary are written, and the name changes only when
+                    // no row carries it, so an unchanged name leaves mc as it is.
+                    mysql.sqlstr = "if not exists(select * from  gld_dywdata where mc=@mc and gsid=@gsid and id<>@id) begin update  gld_dywdata set hm=@hm,gg=@gg,je=@je,zy=@zy where id=@id and gsid=@gsid if not exists(select * from  gld_dywdata where mc=@mc and gsid=@gsid) begin update  gld_dywdata set mc=@mc where id=@id and gsid=@gsid end end";
                     // Any result of zero or less is reported as a duplicate name.
                     if (mysql.updateSql() > 0)
                     {
