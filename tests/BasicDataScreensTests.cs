@@ -78,6 +78,26 @@ namespace 投资担保.Tests
             Ui.Click(caller, button);
         }
 
+        /// <summary>The customer screen opened again on the first category, with a second customer added.</summary>
+        static Form Reopen(Form f, string second)
+        {
+            f.Show();
+            TreeView tree = Ui.Get<TreeView>(f, "tree1");
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            Add(f, "toolStripButton5_Click", second, "toolStripButton1_Click");
+            return f;
+        }
+
+        /// <summary>The customer's row made current and 修改 pressed, its dialog handed to a.</summary>
+        static DataGridView Edit(Form f, string name, Action<Form> a)
+        {
+            DataGridView g = Ui.Get<DataGridView>(f, "grid1");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(x => (string)x.Cells[1].Value == name).Cells[1];
+            Answer(a);
+            Ui.Click(f, "toolStripButton6_Click");
+            return g;
+        }
+
         [Fact]
         public void BorrowedFundsCustomerIsPickedInTheLoanRegistration()
         {
@@ -87,6 +107,22 @@ namespace 投资担保.Tests
             Pick(loan, "mybutadd_Click");
             Assert.Equal("张三", Ui.Get<TextBox>(loan, "txtmc").Text);
             loan.Dispose();
+            Form f = Reopen(BorrowedFundsCustomerForm.createForm(), "李四");
+            DataGridView g = Edit(f, "张三", d =>                         // the short code alone changed
+            {
+                Ui.Get<TextBox>(d, "txtjm").Text = "zs1";
+                Press(d, "toolStripButton1_Click", d, EventArgs.Empty);
+            });
+            Assert.Equal("zs1", g.Rows.Cast<DataGridViewRow>().First(x => (string)x.Cells[1].Value == "张三").Cells["简码"].Value);
+            Edit(f, "张三", d =>                                          // renamed to 李四: refused, nothing written
+            {
+                Ui.Get<TextBox>(d, "txtmc").Text = "李四";
+                Ui.Get<TextBox>(d, "txtdz").Text = "新址";
+                Press(d, "toolStripButton1_Click", d, EventArgs.Empty);
+            });
+            Assert.Equal("名称已存在", Ui.Shown.Last());
+            Assert.Equal("", g.Rows.Cast<DataGridViewRow>().First(x => (string)x.Cells[1].Value == "张三").Cells["地址"].Value);
+            f.Close();
         }
 
         [Fact]
@@ -98,6 +134,24 @@ namespace 投资担保.Tests
             Pick(lend, "mybutadd_Click");
             Assert.Equal("李四", Ui.Get<TextBox>(lend, "txtmc").Text);
             lend.Dispose();
+            Form f = Reopen(setdkkhxx.createForm(), "王五");
+            DataGridView g = Edit(f, "李四", d =>                         // renamed to 王五: refused, nothing written
+            {
+                Ui.Get<TextBox>(d, "txtmc").Text = "王五";
+                Ui.Get<TextBox>(d, "txtdz").Text = "新址";
+                Press(d, "toolStripButton1_Click", d, EventArgs.Empty);
+            });
+            Assert.Equal("名称已存在", Ui.Shown.Last());
+            Assert.Equal("", g.Rows.Cast<DataGridViewRow>().First(x => (string)x.Cells[1].Value == "李四").Cells["地址"].Value);
+            string photo = Path.Combine(Application.StartupPath, "setdkkhimage", "李四.png");
+            new System.Drawing.Bitmap(2, 2).Save(photo, System.Drawing.Imaging.ImageFormat.Png);
+            try
+            {
+                Edit(f, "李四", d => Press(d, "myButton3_Click", d, EventArgs.Empty));   // the stored photo saved again, nothing imported
+                Assert.Equal("修改成功", Ui.Shown.Last());
+            }
+            finally { File.Delete(photo); }
+            f.Close();
         }
 
         [Fact]

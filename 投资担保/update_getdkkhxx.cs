@@ -108,14 +108,17 @@ namespace 投资担保
                 FileInfo[] fileInfo = theFolder.GetFiles("*.*");
                 foreach (FileInfo filei in fileInfo)
                 {
-                    string imagename = filei.ToString();
+                    string imagename = filei.Name;
                     // Compares the file name without its extension to the client name. For
                     // example, "abc.jpg" matches "abc". If several files match, the last one
                     // enumerated is shown. A name without a dot throws, and the catch ends the
                     // scan.
                     if (imagename.Substring(0, imagename.LastIndexOf(".")).ToString() == filename)
                     {
-                        piczp.Image = Image.FromFile(Application.StartupPath + "/" + directorypath + "/" + filei.ToString());
+                        // Read into memory, so the file is not held open and a later save can
+                        // replace it; that save takes this file's extension.
+                        this.filename = Application.StartupPath + "/" + directorypath + "/" + filei.Name;
+                        piczp.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(this.filename)));
                     }
                 }
             }
@@ -182,10 +185,11 @@ namespace 投资担保
                         sc.cmd.Parameters[16].Value = czyid;
                         sc.cmd.Parameters[17].Value = czymc;
                         // If no client of this company has the entered name, every field is
-                        // written, including mc and jm. Otherwise mc and jm are left as stored and
-                        // only the other fields change. An unchanged name matches its own row, so
-                        // it takes the second branch.
-                        sc.sqlstr = "if not exists(select khid from gld_getdkkhdata where gsid=@gsid and mc=@mc) begin update gld_getdkkhdata set mc=@mc,jm=@jm,dz=@dz,lxr=@lxr,phone=@phone,zjh=@zjh,ryzjh=@ryzjh,jgdm=@jgdm,dhhm=@dhhm,qzhm=@qzhm,khh=@khh,zhm=@zhm,zh=@zh,zy=@zy,czyid1=@czyid,czymc1=@czymc where gsid=@gsid and khid=@khid end else begin update gld_getdkkhdata set dz=@dz,lxr=@lxr,phone=@phone,zjh=@zjh,ryzjh=@ryzjh,jgdm=@jgdm,dhhm=@dhhm,qzhm=@qzhm,khh=@khh,zhm=@zhm,zh=@zh,zy=@zy,czyid1=@czyid,czymc1=@czymc where gsid=@gsid and khid=@khid end";
+                        // written, including mc and jm. An unchanged name matches only its own
+                        // row, so the second branch writes every field but mc. When another
+                        // client has the name nothing is written and the name is reported as
+                        // taken.
+                        sc.sqlstr = "if not exists(select khid from gld_getdkkhdata where gsid=@gsid and mc=@mc) begin update gld_getdkkhdata set mc=@mc,jm=@jm,dz=@dz,lxr=@lxr,phone=@phone,zjh=@zjh,ryzjh=@ryzjh,jgdm=@jgdm,dhhm=@dhhm,qzhm=@qzhm,khh=@khh,zhm=@zhm,zh=@zh,zy=@zy,czyid1=@czyid,czymc1=@czymc where gsid=@gsid and khid=@khid end else if not exists(select khid from gld_getdkkhdata where gsid=@gsid and mc=@mc and khid<>@khid) begin update gld_getdkkhdata set jm=@jm,dz=@dz,lxr=@lxr,phone=@phone,zjh=@zjh,ryzjh=@ryzjh,jgdm=@jgdm,dhhm=@dhhm,qzhm=@qzhm,khh=@khh,zhm=@zhm,zh=@zh,zy=@zy,czyid1=@czyid,czymc1=@czymc where gsid=@gsid and khid=@khid end";
                         if (sc.updateSql() > 0)
                         {
                             MessageBox.Show("成功");
@@ -231,9 +235,8 @@ namespace 投资担保
             {
                 try
                 {
-                    // filename is set only by myButton5_Click, so a photo must be picked there
-                    // first. For example, "C:\p\a.JPG" gives "JPG", and the photo is saved as
-                    // "<name>.JPG".
+                    // filename is the picked file, or the stored photo shown at load. For example,
+                    // "C:\p\a.JPG" gives "JPG", and the photo is saved as "<name>.JPG".
                     string fileExtName = filename.Substring(filename.LastIndexOf(".") + 1).ToString();
                     string fileNameS = txtmc.Text.Trim() + "." + fileExtName;
                     string directorypath = "getdkkhimage";
@@ -249,7 +252,9 @@ namespace 投资担保
                     MessageBox.Show("修改成功");
                 }
                 catch
-                { }
+                {
+                    MessageBox.Show("图片保存失败");
+                }
             }
         }
 

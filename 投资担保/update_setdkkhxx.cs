@@ -127,12 +127,15 @@ namespace 投资担保
                 FileInfo[] fis = dti.GetFiles("*.*");
                 foreach (FileInfo fi in fis)
                 {
-                    string s = fi.ToString();
+                    string s = fi.Name;
                     // A file matches when its name without the extension equals the client name.
                     // If several match, the last one listed is shown.
                     if (s.Substring(0, s.LastIndexOf(".")).ToString() == filename)
                     {
-                        piczp.Image = Image.FromFile(Application.StartupPath + "/" + filepath + "/" + fi.ToString());
+                        // Read into memory, so the file is not held open and a later save can
+                        // replace it; that save takes this file's extension.
+                        this.filename = Application.StartupPath + "/" + filepath + "/" + fi.Name;
+                        piczp.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(this.filename)));
                     }
                 }
             }
@@ -220,8 +223,9 @@ namespace 投资担保
             {
                 try
                 {
-                    // The extension comes from the last imported file. For example, "D:\a.jpg"
-                    // with the name "张三" gives "张三.jpg" in the image folder.
+                    // The extension comes from the last imported file, or the stored photo shown at
+                    // load. For example, "D:\a.jpg" with the name "张三" gives "张三.jpg" in the
+                    // image folder.
                     string fileName = filename.Substring(filename.LastIndexOf(".") + 1).ToString();
                     fileName = txtmc.Text.Trim() + "." + fileName;
                     string filepath = "setdkkhimage";
@@ -238,7 +242,7 @@ namespace 投资担保
                     MessageBox.Show("修改成功");
 
                 }
-                catch { }
+                catch { MessageBox.Show("图片保存失败"); }
             }
 
 
@@ -323,12 +327,12 @@ namespace 投资担保
                     mysql.cmd.Parameters[16].Value = czyid;
                     mysql.cmd.Parameters[17].Value = czymc;
 
-                    // If any row in the company already has this name (this client's own row too,
-                    // when the name is unchanged), the else branch still saves the other fields
-                    // but leaves mc and jm as they were.
+                    // When the name is unchanged, only this client's own row has it, and the else
+                    // branch saves the other fields but leaves mc and jm as they were. When another
+                    // client has the name nothing is saved and the name is reported as taken.
                     mysql.sqlstr = " if not exists(select khid from gld_setdkkhdata where gsid=@gsid and mc=@mc)" +
                     " begin update gld_setdkkhdata set mc=@mc,jm=@jm,dz=@dz,lxr=@lxr,phone=@phone,zjh=@zjh,ryzjh=@ryzjh,jgdm=@jgdm,dhhm=@dhhm,qzhm=@qzhm" +
-                    " ,khh=@khh,zhm=@zhm,zh=@zh,zy=@zy,czyid1=@czyid,czymc1=@czymc where gsid=@gsid and khid=@khid end else begin update gld_setdkkhdata set dz=@dz,lxr=@lxr,phone=@phone,zjh=@zjh,ryzjh=@ryzjh,jgdm=@jgdm,dhhm=@dhhm,qzhm=@qzhm" +
+                    " ,khh=@khh,zhm=@zhm,zh=@zh,zy=@zy,czyid1=@czyid,czymc1=@czymc where gsid=@gsid and khid=@khid end else if not exists(select khid from gld_setdkkhdata where gsid=@gsid and mc=@mc and khid<>@khid) begin update gld_setdkkhdata set dz=@dz,lxr=@lxr,phone=@phone,zjh=@zjh,ryzjh=@ryzjh,jgdm=@jgdm,dhhm=@dhhm,qzhm=@qzhm" +
                     " ,khh=@khh,zhm=@zhm,zh=@zh,zy=@zy,czyid1=@czyid,czymc1=@czymc where gsid=@gsid and khid=@khid end";
 
                     // A result of zero or less is reported as a duplicate name. The form stays
