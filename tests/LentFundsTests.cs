@@ -191,6 +191,15 @@ namespace 投资担保.Tests
             Ui.Click(f, "toolStripButton6_Click_1");
             Assert.Equal("收王五利息计划", Out("shown", "Book1.xlt")[0].Split('\t')[0]);
             Assert.Equal(new[] { "设置成功,将退出程序，请用新用户登陆", "成功", "成功", "确定添加 ", "成功" }, Ui.Shown);
+            // 1000 at 1 for a year is 120, and so is a day more: the interest plan still ends on the new day
+            Ui.Get<DateTimePicker>(f, "datks").Value = new DateTime(2026, 1, 10);
+            Ui.Get<DateTimePicker>(f, "datjs").Value = new DateTime(2027, 1, 10);
+            Ui.Get<TextBox>(f, "txtll").Text = "1";
+            Ui.Get<TextBox>(f, "txtje").Text = "1000";
+            Ui.Get<DateTimePicker>(f, "datjs").Value = new DateTime(2027, 1, 11);
+            Assert.Equal("120", Ui.Get<TextBox>(f, "txtlx").Text);
+            DataGridView g2 = Ui.Get<DataGridView>(f, "grid2");
+            Assert.Equal("2027-1-11", g2.Rows[g2.Rows.Count - 2].Cells["至"].Value);
             Ui.Click(f, "toolStripButton1_Click_1");                     // 新增: an empty form again
             Assert.Equal("", Ui.Get<TextBox>(f, "txtje").Text);
             Assert.Null(Ui.Get<DataGridView>(f, "grid2").DataSource);

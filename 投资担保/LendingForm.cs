@@ -350,6 +350,8 @@ namespace 投资担保
         private void datjs_ValueChanged(object sender, EventArgs e)
         {
             getlx();
+            // The schedule is rebuilt here too, since the interest may stay the same.
+            createLxTable();
             getDay();
             createHdTable();
         }
@@ -357,6 +359,8 @@ namespace 投资担保
         private void datks_ValueChanged(object sender, EventArgs e)
         {
             getlx();
+            // The schedule is rebuilt here too, since the interest may stay the same.
+            createLxTable();
             getDay();
             createHdTable();
         }
@@ -380,8 +384,9 @@ namespace 投资担保
                 // items changes both the calculation and the stored @dc.
                 lxjs.Dc = cmbjkhs.SelectedIndex;
                 // Assigning txtlx.Text fires txtlx_TextChanged, which rebuilds the interest
-                // schedule through createLxTable. Any change of amount, rate, dates or interest
-                // method reaches hxtab and grid2 only by this chain.
+                // schedule through createLxTable when the interest changes. A change of amount,
+                // rate or interest method reaches hxtab and grid2 only by this chain; a date
+                // change also rebuilds it itself.
                 this.txtlx.Text = lxjs.getDklx();
             }
             catch
@@ -1397,9 +1402,9 @@ namespace 投资担保
             decimal yll_yearje = Math.Round((yll_year * je / 100), 2);
             htstr.Add("年利息", yll_yearje.ToString("F2"));
 
-            htstr.Add("开户行", txtdz.Text);
+            htstr.Add("开户行", txtkhh.Text);
             htstr.Add("账户名", txtmc.Text);
-            htstr.Add("账号", txtphone.Text);
+            htstr.Add("账号", txtzh.Text);
 
             htstr.Add("客户名称3", txtmc.Text);
             htstr.Add("公司名称3", CurrentOperator.gsmc);

@@ -94,6 +94,8 @@ namespace 投资担保
         private void datjs_ValueChanged(object sender, EventArgs e)
         {
             getlx();
+            // The schedule is rebuilt here too, since the interest may stay the same.
+            createLxTable();
             getDay();
             createHdTable();
         }

@@ -130,8 +130,10 @@ namespace 投资担保
         private void datjs_ValueChanged(object sender, EventArgs e)
         {
             // getlx must run first. Setting txtlx fires txtlx_TextChanged, which rebuilds the
-            // interest schedule from the new interest.
+            // interest schedule from a new interest; when it stays the same, the schedule is
+            // rebuilt here for the new date.
             this.getlx();
+            this.createLxTable();
             this.getDay();
             this.createHdTable();
         }

@@ -194,6 +194,8 @@ namespace 投资担保
         private void datjs_ValueChanged(object sender, EventArgs e)
         {
             getlx();
+            // The schedule is rebuilt here too, since the interest may stay the same.
+            createLxTable();
             getDay();
             createHdTable();
         }
@@ -201,6 +203,8 @@ namespace 投资担保
         private void datks_ValueChanged(object sender, EventArgs e)
         {
             getlx();
+            // The schedule is rebuilt here too, since the interest may stay the same.
+            createLxTable();
             getDay();
             createHdTable();
         }
@@ -208,7 +212,8 @@ namespace 投资担保
         /// <summary>
         /// The calculator type depends on the day-basis setting, parsed as an int. Dc is the index
         /// of the interest method: 0 monthly, 1 daily, 2 month-head. Writing txtlx fires
-        /// txtlx_TextChanged once Load has attached it, which rebuilds the interest schedule.
+        /// txtlx_TextChanged once Load has attached it, which rebuilds the interest schedule when the
+        /// interest changes; a date change rebuilds it itself.
         /// </summary>
         private void getlx()
         {
@@ -668,9 +673,9 @@ namespace 投资担保
             htstr.Add("年利率", d4.ToString());
             decimal d5 = System.Math.Round(d4 * d1 / 100, 2);
             htstr.Add("年利息", d5.ToString("F2"));
-            htstr.Add("开户行", txtdz.Text);
+            htstr.Add("开户行", txtkhh.Text);
             htstr.Add("账户名", txtmc.Text);
-            htstr.Add("账号", txtphone.Text);
+            htstr.Add("账号", txtzh.Text);
             htstr.Add("客户名称3", txtmc.Text);
             htstr.Add("公司名称3", CurrentOperator.gsmc);
             htstr.Add("年3", ks.Year.ToString());
