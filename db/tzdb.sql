@@ -278,7 +278,7 @@ union all select 2147483647,'','合计',sum(lx),sum(yqlx),sum(hx) from gld_getdk
 GO
 -- BorrowedFundsQuery 同客户合并查询 → setdk_mx: the document history of updateDkSql.getMx over every loan of customer @khid
 create procedure gld_select_getdk_phmx_hb @gsid int, @khid int as
-select pxid=identity(int,1,1),* into #t from (select top 100 percent * from (
+select pxid=row_number() over(order by rq,px),* into #t from (select top 100 percent * from (
 select dkrq as rq,rtrim(zy) as zy,rtrim(ph) as ph,rtrim(khh) as hkhs,rtrim(zh) as zh,dkje,dkll,yhlx,null as yqlx,null as hx,null as hd,null as qthy,null as hqthy,1 as px,rtrim(dm) as dm from gld_getdkdata where gsid=@gsid and khid=@khid
 union all select rq,rtrim(hyxx),rtrim(ph),'','',null,null,null,null,null,null,je,null,2,rtrim(hymc) from gld_getdk_dbh where gsid=@gsid and isnull(je,0)!=0 and ph in (select ph from gld_getdkdata where gsid=@gsid and khid=@khid)
 union all select rq,rtrim(hyxx),rtrim(ph),'','',null,null,null,null,null,null,je,null,3,rtrim(hymc) from gld_getdk_tc where gsid=@gsid and isnull(je,0)!=0 and ph in (select ph from gld_getdkdata where gsid=@gsid and khid=@khid)
@@ -355,7 +355,7 @@ GO
 
 -- setdk_cx 同客户合并查询 → setdk_mx: the document history of updateDkSql.getMx over every loan of customer @khid
 create procedure gld_select_setdk_phmx_hb @gsid int, @khid int as
-select pxid=identity(int,1,1),* into #t from (select top 100 percent * from (
+select pxid=row_number() over(order by rq,px),* into #t from (select top 100 percent * from (
 select dkrq as rq,rtrim(zy) as zy,rtrim(ph) as ph,rtrim(khh) as hkhs,rtrim(zh) as zh,dkje,dkll,yhlx,null as yqlx,null as hx,null as hd,null as qthy,null as hqthy,1 as px,rtrim(dm) as dm from gld_setdkdata where gsid=@gsid and khid=@khid
 union all select rq,rtrim(hyxx),rtrim(ph),'','',null,null,null,null,null,null,je,null,2,rtrim(hymc) from gld_setdk_dbh where gsid=@gsid and isnull(je,0)!=0 and ph in (select ph from gld_setdkdata where gsid=@gsid and khid=@khid)
 union all select rq,rtrim(hyxx),rtrim(ph),'','',null,null,null,null,null,null,je,null,3,rtrim(hymc) from gld_setdk_tc where gsid=@gsid and isnull(je,0)!=0 and ph in (select ph from gld_setdkdata where gsid=@gsid and khid=@khid)

@@ -380,6 +380,7 @@ namespace 投资担保
             }
             catch
             {
+                MessageBox.Show("运行错误或条件有误");
                 return;
             }
             finally

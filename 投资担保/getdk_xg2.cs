@@ -190,7 +190,7 @@ namespace 投资担保
                 this.datrq3.ValueChanged += new EventHandler(datrq3_ValueChanged);
                 this.txtje3.TextChanged += new EventHandler(txtje3_TextChanged);
             }
-            catch { return; }
+            catch { MessageBox.Show("运行错误或条件有误"); return; }
             finally
             {
                 this.con.Close();

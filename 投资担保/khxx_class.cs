@@ -1,4 +1,4 @@
-namespace 投资担保
+﻿namespace 投资担保
 {
     /// <summary>
     /// 客户基本信息
@@ -294,18 +294,16 @@ namespace 投资担保
         /// <summary>
         /// Builds the list text from the short code padded or cut to exactly 15 characters, then
         /// the name, so names line up in a fixed-width list. A 3-character code becomes 3
-        /// characters plus 12 spaces. Throws if Jm is null. It also overwrites the stored jm field,
-        /// so Jm reads back padded or cut after the first call.
+        /// characters plus 12 spaces. Throws if Jm is null. The stored jm stays as it is.
         /// </summary>
         public override string ToString()
         {
             // A code of exactly 15 characters goes through PadRight(15) and stays as it is. Only
             // codes of 16 or more characters are cut, keeping the first 15.
             if (jm.Length < 16)
-                jm = jm.PadRight(15);
+                return jm.PadRight(15) + mc;
             else
-                jm = jm.Substring(0, 15);
-            return jm + mc;
+                return jm.Substring(0, 15) + mc;
         }
     }
 }
