@@ -1,4 +1,4 @@
-﻿namespace 投资担保
+namespace 投资担保
 {
     /// <summary>
     /// 客户基本信息
